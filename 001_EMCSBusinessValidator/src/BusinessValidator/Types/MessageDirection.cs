@@ -1,0 +1,7 @@
+namespace EMCS.BusinessValidator.Types
+{
+    public enum MessageDirection
+    {
+        CD, ED, EMCS
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EMCS.BusinessValidator
+{
+    public static class EmcsDateTime
+    {
+        public static DateTime Now => DateTime.UtcNow;
+    }
+}

@@ -1,0 +1,507 @@
+using EMCS.BusinessValidator.Types;
+using EMCS.BusinessValidator.Utils;
+using EMCS.BusinessValidator.XPaths;
+using System;
+using System.Linq;
+
+namespace EMCS.BusinessValidator
+{
+    public partial class DDRules : BaseRules
+    {
+        public void RulePL_DeliveryDocumentMode_DeliveryClosingFlagRestriction()
+        {
+            var evaluableMessage = this.Context.Message;
+            var relatedType = this.Context.MessageType;
+
+            var path = taxPathFactory.NewXpath();
+            string deliveryClosingFlagPath = string.Empty;
+            string deliveryDocumentModePath = string.Empty;
+
+            switch (relatedType)
+            {
+                case MessageType.DD813:
+
+                    if (!this.Context.ValidateWithRelatedMessageAndMovement)
+                        return;
+
+                    deliveryClosingFlagPath = DD813Paths.DeliveryClosingFlag;
+
+                    if (this.Context.RelatedMessageType == MessageType.DD801)
+                    {
+                        deliveryDocumentModePath = DD801Paths.DeliveryDocumentMode;
+                        evaluableMessage = this.Context.RelatedMessage;
+                    }
+
+                    break;
+                case MessageType.DD815:
+                    deliveryClosingFlagPath = DD815Paths.DeliveryClosingFlag;
+                    deliveryDocumentModePath = DD815Paths.DeliveryDocumentMode;
+                    break;
+                case MessageType.DD815B:
+                    deliveryClosingFlagPath = DD815BPaths.DeliveryClosingFlag;
+                    deliveryDocumentModePath = DD815BPaths.DeliveryDocumentMode;
+                    break;
+                case MessageType.DD815C:
+                    deliveryClosingFlagPath = DD815CPaths.DeliveryClosingFlag;
+                    deliveryDocumentModePath = DD815CPaths.DeliveryDocumentMode;
+                    break;
+            }
+
+            var datOwy = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
+                (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
+
+            var pozDok = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
+
+            switch (datOwy)
+            {
+                case "0":
+                    if (
+                        (relatedType != MessageType.DD815B) && !(new[] { "1", "2" }.Contains(pozDok))
+                        )
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
+                        se.ExpectedValue = "1 lub 2";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Normalnej dostawy";
+                        MessageWrapper.AddResult(se);
+                    }
+                    if ((relatedType == MessageType.DD815B) && !(new[] { "2" }.Contains(pozDok)))
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
+                        se.ExpectedValue = "2";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku dostawy zbiorczej";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "1":
+                    if (pozDok != "1")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = "1";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Zwrotu";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "2":
+                    if (
+                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(pozDok))
+                        || (!relatedType.Equals(MessageType.DD813) && pozDok != "2"))
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = relatedType.Equals(MessageType.DD813) ? "1 lub 2" : "2";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Importu";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+
+                case "3":
+                    if (pozDok != "3")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = "3";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Dostawy ze zbiornika";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+
+                case "4":
+                    if (
+                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(pozDok))
+                        || (!relatedType.Equals(MessageType.DD813) && pozDok != "4"))
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = relatedType.Equals(MessageType.DD813) ? "1 lub 2" : "4";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Eksportu";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+
+                case "5":
+                    if (pozDok != "3")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = "3";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Dostawy wyrobów węglowych";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+
+                case "6":
+                    if (pozDok != "3")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = "3";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Zwrotu w dorejestrowaniu";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+
+                case "7":
+                    if (pozDok != "3")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = deliveryClosingFlagPath;
+                        se.FoundValue = pozDok;
+                        se.ExpectedValue = "3";
+                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Dostawy na terenie lotniska";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+            }
+        }
+
+        internal void RulePL_DeliveryDocumentMode_ExciseDutyRateRestriction()
+        {
+            var evaluableMessage = this.Context.Message;
+            var relatedType = this.Context.MessageType;
+
+            var path = taxPathFactory.NewXpath();
+            string deliveryDocumentTypePath = string.Empty;
+            string exciseDutyRatePath = string.Empty;
+
+            switch (relatedType)
+            {
+                case MessageType.DD813:
+
+                    if (!this.Context.ValidateWithRelatedMessageAndMovement)
+                        return;
+
+                    if(this.Context.RelatedMessageType == MessageType.DD801)
+                    { 
+                        deliveryDocumentTypePath = DD801Paths.DeliveryDocumentMode;
+                        exciseDutyRatePath = DD801Paths.ExciseDutyRate;
+                        evaluableMessage = this.Context.RelatedMessage;
+                    }
+                   
+                    break;
+                case MessageType.DD815:
+                    deliveryDocumentTypePath = DD815Paths.DeliveryDocumentMode;
+                    exciseDutyRatePath = DD815Paths.ExciseDutyRate;
+                    break;
+                case MessageType.DD815C:
+                    deliveryDocumentTypePath = DD815CPaths.DeliveryDocumentMode;
+                    exciseDutyRatePath = DD815CPaths.ExciseDutyRate;
+                    break;
+            }
+
+            var datOwy = ((bool)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.STRING) : "0";
+
+            switch (datOwy)
+            {
+                case "1": // RETOURE
+                    var rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    if (rd != "1")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = exciseDutyRatePath;
+                        se.FoundValue = rd;
+                        se.ExpectedValue = "1";
+                        se.Message = "Zwrotowi podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "3": // DEL Z ZBIORNIKA WYROBÓW AKCYZOWYCH
+                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    if (rd != "1")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = exciseDutyRatePath;
+                        se.FoundValue = rd;
+                        se.ExpectedValue = "1";
+                        se.Message = "Dostawie ze zbiornika podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "5": // DOSTAWA WYROBÓW WĘGLOWYCH  
+                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    if (rd != "1")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = exciseDutyRatePath;
+                        se.FoundValue = rd;
+                        se.ExpectedValue = "1";
+                        se.Message = "Dostawie wyrobów węglowych podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "6": // DOROREJESTROWANIE ZWROTU 
+                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    if (rd != "1")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = exciseDutyRatePath;
+                        se.FoundValue = rd;
+                        se.ExpectedValue = "1";
+                        se.Message = "W zwrocie w dorejestrowaniu podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "7": // DEL NA LOTNISKO 
+                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    if (rd != "1")
+                    {
+                        SemanticError se = new SemanticError();
+                        se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
+                        se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
+                        se.Path = exciseDutyRatePath;
+                        se.FoundValue = rd;
+                        se.ExpectedValue = "1";
+                        se.Message = "Dostawie na lotnisku podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
+                        MessageWrapper.AddResult(se);
+                    }
+                    break;
+                case "0":
+                case "2":
+                case "4": break;
+                default: throw new Exception("Received invalid DeliveryDocumentType in business rule: RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction");
+            }
+        }
+
+        internal void RulePL_DeliveryDocumentMode_TraderTypesRestriction()
+        {
+            var evaluableMessage = this.Context.Message;
+            var relatedType = this.Context.MessageType;
+            var path = taxPathFactory.NewXpath();
+            
+            string consignorPath = string.Empty,
+                placeOfDispatchTraderPath = string.Empty,
+                consigneeTraderPath = string.Empty,
+                deliveryPlaceTraderPath = string.Empty,
+                exciseDutyRatePath = string.Empty,
+                deliveryDocumentModePath = string.Empty;
+
+            switch (relatedType)
+            {
+                case MessageType.DD815:
+                    consignorPath = DD815Paths.ConsignorTrader;
+                    placeOfDispatchTraderPath = DD815Paths.PlaceOfDispatchTrader;
+                    consigneeTraderPath = DD815Paths.ConsigneeTrader;
+                    deliveryPlaceTraderPath = DD815Paths.DeliveryPlaceTrader;
+                    exciseDutyRatePath = DD815Paths.ExciseDutyRate;
+                    deliveryDocumentModePath = DD815Paths.DeliveryDocumentMode;
+                    break;
+                case MessageType.DD815C:
+                    consignorPath = DD815CPaths.ConsignorTrader;
+                    placeOfDispatchTraderPath = DD815CPaths.PlaceOfDispatchTrader;
+                    consigneeTraderPath = DD815CPaths.ConsigneeTrader;
+                    deliveryPlaceTraderPath = DD815CPaths.DeliveryPlaceTrader;
+                    exciseDutyRatePath = DD815CPaths.ExciseDutyRate;
+                    deliveryDocumentModePath = DD815CPaths.DeliveryDocumentMode;
+                    break;
+            }
+
+           
+            var datOwy = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+            var deliveryDocumentType = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
+                (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
+
+            var pomWys = (bool)path.Evaluate(placeOfDispatchTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
+            var pomOdb = (bool)path.Evaluate(deliveryPlaceTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
+
+            var wystawca = GetTraderType(evaluableMessage, path, consignorPath);
+            var odbierający = (!string.IsNullOrWhiteSpace(consigneeTraderPath)) ? GetTraderType(evaluableMessage, path, consigneeTraderPath) : string.Empty;
+       
+            Func<string, string, SemanticError> logError = (string errorPlace, string traderKind) => new SemanticError()
+            {
+                RuleName = "RuleDD_ConsignorType",
+                SemanticErrorCode = SemanticErrorCode.INEXISTENT_ENTITY,
+                Path = errorPlace,
+                Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
+            };
+
+            if (wystawca == "5")
+            {
+                if (!pomWys)
+                {
+                    MessageWrapper.AddResult(logError(placeOfDispatchTraderPath, "wysyłający"));
+                    return;
+                }
+
+                wystawca = GetTraderType(evaluableMessage, path, placeOfDispatchTraderPath);
+            }
+
+            if (odbierający == "5")
+            {
+                if (!pomOdb)
+                {
+                    MessageWrapper.AddResult(logError(deliveryPlaceTraderPath, "odbierający"));
+                    return;
+                }
+
+                odbierający = GetTraderType(evaluableMessage, path, deliveryPlaceTraderPath);
+            }
+            RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, odbierający, pomWys ? placeOfDispatchTraderPath : consignorPath);
+        }
+
+        internal void RulePL_DD813B_DeliveryDocumentMode_TraderTypesRestriction()
+        {
+            var evaluableMessage = this.Context.Message;
+
+            if (!this.Context.ValidateWithRelatedMessageAndMovement)
+                return;
+
+            var path = taxPathFactory.NewXpath();
+            var relatedMessage = this.Context.RelatedMessage;
+            var datOwy = (string)path.Evaluate(DD801BPaths.ExciseDutyRate, relatedMessage, XPathConstants.STRING);
+            var deliveryDocumentType = ((bool)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.STRING) : "0";
+            var pomWys = (bool)path.Evaluate(DD801BPaths.PlaceOfDispatchTrader, relatedMessage, XPathConstants.BOOLEAN);
+            var wystawca = GetTraderType(relatedMessage, path, DD801BPaths.ConsignorTrader);
+
+            Func<string, string, SemanticError> logError = (string errorPlace, string traderKind) => new SemanticError()
+            {
+                RuleName = "RuleDD_ConsignorType",
+                SemanticErrorCode = SemanticErrorCode.INEXISTENT_ENTITY,
+                Path = errorPlace,
+                Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
+            };
+
+            if (wystawca == "5")
+                if (pomWys)
+                    wystawca = GetTraderType(relatedMessage, path, DD801BPaths.PlaceOfDispatchTrader);
+
+            var destChanged = (NodeList)path.Evaluate(DD813BPaths.DestinationChanged, evaluableMessage, XPathConstants.NODESET);
+
+            for (var i = 0; i < destChanged.GetLength(); i++)
+            {
+                var change = destChanged.Item(i);
+                var pomOdb = (bool)path.Evaluate(DD813BPaths.DeliveryPlaceTrader, change, XPathConstants.BOOLEAN);
+                var odbierajacyNode = (Node)path.Evaluate(DD813BPaths.ConsigneeTrader, change, XPathConstants.NODE);
+                var odbierający = GetTraderType(odbierajacyNode);
+
+                if (odbierający == "5")
+                {
+                    if (!pomOdb)
+                    {
+                        MessageWrapper.AddResult(logError(DD813BPaths.DeliveryPlaceTrader, "odbierający"));
+                        return;
+                    }
+
+                    var odbierajacyPOmNode = (Node)path.Evaluate(DD813BPaths.DeliveryPlaceTrader, change, XPathConstants.NODE);
+                    odbierający = GetTraderType(odbierajacyPOmNode);
+                }
+
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, odbierający);
+            }
+
+        }
+        internal void RulePL_DD815C_DeliveryPlaceCustomsOffice()
+        {
+            var evaluableMessage = this.Context.Message;
+           var path = taxPathFactory.NewXpath();
+
+            var pomTranzytu = (bool)path.Evaluate(DD815CPaths.DeliveryPlaceCustomsOffice, evaluableMessage, XPathConstants.BOOLEAN);
+            if (GetTraderType(evaluableMessage, path, DD815CPaths.ConsigneeTrader) != "8" && !pomTranzytu)
+            {
+                SemanticError se = new SemanticError();
+                se.RuleName = "RuleDD_DD815C_DeliveryPlaceCustomsOffice";
+                se.SemanticErrorCode = SemanticErrorCode.MISSING;
+                se.Path = DD815CPaths.DeliveryPlaceCustomsOffice;
+                se.Message = "Urząd miejsca odbioru musi być podany w przypadku wysyłki do odbiorcy objętego systemem.";
+                MessageWrapper.AddResult(se);
+            }
+        }
+
+        internal void RulePL_DD815B_DeliveryDocumentMode_TraderTypesRestriction()
+        {
+            var evaluableMessage = this.Context.Message;
+
+            var path = taxPathFactory.NewXpath();
+            var datOwy = (string)path.Evaluate(DD815BPaths.ExciseDutyRate, evaluableMessage, XPathConstants.STRING);
+            var deliveryDocumentType = ((bool)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.STRING) : "0";
+
+            var pomWys = (bool)path.Evaluate(DD815BPaths.PlaceOfDispatchTrader, evaluableMessage, XPathConstants.BOOLEAN);
+            var wystawca = GetTraderType(evaluableMessage, path, DD815BPaths.ConsignorTrader);
+
+            Func<string, string, SemanticError> logError = (string errorPlace, string traderKind) => new SemanticError()
+            {
+                RuleName = "RuleDD_ConsignorType",
+                SemanticErrorCode = SemanticErrorCode.INEXISTENT_ENTITY,
+                Path = errorPlace,
+                Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
+            };
+
+            if (wystawca == "5")
+            {
+                if (!pomWys)
+                {
+                    MessageWrapper.AddResult(logError(DD815BPaths.PlaceOfDispatchTrader, "wysyłający"));
+                    return;
+                }
+
+                wystawca = GetTraderType(evaluableMessage, path, DD815BPaths.PlaceOfDispatchTrader);
+            }
+                
+
+            if (!(bool)path.Evaluate(DD815BPaths.ConsigneeTraders, evaluableMessage, XPathConstants.BOOLEAN))
+            {
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, null, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader, true);
+                return;
+            }
+
+            var destChanged = (NodeList)path.Evaluate(DD815BPaths.ConsigneeTraders, evaluableMessage, XPathConstants.NODESET);
+            for (var i = 0; i < destChanged.GetLength(); i++)
+            {
+                var consignee = destChanged.Item(i);
+                var pomOdb = (bool)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.BOOLEAN);
+                var odbierajacyNode = (Node)path.Evaluate(DD815BPaths.ConsigneeTrader, consignee, XPathConstants.NODE);
+                var odbierający = GetTraderType(odbierajacyNode);
+
+                if (odbierający == "5")
+                {
+                    if (!pomOdb)
+                    {
+                        MessageWrapper.AddResult(logError(DD815BPaths.DeliveryPlaceTrader, "odbierający"));
+                        return;
+                    }
+
+                    var odbierajacyPOmNode = (Node)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.NODE);
+                    odbierający = GetTraderType(odbierajacyPOmNode);
+                }
+
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, odbierający, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader);
+            }
+
+        }
+    }
+}

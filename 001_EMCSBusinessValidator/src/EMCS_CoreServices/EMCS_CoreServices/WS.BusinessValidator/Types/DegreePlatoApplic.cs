@@ -1,0 +1,12 @@
+namespace EMCS.BusinessValidator.Types
+{
+    internal class DegreePlatoApplic
+    {
+        internal bool Applicable { get; set; }
+        internal int IntValue()
+        {
+            if (!Applicable) return 0;
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using Common;
+using Common.External;
+using Logic.EAD.Models.PL825;
+using Logic.Models.Interfaces;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Generator.EAD.Controls
+{
+	/// <summary>
+	/// Interaction logic for PackageInformation.xaml
+	/// </summary>
+	public partial class PackageInformation : UserControl
+	{
+		public static readonly DependencyProperty PackageErrorsProperty = DependencyProperty.Register(nameof(PackageErrors), typeof(int), typeof(PackageInformation), new PropertyMetadata(default(int)));
+		public static readonly DependencyProperty PackageCollectionProperty = DependencyProperty.Register(nameof(PackageCollection), typeof(ObservableCollection<object>), typeof(PackageInformation), new PropertyMetadata(default(ObservableCollection<object>)));
+		public ObservableCollection<DictionaryItem<IPackagingCodeType>> KindOfPackagesCollection { get; set; }
+
+		public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+
+		public static readonly DependencyProperty KindOfPackagesCollectionDependencyProperty = DependencyProperty.Register(nameof(KindOfPackagesCollection), typeof(ObservableCollection<DictionaryItem<IPackagingCodeType>>), typeof(PackageInformation));
+		public static readonly DependencyProperty LanguageCodeCollectionDependencyProperty = DependencyProperty.Register(nameof(LanguageCodeCollection), typeof(ObservableCollection<DictionaryItem<string>>), typeof(PackageInformation));
+
+
+
+		public int PackageErrors
+		{
+			get => (int)GetValue(PackageErrorsProperty);
+			set => SetValue(PackageErrorsProperty, value);
+		}
+
+		public ObservableCollection<object> PackageCollection
+		{
+			get => (ObservableCollection<object>)GetValue(PackageCollectionProperty);
+			set => SetValue(PackageCollectionProperty, value);
+		}
+
+
+		public PackageInformation()
+		{
+			InitializeComponent();
+		}
+	}
+}

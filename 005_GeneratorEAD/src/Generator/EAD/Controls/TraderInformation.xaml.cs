@@ -1,0 +1,66 @@
+using Common;
+using Common.External;
+using Logic.EAD.Models.Interfaces;
+using Logic.EAD.Models.PL825;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Generator.EAD.Controls
+{
+	/// <summary>
+	/// Interaction logic for TraderInformation.xaml
+	/// </summary>
+	public partial class TraderInformation : UserControl
+	{
+		public static readonly DependencyProperty TraderInfoDependencyProperty = DependencyProperty.Register(nameof(TraderInfo), typeof(ITraderType), typeof(TraderInformation), new PropertyMetadata(default(ITraderType)));
+		public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+
+		public string TraderIdLabel
+		{
+			get => (string)GetValue(TraderIdLabelProperty);
+			set => SetValue(TraderIdLabelProperty, value);
+		}
+
+		public object ToolTipText
+		{
+			get => GetValue(ToolTipTextProperty);
+			set => SetValue(ToolTipTextProperty, value);
+		}
+
+		public ITraderType TraderInfo
+		{
+			get => (ITraderType)GetValue(TraderInfoDependencyProperty);
+			set => SetValue(TraderInfoDependencyProperty, value);
+		}
+
+		public static readonly DependencyProperty LanguageCodeCollectionDependencyProperty = DependencyProperty.Register(nameof(LanguageCodeCollection), typeof(ObservableCollection<DictionaryItem<string>>), typeof(TraderInformation));
+		public static readonly DependencyProperty TraderIdLabelProperty = DependencyProperty.Register(nameof(TraderIdLabel), typeof(string), typeof(TraderInformation));
+		public static readonly DependencyProperty ToolTipTextProperty = DependencyProperty.Register(nameof(ToolTipText), typeof(object), typeof(TraderInformation), new PropertyMetadata(default(object)));
+		public static readonly DependencyProperty HideLanguageProperty = DependencyProperty.Register(nameof(HideLanguage), typeof(bool), typeof(TraderInformation), new PropertyMetadata(default(bool)));
+
+		public bool HideLanguage
+		{
+			get => (bool)GetValue(HideLanguageProperty);
+			set => SetValue(HideLanguageProperty, value);
+		}
+
+		public static readonly DependencyProperty HideTraderIdProperty = DependencyProperty.Register(nameof(HideTraderId), typeof(bool), typeof(TraderInformation), new PropertyMetadata(default(bool)));
+
+		public Visibility HideTraderId
+		{
+			get => (Visibility)GetValue(HideTraderIdProperty);
+			set => SetValue(HideTraderIdProperty, value);
+		}
+
+
+		#region ViewConstructor
+
+		public TraderInformation()
+		{
+			InitializeComponent();
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,13 @@
+namespace Generator.EDD.ViewModel
+{
+    using Logic.EDD.ProcessManagers;
+
+    public class DDMIPSViewModel : BaseDocumentViewModel
+    {
+
+        public DDMIPSViewModel()
+        {
+            _documentProcessManager = new DDMIPSProcessManager();
+        }
+    }
+}

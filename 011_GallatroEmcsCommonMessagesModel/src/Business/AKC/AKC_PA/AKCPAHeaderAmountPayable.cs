@@ -1,0 +1,41 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.AKC.AKC_PA
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_PA.xsd")]
+    public class AKCPAHeaderAmountPayable
+    {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal amountOfPrePayment
+        {
+            get;
+            set;
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal totalSurplusAmountOfPrePayment
+        {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool totalSurplusAmountOfPrePaymentSpecified
+        {
+            get;
+            set;
+        }
+      
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal toPay
+        {
+            get;
+            set;
+        }
+    }
+}

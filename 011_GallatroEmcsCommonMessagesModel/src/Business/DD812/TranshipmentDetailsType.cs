@@ -1,0 +1,71 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.DD812 {
+    using System.Xml.Serialization;
+    using Business.Types;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD812/2025/03/")]
+    public sealed class TranshipmentDetailsType {
+        
+        private string competentAuthorityReferenceNumberField;
+        
+        private System.DateTime dateAndTimeOfTranshipmentField;
+        
+        private string complementaryInformationField;
+        
+        private string transportModeCodeField;
+        
+        private PlaceOfTranshipmentType placeOfTranshipmentField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string CompetentAuthorityReferenceNumber {
+            get {
+                return this.competentAuthorityReferenceNumberField;
+            }
+            set {
+                this.competentAuthorityReferenceNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("DateAndTimeOfTranshipment", Order=1)]
+        public Types.DateTimeType DateAndTimeOfTranshipment {
+            get {
+                return (Types.DateTimeType)this.dateAndTimeOfTranshipmentField;
+            }
+            set {
+                this.dateAndTimeOfTranshipmentField = (System.DateTime)value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=2)]
+        public string ComplementaryInformation {
+            get {
+                return this.complementaryInformationField;
+            }
+            set {
+                this.complementaryInformationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=3)]
+        public string TransportModeCode {
+            get {
+                return this.transportModeCodeField;
+            }
+            set {
+                this.transportModeCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public PlaceOfTranshipmentType PlaceOfTranshipment {
+            get {
+                return this.placeOfTranshipmentField;
+            }
+            set {
+                this.placeOfTranshipmentField = value;
+            }
+        }
+    }
+}

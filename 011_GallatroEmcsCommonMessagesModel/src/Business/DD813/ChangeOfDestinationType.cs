@@ -1,0 +1,72 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.DD813 {
+    using System.Xml.Serialization;
+    using Gallatro.Emcs.Common.MessagesModel.Business;
+    using DDTypes = Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD813/2025/03/")]
+    public sealed class ChangeOfDestinationType {
+        
+        private UpdateEDDType updateEDDField;
+        
+        private DestinationChangedType destinationChangedField;
+        
+        private DDTypes.TransportDetailsType[] transportDetailsField;
+        
+        private System.DateTime dateAndTimeOfValidationOfChangeOfDestinationField;
+
+        private bool dateAndTimeOfValidationOfChangeOfDestinationFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public UpdateEDDType UpdateEDD {
+            get {
+                return this.updateEDDField;
+            }
+            set {
+                this.updateEDDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public DestinationChangedType DestinationChanged {
+            get {
+                return this.destinationChangedField;
+            }
+            set {
+                this.destinationChangedField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("TransportDetails", Order=2)]
+        public DDTypes.TransportDetailsType[] TransportDetails {
+            get {
+                return this.transportDetailsField;
+            }
+            set {
+                this.transportDetailsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("DateAndTimeOfValidationOfChangeOfDestination", Order=3)]
+        public Types.DateTimeType DateAndTimeOfValidationOfChangeOfDestination {
+            get {
+                return (Types.DateTimeType)this.dateAndTimeOfValidationOfChangeOfDestinationField;
+            }
+            set {
+                this.dateAndTimeOfValidationOfChangeOfDestinationField = (System.DateTime)value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DateAndTimeOfValidationOfChangeOfDestinationSpecified {
+            get {
+                return this.dateAndTimeOfValidationOfChangeOfDestinationFieldSpecified;
+            }
+            set {
+                this.dateAndTimeOfValidationOfChangeOfDestinationFieldSpecified = value;
+            }
+        }
+    }
+}

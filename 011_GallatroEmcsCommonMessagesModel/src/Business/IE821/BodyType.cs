@@ -1,0 +1,32 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.IE821
+{
+	[Serializable]
+	[DebuggerStepThrough]
+	[XmlType(Namespace = "urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE821:V3.13")]
+	[DesignerCategory("code")]
+	[GeneratedCode("xsd", "4.8.3928.0")]
+	public sealed class BodyType
+	{
+		private ListOfEADESADType listOfEADESADField;
+
+		[XmlElement(Order = 0)]
+		public ListOfEADESADType ListOfEADESAD
+		{
+			get
+			{
+				return this.listOfEADESADField;
+			}
+			set
+			{
+				this.listOfEADESADField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using Gallatro.Emcs.Common.MessagesModel.Business.EMCSTypes;
+using Gallatro.Emcs.Common.MessagesModel.Business.TCL;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces
+{
+    public interface IBodyEadWithWine : IBodyEad
+    {
+        IWineProductType WineProduct { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces
+{
+    public interface IConsigneeTraderType
+    {
+        string City { get; set; }
+        string EoriNumber { get; set; }
+        string language { get; set; }
+        string Postcode { get; set; }
+        string StreetName { get; set; }
+        string StreetNumber { get; set; }
+        string Traderid { get; set; }
+        string TraderName { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces
+{
+    public interface IDDActionType
+    {
+        string ActionIdentifier { get; set; }
+        Gallatro.Emcs.Common.MessagesModel.Business.Types.DateType ActivationDate { get; set; }
+        Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.ModificationType Operation { get; set; }
+        string ResponsibleDataManager { get; set; }
+    }
+}

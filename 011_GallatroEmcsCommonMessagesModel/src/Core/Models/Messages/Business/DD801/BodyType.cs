@@ -1,0 +1,30 @@
+using System;
+using System.Xml.Serialization;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType;
+
+// Ten kod źródłowy został wygenerowany za pomocą narzędzia xsd, wersja=4.8.3928.0.
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.DD801
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD801/2025/03/")]
+    public sealed class BodyType {
+        
+        private EDDContainerType eDDContainerField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public EDDContainerType EDDContainer {
+            get {
+                return this.eDDContainerField;
+            }
+            set {
+                this.eDDContainerField = value;
+            }
+        }
+    }
+}

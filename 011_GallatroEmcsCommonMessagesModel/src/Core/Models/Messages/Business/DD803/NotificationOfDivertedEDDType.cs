@@ -1,0 +1,32 @@
+using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
+using System;
+using System.Xml.Serialization;
+using Gallatro.Emcs.Common.MessagesModel.Business.Types;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes;
+
+// Ten kod źródłowy został wygenerowany za pomocą narzędzia xsd, wersja=4.8.3928.0.
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.DD803
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD803/2025/03/")]
+    public sealed class NotificationOfDivertedEDDType {
+        
+        private DeliveryNotificationType deliveryNotificationField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public DeliveryNotificationType DeliveryNotification {
+            get {
+                return this.deliveryNotificationField;
+            }
+            set {
+                this.deliveryNotificationField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Xml.Serialization;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType;
+
+// Ten kod źródłowy został wygenerowany za pomocą narzędzia xsd, wersja=4.8.3928.0.
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.DD810
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD810/2025/03/")]
+    [System.Xml.Serialization.XmlRootAttribute("DD810", Namespace="http://www.mf.gov.pl/schematy/EDD/DD810/2025/03/", IsNullable=false)]
+    public sealed class DD810Type : IDDMessage {
+        
+        private HeaderType headerField;
+
+        private BodyType bodyField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public HeaderType Header {
+            get {
+                return this.headerField;
+            }
+            set {
+                this.headerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public BodyType Body {
+            get {
+                return this.bodyField;
+            }
+            set {
+                this.bodyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.IE723 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE723:V3.13")]
+    public sealed class BodyType {
+        
+        private MovementVerificationAnswerType movementVerificationAnswerField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public MovementVerificationAnswerType MovementVerificationAnswer {
+            get {
+                return this.movementVerificationAnswerField;
+            }
+            set {
+                this.movementVerificationAnswerField = value;
+            }
+        }
+    }
+}

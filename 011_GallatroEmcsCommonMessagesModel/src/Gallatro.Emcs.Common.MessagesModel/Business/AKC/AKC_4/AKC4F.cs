@@ -1,0 +1,649 @@
+using Gallatro.Emcs.Common.MessagesModel.Business.AKC.Types10;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages.AKC.Interfaces;
+using System;
+using System.Xml.Serialization;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.AKC.AKC_4
+{
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd", IsNullable=false)]
+public class AKC4F : IAkc4Attachment, IAkc
+{
+    
+    private AKC4FHeader headerField;
+    
+    private string versionField;
+
+    [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+    public AKC4FHeader Header
+    {
+        get
+        {
+            return this.headerField;
+        }
+        set
+        {
+            this.headerField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string version
+    {
+        get
+        {
+            return this.versionField;
+        }
+        set
+        {
+            this.versionField = value;
+        }
+    }
+
+    public IAkcHeader CommonHeader => Header;
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd")]
+public class AKC4FHeader : IAkcHeader
+{
+    
+    private AKC4FHeaderWarehouse warehouseField;
+    
+    private AKC4FHeaderCalculOfAmountOfExciseDuty calculOfAmountOfExciseDutyField;
+    
+    private AKC4FHeaderCleareanceExciseDuty cleareanceExciseDutyField;
+    
+    private AKC4FHeaderItems itemsField;
+    
+    private AKC4FHeaderDailyPaymentInformation dailyPaymentInformationField;
+    
+    private string identifierField;
+    
+    private string periodField;
+    
+    private string formNoField;
+    
+    [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+    public AKC4FHeaderWarehouse Warehouse
+    {
+        get
+        {
+            return this.warehouseField;
+        }
+        set
+        {
+            this.warehouseField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+    public AKC4FHeaderCalculOfAmountOfExciseDuty CalculOfAmountOfExciseDuty
+    {
+        get
+        {
+            return this.calculOfAmountOfExciseDutyField;
+        }
+        set
+        {
+            this.calculOfAmountOfExciseDutyField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+    public AKC4FHeaderCleareanceExciseDuty CleareanceExciseDuty
+    {
+        get
+        {
+            return this.cleareanceExciseDutyField;
+        }
+        set
+        {
+            this.cleareanceExciseDutyField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+    public AKC4FHeaderItems Items
+    {
+        get
+        {
+            return this.itemsField;
+        }
+        set
+        {
+            this.itemsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+    public AKC4FHeaderDailyPaymentInformation DailyPaymentInformation
+    {
+        get
+        {
+            return this.dailyPaymentInformationField;
+        }
+        set
+        {
+            this.dailyPaymentInformationField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string identifier
+    {
+        get
+        {
+            return this.identifierField;
+        }
+        set
+        {
+            this.identifierField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="gYearMonth")]
+    public string period
+    {
+        get
+        {
+            return this.periodField;
+        }
+        set
+        {
+            this.periodField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string formNo
+    {
+        get
+        {
+            return this.formNoField;
+        }
+        set
+        {
+            this.formNoField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd")]
+public class AKC4FHeaderCalculOfAmountOfExciseDuty
+{
+    
+    private decimal totalAmountOfTaxField;
+    
+    private decimal exemptionField;
+    
+    private bool exemptionFieldSpecified;
+    
+    private decimal reductionsField;
+    
+    private bool reductionsFieldSpecified;
+    
+    private decimal totalExemptionOfReductionsField;
+    
+    private bool totalExemptionOfReductionsFieldSpecified;
+    
+    private decimal totalOfTaxField;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalAmountOfTax
+    {
+        get
+        {
+            return this.totalAmountOfTaxField;
+        }
+        set
+        {
+            this.totalAmountOfTaxField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal exemption
+    {
+        get
+        {
+            return this.exemptionField;
+        }
+        set
+        {
+            this.exemptionField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool exemptionSpecified
+    {
+        get
+        {
+            return this.exemptionFieldSpecified;
+        }
+        set
+        {
+            this.exemptionFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal reductions
+    {
+        get
+        {
+            return this.reductionsField;
+        }
+        set
+        {
+            this.reductionsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool reductionsSpecified
+    {
+        get
+        {
+            return this.reductionsFieldSpecified;
+        }
+        set
+        {
+            this.reductionsFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalExemptionOfReductions
+    {
+        get
+        {
+            return this.totalExemptionOfReductionsField;
+        }
+        set
+        {
+            this.totalExemptionOfReductionsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool totalExemptionOfReductionsSpecified
+    {
+        get
+        {
+            return this.totalExemptionOfReductionsFieldSpecified;
+        }
+        set
+        {
+            this.totalExemptionOfReductionsFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalOfTax
+    {
+        get
+        {
+            return this.totalOfTaxField;
+        }
+        set
+        {
+            this.totalOfTaxField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd")]
+public class AKC4FHeaderCleareanceExciseDuty
+{
+    
+    private decimal amountOfExciseStampsField;
+    
+    private decimal amountOfPrePaymentField;
+    
+    private decimal taxChargeableField;
+    
+    private decimal surplusExcessPaymentField;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal amountOfExciseStamps
+    {
+        get
+        {
+            return this.amountOfExciseStampsField;
+        }
+        set
+        {
+            this.amountOfExciseStampsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal amountOfPrePayment
+    {
+        get
+        {
+            return this.amountOfPrePaymentField;
+        }
+        set
+        {
+            this.amountOfPrePaymentField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal taxChargeable
+    {
+        get
+        {
+            return this.taxChargeableField;
+        }
+        set
+        {
+            this.taxChargeableField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal surplusExcessPayment
+    {
+        get
+        {
+            return this.surplusExcessPaymentField;
+        }
+        set
+        {
+            this.surplusExcessPaymentField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd")]
+public class AKC4FHeaderDailyPaymentInformation
+{
+    
+    private ZDailyAmount[] dailyAmountField;
+    
+    private decimal totalDueAmountOfDailyPaymField;
+    
+    private decimal totalAmountOfExcessDailyPaymPrevDeclField;
+    
+    private decimal totalAmountOfDailyPaymField;
+
+    [System.Xml.Serialization.XmlElementAttribute("DailyAmount", Order=0)]
+    public ZDailyAmount[] DailyAmount
+    {
+        get
+        {
+            return this.dailyAmountField;
+        }
+        set
+        {
+            this.dailyAmountField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalDueAmountOfDailyPaym
+    {
+        get
+        {
+            return this.totalDueAmountOfDailyPaymField;
+        }
+        set
+        {
+            this.totalDueAmountOfDailyPaymField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalAmountOfExcessDailyPaymPrevDecl
+    {
+        get
+        {
+            return this.totalAmountOfExcessDailyPaymPrevDeclField;
+        }
+        set
+        {
+            this.totalAmountOfExcessDailyPaymPrevDeclField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalAmountOfDailyPaym
+    {
+        get
+        {
+            return this.totalAmountOfDailyPaymField;
+        }
+        set
+        {
+            this.totalAmountOfDailyPaymField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.e-clo.pl/ZEFIR2/eZefir2/xsd/v5_0/AKC_4F.xsd")]
+public class AKC4FHeaderItems
+{
+    
+    private AKC4FHeaderItemsItem[] itemField;
+    
+    private decimal exportValueOfGoodsField;
+    
+    private bool exportValueOfGoodsFieldSpecified;
+    
+    private decimal exportNumberOfGoodsField;
+    
+    private bool exportNumberOfGoodsFieldSpecified;
+    
+    private decimal exportTaxRatePercentageField;
+    
+    private bool exportTaxRatePercentageFieldSpecified;
+    
+    private decimal exportTaxRateField;
+    
+    private bool exportTaxRateFieldSpecified;
+    
+    private decimal exportTotalAmountOfTaxField;
+    
+    private bool exportTotalAmountOfTaxFieldSpecified;
+    
+    private decimal totalValueofGoodsField;
+    
+    private decimal totalAmountOfTaxField;
+
+    [System.Xml.Serialization.XmlElementAttribute("Item", Order=0)]
+    public AKC4FHeaderItemsItem[] Item
+    {
+        get
+        {
+            return this.itemField;
+        }
+        set
+        {
+            this.itemField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal exportValueOfGoods
+    {
+        get
+        {
+            return this.exportValueOfGoodsField;
+        }
+        set
+        {
+            this.exportValueOfGoodsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool exportValueOfGoodsSpecified
+    {
+        get
+        {
+            return this.exportValueOfGoodsFieldSpecified;
+        }
+        set
+        {
+            this.exportValueOfGoodsFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal exportNumberOfGoods
+    {
+        get
+        {
+            return this.exportNumberOfGoodsField;
+        }
+        set
+        {
+            this.exportNumberOfGoodsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool exportNumberOfGoodsSpecified
+    {
+        get
+        {
+            return this.exportNumberOfGoodsFieldSpecified;
+        }
+        set
+        {
+            this.exportNumberOfGoodsFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal exportTaxRatePercentage
+    {
+        get
+        {
+            return this.exportTaxRatePercentageField;
+        }
+        set
+        {
+            this.exportTaxRatePercentageField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool exportTaxRatePercentageSpecified
+    {
+        get
+        {
+            return this.exportTaxRatePercentageFieldSpecified;
+        }
+        set
+        {
+            this.exportTaxRatePercentageFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal exportTaxRate
+    {
+        get
+        {
+            return this.exportTaxRateField;
+        }
+        set
+        {
+            this.exportTaxRateField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool exportTaxRateSpecified
+    {
+        get
+        {
+            return this.exportTaxRateFieldSpecified;
+        }
+        set
+        {
+            this.exportTaxRateFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal exportTotalAmountOfTax
+    {
+        get
+        {
+            return this.exportTotalAmountOfTaxField;
+        }
+        set
+        {
+            this.exportTotalAmountOfTaxField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool exportTotalAmountOfTaxSpecified
+    {
+        get
+        {
+            return this.exportTotalAmountOfTaxFieldSpecified;
+        }
+        set
+        {
+            this.exportTotalAmountOfTaxFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalValueofGoods
+    {
+        get
+        {
+            return this.totalValueofGoodsField;
+        }
+        set
+        {
+            this.totalValueofGoodsField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public decimal totalAmountOfTax
+    {
+        get
+        {
+            return this.totalAmountOfTaxField;
+        }
+        set
+        {
+            this.totalAmountOfTaxField = value;
+        }
+    }
+}
+}

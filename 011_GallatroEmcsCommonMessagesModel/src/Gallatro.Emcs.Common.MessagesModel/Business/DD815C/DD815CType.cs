@@ -1,0 +1,36 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.DD815C {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD815C/2025/03/")]
+    [System.Xml.Serialization.XmlRootAttribute("DD815C", Namespace="http://www.mf.gov.pl/schematy/EDD/DD815C/2025/03/", IsNullable=false)]
+    public sealed partial class DD815CType : Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces.IDDMessage {
+        
+        private Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType.HeaderType headerField;
+        
+        private BodyType bodyField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType.HeaderType Header {
+            get {
+                return this.headerField;
+            }
+            set {
+                this.headerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public BodyType Body {
+            get {
+                return this.bodyField;
+            }
+            set {
+                this.bodyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.IE701;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE701:V3.13")]
+public sealed class  EadEsadListRequestType 
+    {
+
+    private string memberStateCodeField;
+
+    private RaPrimaryCriterionType[] raPrimaryCriterionField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+    public string MemberStateCode
+        {
+        get
+            {
+            return memberStateCodeField;
+            }
+        set
+            {
+            memberStateCodeField = value;
+            }
+        }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("RaPrimaryCriterion", Order=1)]
+    public RaPrimaryCriterionType[] RaPrimaryCriterion
+        {
+        get
+            {
+            return raPrimaryCriterionField;
+            }
+        set
+            {
+            raPrimaryCriterionField = value;
+            }
+        }
+    }

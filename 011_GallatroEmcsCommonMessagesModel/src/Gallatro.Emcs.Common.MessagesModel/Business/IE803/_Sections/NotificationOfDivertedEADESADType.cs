@@ -1,0 +1,29 @@
+using System;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.IE803
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE803:V3.13")]
+    public sealed class NotificationOfDivertedEADESADType 
+    {
+        private ExciseNotificationType exciseNotificationField;
+        private DownstreamArcType[] downstreamArcField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public ExciseNotificationType ExciseNotification {
+            get => this.exciseNotificationField;
+            set => this.exciseNotificationField = value;
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("DownstreamArc", Order=1)]
+        public DownstreamArcType[] DownstreamArc {
+            get => this.downstreamArcField;
+            set => this.downstreamArcField = value;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.IE820
+{
+    using System.CodeDom.Compiler;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:publicid:-:EC:DGTAXUD:EMCS:PHASE3:IE820:V2.02")]
+    public sealed class LSDAcoActionNotPossibleReasonComplementType
+    {
+        public LSDAcoActionNotPossibleReasonComplementType()
+        {
+        }
+
+        private string languageField;
+        private string valueField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "token")]
+        public string language
+        {
+            get
+            {
+                return this.languageField;
+            }
+            set
+            {
+                this.languageField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlTextAttribute(DataType = "token")]
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.PL816 {
+    using System.Xml.Serialization;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL816/2025/02/")]
+    public sealed partial class BodyType {
+        
+        private InformationForMovementGuaranteeType informationForMovementGuaranteeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public InformationForMovementGuaranteeType InformationForMovementGuarantee {
+            get {
+                return this.informationForMovementGuaranteeField;
+            }
+            set {
+                this.informationForMovementGuaranteeField = value;
+            }
+        }
+    }
+}

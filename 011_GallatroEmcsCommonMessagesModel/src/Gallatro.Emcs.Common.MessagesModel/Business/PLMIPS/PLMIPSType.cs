@@ -1,0 +1,49 @@
+using Gallatro.Emcs.Common.MessagesModel.Business.Types;
+using System;
+using System.Xml.Serialization;
+using Gallatro.Emcs.Common.MessagesModel.Business.TMS;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.PLMIPS
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.mf.gov.pl/schematy/EAD/PLMIPS/2025/02/")]
+    [System.Xml.Serialization.XmlRootAttribute("PLMIPS", Namespace = "http://www.mf.gov.pl/schematy/EAD/PLMIPS/2025/02/", IsNullable = false)]
+    public sealed partial class PLMIPSType : IEMCSMessage
+    {
+        private HeaderType headerField;
+
+        private BodyType bodyField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public HeaderType Header
+        {
+            get
+            {
+                return this.headerField;
+            }
+            set
+            {
+                this.headerField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public BodyType Body
+        {
+            get
+            {
+                return this.bodyField;
+            }
+            set
+            {
+                this.bodyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using Gallatro.Emcs.Common.MessagesModel.Business.TMS;
+using System;
+using System.Xml.Serialization;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.PZ
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.mf.gov.pl/schematy/EAD/PZ/2025/02/")]
+    [System.Xml.Serialization.XmlRootAttribute("PZ", Namespace = "http://www.mf.gov.pl/schematy/EAD/PZ/2025/02/", IsNullable = false)]
+    public sealed partial class PZType : IEMCSMessage
+    {
+        private HeaderType headerField;
+
+        private BodyType bodyField;
+
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public HeaderType Header
+        {
+            get
+            {
+                return this.headerField;
+            }
+            set
+            {
+                this.headerField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public BodyType Body
+        {
+            get
+            {
+                return this.bodyField;
+            }
+            set
+            {
+                this.bodyField = value;
+            }
+        }
+    }
+}

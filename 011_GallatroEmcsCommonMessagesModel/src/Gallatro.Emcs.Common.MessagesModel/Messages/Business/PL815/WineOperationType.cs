@@ -1,0 +1,26 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.PL815
+{
+    using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL815/2025/02/")]
+    public sealed partial class WineOperationType: IWineOperationType
+    {
+        private string wineOperationCodeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string WineOperationCode {
+            get {
+                return this.wineOperationCodeField;
+            }
+            set {
+                this.wineOperationCodeField = value;
+            }
+        }
+    }
+}

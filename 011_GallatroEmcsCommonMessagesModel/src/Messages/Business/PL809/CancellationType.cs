@@ -1,0 +1,41 @@
+using System.Xml.Serialization;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.PL809
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL809/2025/02/")]
+    public sealed class CancellationType
+    {
+        private string cancellationReasonCodeField;
+        private string complementaryInformationField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string CancellationReasonCode
+        {
+            get
+            {
+                return this.cancellationReasonCodeField;
+            }
+            set
+            {
+                this.cancellationReasonCodeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=1)]
+        public string ComplementaryInformation
+        {
+            get
+            {
+                return this.complementaryInformationField;
+            }
+            set
+            {
+                this.complementaryInformationField = value;
+            }
+        }
+    }
+}

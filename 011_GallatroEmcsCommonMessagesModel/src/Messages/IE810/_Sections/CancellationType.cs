@@ -1,0 +1,36 @@
+using System;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+namespace Gallatro.Emcs.Common.MessagesModel.Business.IE810
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE810:V3.13")]
+    public sealed class CancellationType
+    {
+        private string cancellationReasonCodeField;
+        private LSDComplementaryInformationType complementaryInformationField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string CancellationReasonCode
+        {
+            set
+            {
+                this.cancellationReasonCodeField = value;
+            }
+            get
+            {
+                return this.cancellationReasonCodeField;
+            }
+        }        
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public LSDComplementaryInformationType ComplementaryInformation {
+            get => this.complementaryInformationField;
+            set => this.complementaryInformationField = value;
+        }
+    }
+}
