@@ -116,5 +116,7 @@ namespace Gallatro.Emcs.Common.FOPTransforms
         DD839,
         DD905,
         DDPZ,
+        ByGuid,
+        JoinGuid,
     }
 }

@@ -1,6 +1,6 @@
 namespace Gallatro.Emcs.Common.MessagesSchema
 {
-    using Common.Common;
+    using Gallatro.Emcs.Common.Common;
 
     using System;
     using System.Collections.Concurrent;

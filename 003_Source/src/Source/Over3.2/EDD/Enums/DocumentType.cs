@@ -1,3 +1,4 @@
+using Common.EDD.Enums.Attributes;
 using Common.Enums.Attributes;
 using Gallatro.Emcs.Common.Common.Enums;
 
