@@ -1,0 +1,7 @@
+<?xml version="1.0" encoding="UTF-8"?>
+<!-- Pusty wydruk: strona bez tytułu i bez elementów komunikatu. -->
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:import href="style.xsl"/>
+  <xsl:variable name="title"/>
+  <xsl:template match="*"/>
+</xsl:stylesheet>
