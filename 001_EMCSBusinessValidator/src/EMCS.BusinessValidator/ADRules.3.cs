@@ -1,9 +1,6 @@
 using EMCS.BusinessValidator.Types;
 using EMCS.BusinessValidator.Utils;
-using EMCS.Utils.ExtensionMethods;
 using EMCS.Dictionary;
-using EMCS.Utils.Data;
-using EMCS.Utils.Enum;
 using System.Xml;
 using System;
 using System.Linq;

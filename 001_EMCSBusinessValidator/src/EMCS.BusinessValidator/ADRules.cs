@@ -1,11 +1,8 @@
 using System;
 using EMCS.BusinessValidator.Context;
-using EMCS.BusinessValidator.Constants;
-using EMCS.BusinessValidator.Common;
 using EMCS.BusinessValidator.Types;
 using EMCS.BusinessValidator.Utils;
 using System.Xml;
-using EMCS.BusinessValidator.Extensions;
 using EMCS.BusinessValidator.XPaths;
 using EMCS.Dictionary;
 

@@ -5,7 +5,6 @@ using System.Xml.XPath;
 using EMCS.Dictionary;
 
 using EMCS.BusinessValidator.Context;
-using EMCS.BusinessValidator.Dictionaries;
 using EMCS.BusinessValidator.Types;
 using EMCS.BusinessValidator.Utils;
 using EMCS.BusinessValidator.XPaths;

@@ -12,7 +12,7 @@ using EMCS.BusinessValidator.XPaths;
 
 namespace EMCS.BusinessValidator
 {
-    public class DDRules : BaseRules
+    public partial class DDRules : BaseRules
     {
 
         #region internal static variables
@@ -72,6 +72,30 @@ namespace EMCS.BusinessValidator
         private const string TRADER_PN = "10";
 
         private const string TRADER_ZPF = "11";
+
+        //typy podmiotow (numery) i stawki akcyzy
+
+        private const string TRADER_TYPE_1 = "1";
+
+        private const string TRADER_TYPE_2 = "2";
+
+        private const string TRADER_TYPE_3 = "3";
+
+        private const string TRADER_TYPE_4 = "4";
+
+        private const string TRADER_TYPE_5 = "5";
+
+        private const string TRADER_TYPE_6 = "6";
+
+        private const string TRADER_TYPE_7 = "7";
+
+        private const string TRADER_TYPE_8 = "8";
+
+        private const string TRADER_TYPE_9 = "9";
+
+        private const string EXCISE_DUTY_RATE_1 = WYROBY_ZWOLONIONE;
+
+        private const string EXCISE_DUTY_RATE_2 = WYROBY_STAWKA_0;
         #endregion
         /**
          * Rule BC17, BC35, BC36, BC43, BC46, BC52, BC66, BC67 elementary dictionary rules.

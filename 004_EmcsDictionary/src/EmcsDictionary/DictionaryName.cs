@@ -37,6 +37,31 @@ namespace EMCS.Dictionary
         MsaOfSplitting = 97,
         CountryToMemberState = 99,
         ProductPurposeMapping = 100,
-        NationalAdministrationDegreePlato = 104
+        NationalAdministrationDegreePlato = 104,
+
+        // Names the business validator uses for the same code lists
+        ListOfExciseProductCodes = ExciseProducts,
+        ListOfExciseProductCodesPL = PolishExciseProducts,
+        BakKnpPl = ExciseProducts,
+        KNPl = PolishExciseProducts,
+        RejectionReasonCode = CancellationReasons,
+        UnsatisfactoryReasonCode = UnsatisfactoryReasons,
+        PL714_UNIT = UnitsOfMeasure,
+        PL733_CANCELLATION_REASON = CancellationReasons,
+        PL733_CN_CODE = CnCodes,
+        PL733_DELAY_EXPLANATION = DelayExplanations,
+        PL733_EXCISE_PRODUCT_CATEGORY = ExciseProductCategories,
+        PL733_TRANSPORT_MODE = TransportModes,
+        PL733_WINE_GROWING_ZONE = WineGrowingZones,
+        PL733_WINE_OPERATION_CODE = WineOperationCodes,
+        EXT_CN_CODE = CnCodes,
+        EXT_EXCISE_GOOD_CATEGORY = ExciseProductCategories,
+        EXT_EXCISE_PRODUCT_CODE = ExciseProducts,
+        EXT_KIND_OF_PACKAGE = PackagingCodes,
+        EXT_REASON_CODE_FOR_CANCELLATION = CancellationReasons,
+        EXT_TRANSPORT_MODE = TransportModes,
+        EXT_TRANSPORT_UNIT_TYPE = TransoprtUnits,
+        EXT_UNIT_OF_MEASURE = UnitsOfMeasure,
+        LOC_POLISH_CN_CODE = PolishCnCodes
     }
 }

@@ -36,6 +36,13 @@ namespace EMCS.Dictionary
 
         MaximumJourneyTime,
 
-        ProductPurposeMapping
+        ProductPurposeMapping,
+
+        // Names used by the business validator (RefeProd) for the applicability flags
+        ExciseProductAlcoholicStrength = AlcoholicStrengthApplicabilityFlag,
+
+        ExciseProductDegreePlato = DegreePlatoApplicabilityFlag,
+
+        ExciseProductDensity = DensityApplicabilityFlag
     }
 }

@@ -57,6 +57,8 @@ namespace EMCS.BusinessValidator.Types
         DD818B,
         DD829,
         DD839,
-        DD905
+        DD905,
+        PL836,
+        PL837
     }
 }

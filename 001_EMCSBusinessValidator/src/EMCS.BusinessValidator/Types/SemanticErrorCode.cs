@@ -1,5 +1,4 @@
 using EMCS.BusinessValidator.Utils;
-using EMCS.Dictionary.Attributes;
 
 namespace EMCS.BusinessValidator.Types
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using EMCS.BusinessValidator.Types;
 using System.IO;
 using EMCS.BusinessValidator.Context;
-using EMCS.Dictionary.Data;
 
 namespace EMCS.BusinessValidator
 {

@@ -1,5 +1,4 @@
 using EMCS.BusinessValidator.Context;
-using EMCS.BusinessValidator.ErrorAndLogging;
 using EMCS.BusinessValidator.Types;
 using EMCS.BusinessValidator.Utils;
 using System;
@@ -58,7 +57,7 @@ namespace EMCS.BusinessValidator
                 Node item = nl.Item(i);
                 Boolean DP_TL = (Boolean)X.Evaluate(XPaths.IE821Paths.DeliveryPlaceTrader, item, XPathConstants.BOOLEAN);
                 Boolean DP_CO = (Boolean)X.Evaluate(XPaths.IE821Paths.DeliveryPlaceCustomsOffice, item, XPathConstants.BOOLEAN);
-                Rule_C013_ItemCheck(M, DP_TL, String.Format("{0}[{1}]/{2}", XPaths.IE821Paths.EadEsadListItem, i, XPaths.IE821Paths.DeliveryPlaceTrader), DP_CO, String.Format("{0}[{1}]/{2}", XPaths.IE821Paths.EadEsadListItem, i, XPaths.IE821Paths.DeliveryPlaceCustomsOffice));
+                Rule_C013_ItemCheck(M, DP_CO, String.Format("{0}[{1}]/{2}", XPaths.IE821Paths.EadEsadListItem, i, XPaths.IE821Paths.DeliveryPlaceCustomsOffice), DP_TL, String.Format("{0}[{1}]/{2}", XPaths.IE821Paths.EadEsadListItem, i, XPaths.IE821Paths.DeliveryPlaceTrader));
             }
         }
 

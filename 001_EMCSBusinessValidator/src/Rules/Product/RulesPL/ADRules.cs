@@ -3,7 +3,6 @@ namespace EMCS.BusinessValidator
     using EMCS.BusinessValidator.Context;
     using EMCS.BusinessValidator.Types;
     using EMCS.BusinessValidator.Utils;
-    using EMCS.BusinessValidator.Utils.Interface;
     using EMCS.BusinessValidator.XPaths;
     using EMCS.Dictionary;
     using System;
@@ -56,15 +55,15 @@ namespace EMCS.BusinessValidator
                     ExciseProductQuantities productKey = new ExciseProductQuantities(new ExciseProductParameters(
                         exciseProductCode,
                         cnCode,
-                        TypeConverter.ParseDecimalNullable(alcoholicStrength).ToString("F2"),
-                        TypeConverter.ParseDecimalNullable(degreePlato).ToString("F2"),
+                        TypeConverter.ParseDecimalNullable(alcoholicStrength)?.ToString("F2"),
+                        TypeConverter.ParseDecimalNullable(degreePlato)?.ToString("F2"),
                         fuelType,
                         notColouredRedAndMarkedFuelOils,
                         notColouredBlueAndMarkedFuelOils,
                         fiscalMark,
                         fiscalMarkUsedFlag,
                         sizeOfProducer,
-                        TypeConverter.ParseDecimalNullable(density).ToString("F2")))
+                        TypeConverter.ParseDecimalNullable(density)?.ToString("F2")))
                     {
                         Quantity = quantity,
                         AdditionalQuantity = additionalQuantity

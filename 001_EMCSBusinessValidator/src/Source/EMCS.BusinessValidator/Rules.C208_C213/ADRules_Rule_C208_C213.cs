@@ -1,8 +1,6 @@
 using EMCS.BusinessValidator.Types;
-using EMCS.BusinessValidator.Types.DateTime;
 using EMCS.BusinessValidator.Utils;
 using EMCS.BusinessValidator.XPaths;
-using EMCS.Dictionary.Entities;
 
 namespace EMCS.BusinessValidator
 {

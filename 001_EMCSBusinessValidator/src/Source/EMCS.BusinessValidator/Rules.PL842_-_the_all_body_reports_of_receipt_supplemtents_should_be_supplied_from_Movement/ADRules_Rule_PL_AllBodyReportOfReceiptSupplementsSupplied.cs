@@ -1,9 +1,7 @@
 using EMCS.BusinessValidator.Context;
 using EMCS.BusinessValidator.Types;
-using EMCS.BusinessValidator.Types.DateTime;
 using EMCS.BusinessValidator.Utils;
 using EMCS.BusinessValidator.XPaths;
-using EMCS.Dictionary.Entities;
 using System.Linq;
 using System.Xml;
 

@@ -8,7 +8,7 @@ using EMCS.BusinessValidator.XPaths;
 
 namespace EMCS.BusinessValidator
 {
-    public class ADRules : BaseRules
+    public partial class ADRules : BaseRules
     {
         internal void Rule_C051()
         {

@@ -35,7 +35,7 @@ namespace EMCS.BusinessValidator.Utils
             error.Message = template;
         }
 
-        public string GetWebMessage(string key, string expectedValue, string foundValue, string path)
+        public string GetWebMessage(string key, string expectedValue = null, string foundValue = null, string path = null)
         {
             var numberPath = this.FieldNumberFromXpath(path);
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using EMCS.BusinessValidator.Checkers;
 using EMCS.BusinessValidator.Types;
 using EMCS.BusinessValidator.Utils;
 using EMCS.BusinessValidator.XPaths;

@@ -1,4 +1,3 @@
-using EMCS.BusinessValidator.Config;
 using EMCS.BusinessValidator.Types;
 using EMCS.BusinessValidator.Utils;
 using EMCS.BusinessValidator.XPaths;
@@ -7,7 +6,7 @@ using System.Xml;
 
 namespace EMCS.BusinessValidator
 {
-    public class ADRules : BaseRules
+    public partial class ADRules : BaseRules
     {
         public void Rule_IE821_C208()
         {

@@ -130,7 +130,7 @@ namespace EMCS.BusinessValidator
             string exciseDutyRate,
             string consignorType,
             string consigneeType,
-            string consignorPath,
+            string consignorPath = null,
             bool isEmptyCollective = false)
         {
             switch (deliveryDocumentMode)
