@@ -6,7 +6,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD812 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD812/2025/03/")]
-    public sealed class TranshipmentOfProductsType {
+    public sealed partial class TranshipmentOfProductsType {
         private DDTypes.AdministrativeReferenceType documentReferenceField;
 
         private TranshipmentDetailsType transhipmentDetailsField;

@@ -7,7 +7,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD813 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD813/2025/03/")]
-    public sealed class ChangeOfDestinationType {
+    public sealed partial class ChangeOfDestinationType {
         
         private UpdateEDDType updateEDDField;
         

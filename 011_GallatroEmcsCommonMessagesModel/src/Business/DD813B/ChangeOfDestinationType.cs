@@ -6,7 +6,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD813B {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD813B/2025/03/")]
-    public sealed class ChangeOfDestinationType {
+    public sealed partial class ChangeOfDestinationType {
         
         private UpdateEDDType updateEDDField;
         

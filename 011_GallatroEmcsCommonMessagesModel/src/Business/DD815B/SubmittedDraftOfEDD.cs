@@ -7,7 +7,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD815B {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD815B/2025/03/")]
-    public sealed class SubmittedDraftOfEDDType {
+    public sealed partial class SubmittedDraftOfEDDType {
         
         private DDDraftType dDDraftField;
         

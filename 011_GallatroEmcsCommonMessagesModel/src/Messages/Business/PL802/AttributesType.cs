@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using Gallatro.Emcs.Common.MessagesModel.Business.TCL;
 
 namespace Gallatro.Emcs.Common.MessagesModel.Business.PL802
 {

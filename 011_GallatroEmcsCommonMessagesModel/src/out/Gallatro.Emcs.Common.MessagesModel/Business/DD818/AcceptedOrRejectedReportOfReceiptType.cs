@@ -11,7 +11,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD818 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD818/2025/03/")]
-    public sealed class AcceptedOrRejectedReportOfReceiptType {
+    public sealed partial class AcceptedOrRejectedReportOfReceiptType {
         
         private AttributesType attributesField;
         

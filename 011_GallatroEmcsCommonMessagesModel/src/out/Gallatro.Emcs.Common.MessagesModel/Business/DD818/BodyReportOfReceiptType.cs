@@ -10,7 +10,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD818 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EDD/DD818/2025/03/")]
-    public sealed class BodyReportOfReceiptType {
+    public sealed partial class BodyReportOfReceiptType {
         
         private string bodyRecordUniqueReferenceField;
         

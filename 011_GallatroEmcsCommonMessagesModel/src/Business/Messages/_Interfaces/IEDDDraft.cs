@@ -1,0 +1,6 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces
+{
+    public interface IEDDDraft
+    {
+    }
+}

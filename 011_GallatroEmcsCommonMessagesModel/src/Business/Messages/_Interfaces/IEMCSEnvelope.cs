@@ -1,0 +1,7 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces
+{
+    public interface IEMCSEnvelope
+    {
+        object Message { get; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Gallatro.Emcs.Common.MessagesModel.Business.Messages.AKC.Interfaces {
+    public interface IAkc4Attachment {
+    }
+}
