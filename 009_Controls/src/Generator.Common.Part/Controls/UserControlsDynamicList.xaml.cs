@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Generator.Common.Part.Utils;
+using Generator.Common.Utils;
 using MaterialDesignThemes.Wpf;
 using UserControl = System.Windows.Controls.UserControl;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-using Generator.Common.Part.Utils;
+using Generator.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,7 @@ namespace Common.EDD.Enums
 	{
 		[Description("Edycja komunikatu")]
 		[IsPrintOnly(true)]
-		Unknown = 0,
+		Brak = 0,
 		[Description("Informacja o błędach walidacji komunikatu e-DD przesłanego przez podmiot")]
 		[IsPrintOnly(true)]
 		DD704 = 1,

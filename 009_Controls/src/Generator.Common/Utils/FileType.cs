@@ -1,0 +1,11 @@
+namespace Generator.Common.Utils
+{
+    /// <summary>
+    /// Rozszerzenia zapisywanych plików.
+    /// </summary>
+    public enum FileType
+    {
+        xml,
+        pdf,
+    }
+}
