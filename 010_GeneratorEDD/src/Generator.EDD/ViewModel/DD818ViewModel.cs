@@ -5,6 +5,7 @@ namespace Generator.EDD.ViewModel
     using Logic.EDD.Models;
     using Logic.EDD.Models.DD733;
     using Logic.EDD.Models.DD818;
+    using BodyReportOfReceiptType = Gallatro.Emcs.Common.MessagesModel.Business.DD818.BodyReportOfReceiptType;
     using Logic.EDD.ProcessManagers;
     using Logic.Models.Interfaces;
     using Gallatro.Emcs.Common.Common.Enums;

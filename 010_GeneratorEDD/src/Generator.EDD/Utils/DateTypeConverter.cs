@@ -1,0 +1,31 @@
+namespace Generator.EDD.Utils
+{
+    using Gallatro.Emcs.Common.MessagesModel.Business.Types;
+    using System;
+    using System.Globalization;
+    using System.Windows.Data;
+
+    /// <summary>
+    /// Pole tekstowe daty / czasu modelu komunikatu (DateType rrrr-MM-dd, TimeType GG:mm:ss, DateTimeType rrrr-MM-ddTGG:mm:ss).
+    /// </summary>
+    public class DateTypeConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value?.ToString();
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (!DateTime.TryParse(value as string, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime))
+                return Binding.DoNothing;
+
+            Type target = Nullable.GetUnderlyingType(targetType) ?? targetType;
+            if (target == typeof(TimeType))
+                return (TimeType)dateTime;
+            if (target == typeof(DateTimeType))
+                return (DateTimeType)dateTime;
+            return (DateType)dateTime;
+        }
+    }
+}

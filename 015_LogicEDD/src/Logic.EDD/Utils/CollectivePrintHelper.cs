@@ -1,0 +1,31 @@
+using Common.EDD;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
+using Logic.EDD.Models.DD801B;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Logic.EDD.Utils
+{
+    /// <summary>
+    /// Odbiorcy zbiorczego dokumentu DD801B do wyboru wydruku.
+    /// </summary>
+    public static class CollectivePrintHelper
+    {
+        public static List<TraderData> GetCollectiveTradersData(DD801BType document)
+        {
+            ConsigneeTradersType[] traders = document?.Body?.EDDContainer?.ConsigneeTraders ?? new ConsigneeTradersType[0];
+
+            return traders.Select((trader, position) => new TraderData
+            {
+                TraderId = trader.ConsigneeTrader?.Traderid?.Item,
+                TraderName = trader.ConsigneeTrader?.TraderName,
+                TraderType = trader.ConsigneeTrader != null && trader.ConsigneeTrader.deliveryTraderTypeSpecified ? EnumCodeHelper.GetCode(trader.ConsigneeTrader.deliveryTraderType) : null,
+                TraderPlaceId = trader.DeliveryPlaceTrader?.Traderid?.Item,
+                TraderPlaceName = trader.DeliveryPlaceTrader?.TraderName,
+                TraderPlaceType = trader.DeliveryPlaceTrader != null && trader.DeliveryPlaceTrader.deliveryTraderTypeSpecified ? EnumCodeHelper.GetCode(trader.DeliveryPlaceTrader.deliveryTraderType) : null,
+                TraderOfficeRefNum = trader.DeliveryPlaceCustomsOffice?.ReferenceNumber,
+                Position = position,
+            }).ToList();
+        }
+    }
+}

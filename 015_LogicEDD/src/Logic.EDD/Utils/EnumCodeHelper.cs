@@ -1,0 +1,52 @@
+using System;
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace Logic.EDD.Utils
+{
+    /// <summary>
+    /// Zamiana wartości między wyliczeniami o tych samych kodach XML (XmlEnum), np. wartości formularza
+    /// (Logic.EDD.Models) i modelu komunikatu (DDEnumTypes).
+    /// </summary>
+    public static class EnumCodeHelper
+    {
+        public static TTarget Convert<TTarget>(Enum value) where TTarget : struct, Enum
+        {
+            return (TTarget)Convert(value, typeof(TTarget));
+        }
+
+        /// <summary>
+        /// Wartość wyliczenia <paramref name="targetType"/> (także Nullable) o kodzie wartości <paramref name="value"/>
+        /// (wyliczenia albo kodu string); dla targetType string - sam kod; null dla null.
+        /// </summary>
+        public static object Convert(object value, Type targetType)
+        {
+            if (value == null)
+                return null;
+
+            Type target = Nullable.GetUnderlyingType(targetType) ?? targetType;
+            string code = value as string ?? GetCode((Enum)value);
+            if (target == typeof(string))
+                return code;
+
+            var field = target.GetFields().Where(f => f.IsLiteral).FirstOrDefault(f => GetCode(f) == code);
+            if (field == null)
+                throw new ArgumentException($"Kod {code} nie występuje w {target.Name}");
+
+            return field.GetValue(null);
+        }
+
+        /// <summary>
+        /// Kod XML wartości wyliczenia.
+        /// </summary>
+        public static string GetCode(Enum value)
+        {
+            return GetCode(value.GetType().GetField(value.ToString()));
+        }
+
+        private static string GetCode(System.Reflection.FieldInfo field)
+        {
+            return field.GetCustomAttributes(typeof(XmlEnumAttribute), false).OfType<XmlEnumAttribute>().FirstOrDefault()?.Name ?? field.Name;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Logic.EDD.Models;
+using System.Collections.Generic;
+
+namespace Logic.EDD.Utils
+{
+    /// <summary>
+    /// Rodzaje podmiotów identyfikowanych numerem NIP (10 znaków); pozostałe mają numer akcyzowy.
+    /// </summary>
+    public static class TraderTypeIdHelper
+    {
+        public static IReadOnlyCollection<DeliveryTraderTypeType> TaxNumberTraderTypes { get; } = new[]
+        {
+            DeliveryTraderTypeType._4,
+            DeliveryTraderTypeType._7,
+            DeliveryTraderTypeType._8,
+        };
+    }
+}

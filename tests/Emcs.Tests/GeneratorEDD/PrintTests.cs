@@ -1,0 +1,72 @@
+using Common.EDD;
+using Common.EDD.Enums;
+using Logic.EDD.ProcessManagers;
+using Logic.EDD.Utils;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using Xunit;
+
+namespace Emcs.Tests.GeneratorEDD
+{
+    /// <summary>
+    /// Printing of the print-only messages as the main menu does it (through 007's PdfGenerator and Apache FOP).
+    /// </summary>
+    public class PrintTests
+    {
+        private static string PrintedText(System.Func<string, Logic.Results.BaseResult> print)
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+            try
+            {
+                var result = print(pdf);
+                Assert.True(result.IsSuccess, result.ErrorMessage);
+
+                var info = new ProcessStartInfo("pdftotext", $"-enc UTF-8 \"{pdf}\" -") { RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
+                using (var process = Process.Start(info))
+                {
+                    string text = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    return text;
+                }
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
+        [Fact]
+        public void PrintOnlyDD801_PrintsToPdf()
+        {
+            byte[] content = EddTestFiles.Read("DD801.xml");
+
+            string text = PrintedText(pdf => new DocumentProcessManager(DocumentType.DD801).SavePdfDocument(content, pdf));
+
+            Assert.Contains("Odbiorca Pierwszy", text);
+        }
+
+        [Fact]
+        public void CollectiveDD801B_PrintsPerTraderAndWhole()
+        {
+            byte[] content = EddTestFiles.Read("DD801B.xml");
+            var processManager = new DD801BProcessManager();
+            var result = processManager.GetInitialData(content);
+            Assert.True(result.IsSuccess);
+
+            List<TraderData> traders = CollectivePrintHelper.GetCollectiveTradersData(result.DocumentModel as Logic.EDD.Models.DD801B.DD801BType);
+            Assert.Equal(2, traders.Count);
+            Assert.Equal("1234567890", traders[1].TraderId);
+            Assert.Equal("7", traders[1].TraderType);
+
+            string second = PrintedText(pdf => processManager.SavePdfDocument(pdf, traders[1].Position));
+            Assert.Contains("Odbiorca Drugi", second);
+            Assert.DoesNotContain("Odbiorca Pierwszy", second);
+
+            string whole = PrintedText(pdf => processManager.SavePdfDocument(content, pdf));
+            Assert.Contains("Odbiorca Pierwszy", whole);
+            Assert.Contains("Odbiorca Drugi", whole);
+        }
+    }
+}
