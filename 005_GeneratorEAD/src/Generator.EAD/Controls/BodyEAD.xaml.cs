@@ -1,5 +1,5 @@
 using Common;
-using Logic.EAD.Models;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
 using Logic.Models.Interfaces;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -1,6 +1,6 @@
 using Common;
 using Logic.EAD.Models;
-using Logic.EAD.Models.Interfaces;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -6,7 +6,7 @@ namespace Generator.EAD.Help
 {
     public class HelpDocumentUrlProvider
     {
-        public string GetUrl(Common.EAD.Enums.DocumentType? documentType)
+        public string GetUrl(global::Common.EAD.Enums.DocumentType? documentType)
         {
             var indexDir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 

@@ -1,5 +1,4 @@
 using Common.EAD.Enums;
-using Common.EAD.Models.ExtendedModels.SAD;
 using System.Linq;
 using System.Windows;
 

@@ -101,7 +101,7 @@ namespace Generator.EAD.ViewModel
 
         private void HelpEvent(object obj)
         {
-            this.WindowService.ShowHelpWindow();
+            this.WindowService.ShowHelpWindow(null);
         }
 
         public async Task LoadXml(string xmlFile)

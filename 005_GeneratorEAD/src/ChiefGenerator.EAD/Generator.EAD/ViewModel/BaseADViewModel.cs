@@ -1,5 +1,6 @@
 using Common.EAD.Enums;
-using Generator.Common.Part.ViewModel;
+using Generator.Common.ViewModel;
+using Logic.EAD.Models;
 using Logic.EAD.Interfaces;
 using Logic.EAD.Utils;
 using Logic.Utils;
@@ -9,28 +10,23 @@ namespace Generator.EAD.ViewModel
     /// <summary>
     /// Базовая ViewModel для работы с ИД
     /// </summary>
-    public abstract class BaseADDocumentViewModel : BaseDocumentViewModel<DocumentType, XsdSchema>
+    public abstract class BaseDocumentViewModel : BaseDocumentViewModel<DocumentType, XsdSchema, HeaderType>
     {
         /// <summary>
         /// Сервис для работы со справочниками
         /// </summary>
-        protected IADDictionaryDataProvider _dictionaryDataProvider { get; set; }
+        protected IDictionaryDataProvider _dictionaryDataProvider { get; set; }
 
         /// <summary>
         /// Constructor
         /// </summary>
-        public BaseADDocumentViewModel()
+        public BaseDocumentViewModel()
         {
             _dictContent = GetDictFromResource();
-            _dictionaryDataProvider = new ADDictionaryDataProvider(_dictContent);
-            base._dictionaryDataProvider = _dictionaryDataProvider;
-            _syntacticValidator = new SyntacticValidator<DocumentType, XsdSchema>(new ADXsdValidatorHelper());
-            _serializer = new ADSerializer();
-
-            base.GetModelAfterViewIsReady();
+            _dictionaryDataProvider = new DictionaryDataProvider(_dictContent);
         }
 
-        protected override byte[] GetDictFromResource()
+        protected virtual byte[] GetDictFromResource()
         {
             return DictionaryResourceProvider.GetPL733Dictionary();
         }

@@ -1,6 +1,5 @@
 using Common;
-using Common.External;
-using Logic.EAD.Models.PL825;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL825;
 using Logic.Models.Interfaces;
 using System.Collections.ObjectModel;
 using System.Windows;

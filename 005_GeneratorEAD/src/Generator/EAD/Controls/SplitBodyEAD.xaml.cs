@@ -1,8 +1,6 @@
 using Common;
-using Common.External;
-using Logic.EAD.Models.PL825;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL825;
 using Logic.Models.Interfaces;
-using Logic.RefData.Enum;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,6 @@
 using Common;
-using Common.External;
 using Logic.EAD.Models.Interfaces;
-using Logic.EAD.Models.PL825;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL825;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -45,7 +44,7 @@ namespace Generator.EAD.Controls
 			set => SetValue(HideLanguageProperty, value);
 		}
 
-		public static readonly DependencyProperty HideTraderIdProperty = DependencyProperty.Register(nameof(HideTraderId), typeof(bool), typeof(TraderInformation), new PropertyMetadata(default(bool)));
+		public static readonly DependencyProperty HideTraderIdProperty = DependencyProperty.Register(nameof(HideTraderId), typeof(Visibility), typeof(TraderInformation), new PropertyMetadata(default(Visibility)));
 
 		public Visibility HideTraderId
 		{

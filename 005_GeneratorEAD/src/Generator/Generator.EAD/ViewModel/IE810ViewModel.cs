@@ -2,12 +2,10 @@ using System.Collections.ObjectModel;
 
 using Common;
 
-using Logic.EAD.Models.IE810;
 using Logic.EAD.ProcessManagers;
 using Logic.Interfaces;
 using Logic.Models.Interfaces;
 
-using Processes.Models;
 
 namespace Generator.EAD.ViewModel
 {

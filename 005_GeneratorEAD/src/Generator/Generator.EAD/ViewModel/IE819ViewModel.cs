@@ -6,7 +6,6 @@ using Logic.Interfaces;
 using Logic.Models.Interfaces;
 using Logic.EAD.ProcessManagers;
 
-using Processes.Models;
 using Logic.Models;
 
 namespace Generator.EAD.ViewModel

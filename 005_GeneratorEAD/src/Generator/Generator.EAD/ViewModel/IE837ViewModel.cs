@@ -9,7 +9,6 @@ using Logic.Models.Interfaces;
 
 using Gallatro.Emcs.Common.Common.Enums;
 
-using Processes.Models;
 
 namespace Generator.EAD.ViewModel
 {

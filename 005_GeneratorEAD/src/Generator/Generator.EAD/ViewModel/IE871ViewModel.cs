@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 
 using Logic.EAD.ProcessManagers;
 
-using Processes.Models;
 using System.Collections.ObjectModel;
 using Common;
 using Logic.Models;

@@ -7,7 +7,6 @@ using Logic.Models;
 using Logic.Models.Interfaces;
 using Logic.Results;
 using Gallatro.Emcs.Common.Common.Enums;
-using Processes.Models;
 
 namespace Generator.EAD.ViewModel
 {

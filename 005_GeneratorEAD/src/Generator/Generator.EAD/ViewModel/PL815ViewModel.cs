@@ -12,7 +12,6 @@ using Logic.Results;
 
 using Gallatro.Emcs.Common.Common.Enums;
 
-using Processes.Models;
 
 namespace Generator.EAD.ViewModel
 {

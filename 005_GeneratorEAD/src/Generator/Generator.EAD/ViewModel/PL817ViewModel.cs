@@ -2,12 +2,10 @@ using System.Collections.ObjectModel;
 
 using Common;
 
-using Logic.EAD.Models.PL817;
 using Logic.EAD.ProcessManagers;
 using Logic.Interfaces;
 using Logic.Models;
 
-using Processes.Models;
 
 namespace Generator.EAD.ViewModel
 {

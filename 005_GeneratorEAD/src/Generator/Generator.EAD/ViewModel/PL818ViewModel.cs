@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 
 using Logic.EAD.ProcessManager;
 
-using Processes.Models;
 using System.Collections.ObjectModel;
 using Common;
 using Logic.Models;

@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Common.EAD.Enums;
+using Gallatro.Emcs.Common.Common;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
+using Logic.EAD.Models;
+using Logic.EAD.ProcessManagers;
+using Logic.EAD.Utils;
+using Logic.Models;
+using Logic.Utils;
+using Xunit;
+
+namespace Emcs.Tests.GeneratorEAD
+{
+    /// <summary>
+    /// Prace generatora e-AD przez Logic.EAD, tak jak wołają je modele widoków (menu główne, strona edycji).
+    /// </summary>
+    public class EadGeneratorTests
+    {
+        private static readonly byte[] Dict = DictionaryResourceProvider.GetPL733Dictionary();
+
+        private const string Pl815Ns = "http://www.mf.gov.pl/schematy/EAD/PL815/2025/02/";
+
+        private static string Pl815Xml(string submissionType = "1", string ns = Pl815Ns)
+        {
+            return "<PL815 xmlns=\"" + ns + "\"><Header xmlns:t=\"urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:TMS:V3.13\">" +
+                "<t:MessageSender>PL00000000000</t:MessageSender><t:DateOfPreparation>2025-03-01</t:DateOfPreparation><t:TimeOfPreparation>10:00:00</t:TimeOfPreparation></Header>" +
+                "<Body><SubmittedDraftOfEADESAD><Attributes><SubmissionMessageType>" + submissionType + "</SubmissionMessageType><MovementCode>K</MovementCode></Attributes>" +
+                "<EadEsadDraft><LocalReferenceNumber>LRN-1</LocalReferenceNumber><InvoiceDate>2025-03-01</InvoiceDate><OriginTypeCode>1</OriginTypeCode>" +
+                "<DateOfDispatch>2025-03-02</DateOfDispatch><TimeOfDispatch>08:00:00</TimeOfDispatch></EadEsadDraft></SubmittedDraftOfEADESAD></Body></PL815>";
+        }
+
+        [Fact]
+        public void TypeList_OffersEditableTypesWithPolishDescriptions()
+        {
+            var types = new DictionaryDataProvider().GetMessageTypeDictionary();
+
+            Assert.Contains(types, t => t.Value == DocumentType.PL815 && t.DisplayMember == "Projekt e-AD");
+            Assert.Contains(types, t => t.Value == DocumentType.PL813);
+            Assert.DoesNotContain(types, t => t.Value == DocumentType.PL802 || t.Value == DocumentType.PLMIPS);
+        }
+
+        [Fact]
+        public void NewPL815_IsSavedAsValidXml_AndReadBack()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var created = manager.GetInitialData(null);
+            Assert.True(created.IsSuccess);
+
+            var draft = ((DocumentModel<PL815Type>)created.DocumentModel).Message.Body.SubmittedDraftOfEADESAD;
+            draft.Attributes = new AttributesType { MovementCode = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.MovementCodeType.K };
+            draft.EadEsadDraft = new EadEsadDraftType { LocalReferenceNumber = "LRN-815", DateOfDispatch = new DateTime(2025, 3, 2) };
+            created.DocumentModel.Header.MessageSender = "PL11111111111";
+
+            var content = manager.GetContent(created.DocumentModel);
+            var validation = manager.Validate(content);
+            Assert.True(validation.IsSuccess, validation.ErrorMessage + string.Join("; ", validation.Errors.Select(e => e.Message)));
+
+            var loaded = manager.GetInitialData(content);
+            Assert.True(loaded.IsSuccess);
+            Assert.Equal("PL11111111111", loaded.DocumentModel.Header.MessageSender);
+            Assert.Equal("LRN-815", ((DocumentModel<PL815Type>)loaded.DocumentModel).Message.Body.SubmittedDraftOfEADESAD.EadEsadDraft.LocalReferenceNumber);
+        }
+
+        [Fact]
+        public void EnvelopedPL815_IsUnwrappedTypedCheckedAndOpenedForEditing()
+        {
+            var file = "<TraderToEAD xmlns=\"http://www.mf.gov.pl/schematy/EAD/TraderToEAD/2025/02/\"><Message>" + Pl815Xml() + "</Message></TraderToEAD>";
+            var content = new EnvelopeRemover().RemoveEnvelopeIfExists(Encoding.UTF8.GetBytes(file));
+
+            var type = DocumentTypeHelper.GetDocumentTypeFromContent(content, DocumentType.PL019);
+            int version = 0;
+            Assert.Equal(DocumentType.PL815, type);
+            Assert.True(XmlHelper.TryGetContentVersion(content, ref version));
+            Assert.Equal(14, version);
+            var validation = new SyntacticValidator<DocumentType, XsdSchema>(new XsdValidatorHelper()).Validate(content, type);
+            Assert.True(validation.IsSuccess, string.Join("; ", validation.Errors.Select(e => e.Message)));
+            Assert.True(new MessageAccessResolver().ResolveMessageAccess(content, type));
+            Assert.False(DocumentTypeHelper.IsPrintOnly(type));
+
+            var loaded = new PL815ProcessManager(Dict).GetInitialData(content);
+            Assert.True(loaded.IsSuccess);
+            Assert.Equal("LRN-1", ((DocumentModel<PL815Type>)loaded.DocumentModel).Message.Body.SubmittedDraftOfEADESAD.EadEsadDraft.LocalReferenceNumber);
+        }
+
+        [Fact]
+        public void EsadFile_IsRefusedByTheAccessCheck()
+        {
+            var content = Encoding.UTF8.GetBytes(Pl815Xml(submissionType: "3"));
+
+            Assert.False(new MessageAccessResolver().ResolveMessageAccess(content, DocumentType.PL815));
+        }
+
+        [Fact]
+        public void WrongVersion_IsRefused()
+        {
+            var content = Encoding.UTF8.GetBytes(Pl815Xml(ns: "http://www.mf.gov.pl/schematy/EAD/PL815/2019/10/"));
+            int version = 0;
+
+            Assert.False(XmlHelper.TryGetContentVersion(content, ref version) && version == 14);
+        }
+
+        [Fact]
+        public void PrintOnlyMessage_IsPrintedToPdf()
+        {
+            var content = Encoding.UTF8.GetBytes("<PL802 xmlns=\"http://www.mf.gov.pl/schematy/EAD/PL802/2025/02/\"><Header xmlns=\"urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:TMS:V3.13\">" +
+                "<MessageSender>NDEA.PL</MessageSender><DateOfPreparation>2025-03-01</DateOfPreparation><TimeOfPreparation>10:00:00</TimeOfPreparation></Header><Body/></PL802>");
+            var type = DocumentTypeHelper.GetDocumentTypeFromContent(content, DocumentType.PL019);
+            var pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            Assert.True(DocumentTypeHelper.IsPrintOnly(type));
+
+            var result = new DocumentProcessManager(type).SavePdfDocument(content, pdf);
+
+            Assert.True(result.IsSuccess, result.ErrorMessage);
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
+            File.Delete(pdf);
+        }
+
+        [Fact]
+        public void PL818_IsPrintedInEmergencyMode()
+        {
+            var manager = new Logic.EAD.ProcessManager.PL818ProcessManager(Dict);
+            var content = manager.GetContent(manager.GetInitialData(null).DocumentModel);
+            var pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+
+            var result = manager.SavePdfDocument(content, pdf, true);
+
+            Assert.True(result.IsSuccess, result.ErrorMessage);
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
+            File.Delete(pdf);
+        }
+
+        [Fact]
+        public void CodeLists_BoundByTheForms_ReturnTheirEntries()
+        {
+            var provider = new DictionaryDataProvider(Dict);
+
+            Assert.Contains(provider.GetEADExciseProducts(), p => p.Value.ExciseProductCode == "E430" && p.Value.ExciseProductsCategoryCode == "E");
+            Assert.Contains(provider.GetPackagingCodes(), p => ((PackagingCodeType)p.Value).PackagingCode == "CT");
+            Assert.Contains(provider.GetCnCodes(), c => c.Value == "27101943");
+            Assert.Contains(provider.GetCorrespondenceCnCodeExciseProduct(), c => c.Value == "22030001");
+            Assert.All(new[]
+            {
+                provider.GetCountryDictionary(), provider.GetNationalAdministrationCodeDictionary(), provider.GetTransportModes(),
+                provider.GetTransportUnitCodes(), provider.GetUnsatisfactoryReasonCodes(), provider.GetWineGrowingZoneDictionary(),
+                provider.GetWineOperationDictionary(), provider.GetAlertOrRejectionOfEadReasonCodes(), provider.GetCancellationReasonCodeDictionary(),
+                provider.GetDelayExplanationTypeDictionary(), provider.GetMsaOfSplittingCodeDictionary(),
+            }, list => Assert.NotEmpty(list));
+            Assert.Null(provider.GetTransportModesNullable()[0].Value);
+            Assert.Contains(provider.GetDocumentTypeNullable(), d => d.Value == "1");
+            Assert.Contains(provider.GetDestinationTypeCodes(), d => d.Value == DestinationTypeCode.RegisteredConsignee && d.DisplayMember == "Zarejestrowany odbiorca");
+            Assert.Contains(provider.GetStringEnumDictionary<Flag, Gallatro.Emcs.Common.Common.Enums.EnumStringAttribute>(), f => f.Value == "1");
+        }
+
+        [Fact]
+        public void GuarantorRule_AnswersForCodesOnEachSide()
+        {
+            Assert.Contains(GuarantorTypeCode.Item2, GuarantorTraderHelper.OneGuarantorCodes);
+            Assert.Contains(GuarantorTypeCode.Item123, GuarantorTraderHelper.TwoGuarantorCodes);
+            Assert.DoesNotContain(GuarantorTypeCode.Item1, GuarantorTraderHelper.OneGuarantorCodes.Concat(GuarantorTraderHelper.TwoGuarantorCodes));
+        }
+
+        [Fact]
+        public void ZeroRatedRule_AnswersForCnCodesOnEachSide()
+        {
+            Assert.True(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27050000"));
+            Assert.True(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27101211"));
+            Assert.False(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27101943"));
+            Assert.False(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("22030001"));
+        }
+    }
+}
