@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using Common;
-using Logic.ESAD.Models;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
 using Logic.Models.Interfaces;
 using UserControl = System.Windows.Controls.UserControl;
 

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Common;
 using Logic.ESAD.Models;
-using Logic.ESAD.Models.Interfaces;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace Generator.ESAD.Controls

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Logic.ESAD.Models.Interfaces;
+using Logic.EAD.Models.Interfaces;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace Generator.ESAD.Controls

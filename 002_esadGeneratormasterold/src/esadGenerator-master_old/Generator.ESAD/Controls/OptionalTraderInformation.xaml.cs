@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using Common;
-using Logic.ESAD.Models.Interfaces;
+using Logic.EAD.Models.Interfaces;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace Generator.ESAD.Controls

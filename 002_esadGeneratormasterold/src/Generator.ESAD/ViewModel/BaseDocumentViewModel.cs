@@ -1,0 +1,21 @@
+using Common.ESAD.Enums;
+using Logic.ESAD.Interfaces;
+using Logic.ESAD.Models;
+using Logic.ESAD.Utils;
+
+namespace Generator.ESAD.ViewModel
+{
+    /// <summary>
+    /// Podstawa formularzy komunikatów e-SAD: słowniki PL733 e-SAD i dostawca list wyboru.
+    /// </summary>
+    public abstract class BaseDocumentViewModel : Common.ViewModel.BaseDocumentViewModel<DocumentType, XsdSchema, HeaderType>
+    {
+        protected IDictionaryDataProvider _dictionaryDataProvider;
+
+        protected BaseDocumentViewModel()
+        {
+            _dictContent = DictionaryResourceProvider.GetPL733Dictionary();
+            _dictionaryDataProvider = new DictionaryDataProvider(_dictContent);
+        }
+    }
+}

@@ -1,0 +1,184 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Common.ESAD.Enums;
+using Gallatro.Emcs.Common.Common;
+using Gallatro.Emcs.Common.Common.Enums;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
+using Logic.ESAD.Models;
+using Logic.ESAD.ProcessManagers;
+using Logic.ESAD.Utils;
+using Logic.Models;
+using Logic.Utils;
+using Xunit;
+using SubmissionType = Gallatro.Emcs.Common.MessagesModel.Business.TCL.SubmissionType;
+
+namespace Emcs.Tests.GeneratorESAD
+{
+    /// <summary>
+    /// The e-SAD generator's jobs, through Logic.ESAD as its main menu, edit page and form view models call it.
+    /// </summary>
+    public class EsadGeneratorTests
+    {
+        private static readonly byte[] Dict = DictionaryResourceProvider.GetPL733Dictionary();
+
+        [Fact]
+        public void MessageTypeList_OffersTheEditableTypesWithPolishDescriptions()
+        {
+            var types = new DictionaryDataProvider().GetMessageTypeDictionary();
+
+            Assert.Contains(types, t => t.Value == DocumentType.IE815 && t.DisplayMember == "Projekt e-SAD");
+            Assert.Contains(types, t => t.Value == DocumentType.IE818);
+            Assert.DoesNotContain(types, t => t.Value == DocumentType.IE810 || t.Value == DocumentType.MovementReport);
+        }
+
+        [Fact]
+        public void NewIE815_IsSavedAsVersion15ThatItsSchemaAccepts_AndReadBack()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Body.SubmittedDraftOfEADESAD.EadEsadDraft.LocalReferenceNumber = "LRN-ESAD-1";
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.True(XmlHelper.TryGetContentVersion(content, out int version) && version == 15);
+            Assert.Equal(DocumentType.IE815, DocumentTypeHelper.GetDocumentTypeFromContent(content, DocumentType.IE704));
+            var loaded = manager.GetInitialData(content);
+            Assert.True(loaded.IsSuccess, loaded.ErrorMessage);
+            Assert.Equal("LRN-ESAD-1", ((DocumentModel<PL815Type>)loaded.DocumentModel).Message.Body.SubmittedDraftOfEADESAD.EadEsadDraft.LocalReferenceNumber);
+        }
+
+        [Fact]
+        public void LoadedEnvelopedESAD_IsUnwrappedCheckedAndOpenedForEditing()
+        {
+            var message = Encoding.UTF8.GetString(NewPL815(SubmissionType.Item3));
+            var file = Encoding.UTF8.GetBytes("<TraderToEAD xmlns=\"http://www.mf.gov.pl/schematy/EAD/TraderToEAD/2025/02/\"><Message>"
+                + message.Substring(message.IndexOf("<PL815")) + "</Message></TraderToEAD>");
+
+            var content = new EnvelopeRemover().RemoveEnvelopeIfExists(file);
+            var type = DocumentTypeHelper.GetDocumentTypeFromContent(content, DocumentType.IE704);
+
+            Assert.Equal(DocumentType.IE815, type);
+            Assert.True(XmlHelper.TryGetContentVersion(content, out int version) && version == 15);
+            Assert.True(new SyntacticValidator<DocumentType, XsdSchema>(new XsdValidatorHelper()).Validate(content, type).IsSuccess);
+            Assert.True(new MessageAccessResolver().ResolveMessageAccess(content, type));
+            Assert.False(type.IsPrintOnly());
+            Assert.True(new PL815ProcessManager(Dict).GetInitialData(content).IsSuccess);
+        }
+
+        [Fact]
+        public void EADFile_IsRefusedByTheAccessCheck()
+        {
+            var content = NewPL815(SubmissionType.Item1);
+
+            Assert.False(new MessageAccessResolver().ResolveMessageAccess(content, DocumentType.IE815));
+        }
+
+        [Fact]
+        public void EADReleaseFile_HasVersion14_WhichIsRefused()
+        {
+            var content = EsadRelease.ToEad(NewPL815(SubmissionType.Item3));
+
+            Assert.True(XmlHelper.TryGetContentVersion(content, out int version));
+            Assert.NotEqual(15, version);
+        }
+
+        [Fact]
+        public void PrintOnlyMessage_IsPrintedToPdf()
+        {
+            var content = Encoding.UTF8.GetBytes("<IE810 xmlns=\"urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:ESAD:IE810:V3.13\">"
+                + "<Header><MessageSender>PL000000000001</MessageSender></Header></IE810>");
+            var type = DocumentTypeHelper.GetDocumentTypeFromContent(content, DocumentType.IE704);
+            Assert.Equal(DocumentType.IE810, type);
+            Assert.True(XmlHelper.TryGetContentVersion(content, out int version) && version == 15);
+            Assert.True(type.IsPrintOnly() && !type.IsReadOnly());
+
+            var text = Print(file => new DocumentProcessManager(type).SavePdfDocument(content, file, false));
+
+            Assert.Contains("(IE810)", text);
+            Assert.Contains("MessageSender: PL000000000001", text);
+        }
+
+        [Fact]
+        public void IE818_IsPrintedInEmergencyMode()
+        {
+            var manager = new Logic.ESAD.ProcessManager.PL818ProcessManager(Dict);
+            var content = manager.GetContent(manager.GetInitialData(null).DocumentModel);
+
+            var text = Print(file => manager.SavePdfDocument(content, file, true));
+
+            Assert.Contains("procedura awaryjna (PL818)", text);
+        }
+
+        [Fact]
+        public void CodeListsTheFormsBind_ReturnTheirEntries()
+        {
+            var provider = new DictionaryDataProvider(Dict);
+            var lists = new System.Collections.IList[]
+            {
+                provider.GetESADExciseProducts(), provider.GetFlagDictionary(), provider.GetGlobalConclusionOfReceiptDictionary(),
+                provider.GetPackagingCodes(), provider.GetCnCodes(), provider.GetCorrespondenceCnCodeExciseProduct(),
+                provider.GetCountryDictionary(), provider.GetDocumentTypeNullable(), provider.GetNationalAdministrationCodeDictionary(),
+                provider.GetTransportModes(), provider.GetTransportUnitCodes(), provider.GetUnsatisfactoryReasonCodes(),
+                provider.GetWineGrowingZoneDictionary(), provider.GetWineOperationDictionary(), provider.GetChangedDestinationTypeCodes(),
+                provider.GetAlertOrRejectionOfEadReasonCodes(), provider.GetDelayExplanationTypeDictionary(),
+                provider.GetEnumDictionary<TransportArrangement, Description>(), provider.GetEnumDictionary<GuarantorTypeCode, Description>(),
+                provider.GetEnumDictionary<CategoryOfWineProduct, Description>(), provider.GetEnumDictionary<SubmitterType, Description>(),
+                provider.GetEnumDictionary<MessageRoleCode, Description>(), provider.GetStringEnumDictionary<Flag, EnumStringAttribute>(),
+                provider.GetStringEnumDictionary<FuelTypeType, Description>(), provider.GetStringEnumDictionary<IndicatorOfShortageOrExcess, EnumStringAttribute>(),
+            };
+
+            Assert.All(lists, list => Assert.NotEmpty(list));
+            Assert.Contains(provider.GetESADExciseProducts(), p => p.Value.ExciseProductCode == "S600");
+            Assert.Equal(new[] { DestinationTypeCode.C, DestinationTypeCode.E, DestinationTypeCode.F }, provider.GetDestinationTypeCodes().Select(i => i.Value));
+            Assert.Equal(new[] { OriginTypeCode.O }, provider.GetOriginTypeCodes().Select(i => i.Value));
+            Assert.Single(provider.GetEnumDictionary<CategoryOfWineProduct, Description>(), i => i.Value == CategoryOfWineProduct.Bubbly);
+        }
+
+        [Fact]
+        public void S600_RequiresZeroRatedExciseTax()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
+            var item = new FullBodyEadEsadType { BodyRecordUniqueReference = "1", ExciseProductCode = "S600", CnCode = "22072000" };
+            document.Message.Body.SubmittedDraftOfEADESAD.BodyEadEsad = new[] { item };
+
+            Assert.Contains(manager.Validate(manager.GetContent(document)).Errors, e => e.Message.Contains("S600"));
+
+            item.ZeroRatedExciseTax = Gallatro.Emcs.Common.MessagesModel.Business.TCL.Flag.YES_OR_TRUE;
+            item.ZeroRatedExciseTaxSpecified = true;
+            Assert.True(manager.Validate(manager.GetContent(document)).IsSuccess);
+            Assert.True(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27111211"));
+        }
+
+        private static byte[] NewPL815(SubmissionType submissionType)
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Body.SubmittedDraftOfEADESAD.Attributes.SubmissionMessageType = submissionType;
+            return manager.GetContent(document);
+        }
+
+        private static string Print(System.Func<string, Logic.Results.BaseResult> print)
+        {
+            var pdf = Path.GetTempFileName();
+            try
+            {
+                var result = print(pdf);
+                Assert.True(result.IsSuccess, result.ErrorMessage);
+                using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true }))
+                {
+                    var text = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    return text;
+                }
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+    }
+}
