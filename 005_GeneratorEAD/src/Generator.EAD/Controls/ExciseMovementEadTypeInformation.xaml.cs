@@ -1,5 +1,5 @@
 using Logic.EAD.Models;
-using Logic.EAD.Models.Interfaces;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using System.Windows;
 using System.Windows.Controls;
 

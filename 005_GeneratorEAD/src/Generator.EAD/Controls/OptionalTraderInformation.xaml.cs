@@ -1,6 +1,6 @@
 using Common;
 using Logic.EAD.Models;
-using Logic.EAD.Models.Interfaces;
+using ITraderType = Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces.IDeliveryPlaceTraderType;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -29,7 +29,18 @@ namespace Generator.EAD.Controls
 
         public static readonly DependencyProperty ToolTipTextProperty = DependencyProperty.Register("ToolTipText", typeof(object), typeof(OptionalTraderInformation), new PropertyMetadata(null));
 
-        public static readonly DependencyProperty HideLanguageProperty = DependencyProperty.Register("HideLanguage",typeof(bool),typeof(OptionalTraderInformation), new PropertyMetadata(null));
+        public static readonly DependencyProperty HideLanguageProperty = DependencyProperty.Register("HideLanguage",typeof(bool),typeof(OptionalTraderInformation), new PropertyMetadata(false));
+
+        public static readonly DependencyProperty TraderIdEnabledProperty = DependencyProperty.Register("TraderIdEnabled", typeof(bool), typeof(OptionalTraderInformation), new PropertyMetadata(true));
+
+        /// <summary>
+        /// Czy identyfikator podmiotu można wpisać (np. tylko dla zarejestrowanego odbiorcy).
+        /// </summary>
+        public bool TraderIdEnabled
+        {
+            get { return (bool)GetValue(TraderIdEnabledProperty); }
+            set { SetValue(TraderIdEnabledProperty, value); }
+        }
 
         public bool HideLanguage
         {

@@ -7,7 +7,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PlTypes
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public sealed class ExciseMovementType
+    public sealed class ExciseMovementType : Messages._Interfaces.IExciseMovementEadType
     {
         private string administrativeReferenceCodeField;
 

@@ -22,7 +22,7 @@ namespace Generator.ESAD.Controls
             "ToolTipText", typeof(object), typeof(ConsigneeTraderInformation), new PropertyMetadata(null));
 
         public static readonly DependencyProperty HideEORIProperty = DependencyProperty.Register("HideEORI", typeof(bool),
-            typeof(ConsigneeTraderInformation), new PropertyMetadata(null));
+            typeof(ConsigneeTraderInformation), new PropertyMetadata(false));
 
         public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
 

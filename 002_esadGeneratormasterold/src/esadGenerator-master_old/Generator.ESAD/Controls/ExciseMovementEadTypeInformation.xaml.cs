@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Logic.EAD.Models.Interfaces;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace Generator.ESAD.Controls

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using Common;
-using Logic.EAD.Models.Interfaces;
+using ITraderType = Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces.IDeliveryPlaceTraderType;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace Generator.ESAD.Controls
@@ -27,7 +27,11 @@ namespace Generator.ESAD.Controls
 
         public static readonly DependencyProperty HideLanguageProperty =
             DependencyProperty.Register(
-                "HideLanguage", typeof(bool), typeof(OptionalTraderInformation), new PropertyMetadata(null));
+                "HideLanguage", typeof(bool), typeof(OptionalTraderInformation), new PropertyMetadata(false));
+
+        public static readonly DependencyProperty TraderIdEnabledProperty =
+            DependencyProperty.Register(
+                "TraderIdEnabled", typeof(bool), typeof(OptionalTraderInformation), new PropertyMetadata(true));
 
         public OptionalTraderInformation()
         {
@@ -35,6 +39,15 @@ namespace Generator.ESAD.Controls
         }
 
         public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+
+        /// <summary>
+        /// Czy identyfikator podmiotu można wpisać (np. tylko dla zarejestrowanego odbiorcy).
+        /// </summary>
+        public bool TraderIdEnabled
+        {
+            get => (bool) GetValue(TraderIdEnabledProperty);
+            set => SetValue(TraderIdEnabledProperty, value);
+        }
 
         public bool HideLanguage
         {

@@ -1,5 +1,5 @@
 using Common;
-using Logic.EAD.Models.Interfaces;
+using ITraderType = Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces.IDeliveryPlaceTraderType;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL825;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -9,7 +9,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL818
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL818/2025/02/")]
-    public sealed class BodyReportOfReceiptExportType
+    public sealed partial class BodyReportOfReceiptExportType
     {
         
         private string bodyRecordUniqueReferenceField;

@@ -12,7 +12,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE813:V3.13")]
-    public sealed class UpdateEadEsadType
+    public sealed class UpdateEadEsadType : Messages._Interfaces.IExciseMovementEadType
     {
         private string administrativeReferenceCodeField;
         private string journeyTimeField;

@@ -149,7 +149,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE819 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE819:V3.13")]
-    public sealed partial class ExciseMovementType {
+    public sealed partial class ExciseMovementType : Messages._Interfaces.IExciseMovementEadType {
 
         private string administrativeReferenceCodeField;
 

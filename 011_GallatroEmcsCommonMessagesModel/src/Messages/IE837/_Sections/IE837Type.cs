@@ -185,7 +185,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE837 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE837:V3.13")]
-    public sealed partial class ExciseMovementType {
+    public sealed partial class ExciseMovementType : Messages._Interfaces.IExciseMovementEadType {
 
         private string administrativeReferenceCodeField;
 

@@ -161,7 +161,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE871 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE871:V3.13")]
-    public sealed partial class ExciseMovementType {
+    public sealed partial class ExciseMovementType : Messages._Interfaces.IExciseMovementEadType {
 
         private string administrativeReferenceCodeField;
 
