@@ -1,9 +1,9 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using Logic.Utils;
 using System.Reflection;
 using System.Windows.Data;
-using System.Xml.Serialization;
 
 namespace Generator.Common.Utils
 {
@@ -35,12 +35,8 @@ namespace Generator.Common.Utils
 
         private static string Code(object value)
         {
-            if (value is Enum)
-            {
-                var field = value.GetType().GetField(value.ToString());
-                return field?.GetCustomAttribute<XmlEnumAttribute>()?.Name ?? value.ToString();
-            }
-            return value.ToString();
+            var enumValue = value as Enum;
+            return enumValue != null ? EnumHelper.GetXmlCode(enumValue) : value.ToString();
         }
 
         private static object FromCode(Type type, string code)

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Schema;
-using System.Xml.Serialization;
 using SyntacticValidationResult = Logic.Results.ValidationResults.SyntacticValidationResult;
 
 namespace Logic.Utils
@@ -54,9 +53,7 @@ namespace Logic.Utils
 
         private static string GetSchemaName(TXsd schema)
         {
-            var field = typeof(TXsd).GetField(schema.ToString());
-            var xmlEnum = field?.GetCustomAttributes(typeof(XmlEnumAttribute), false).OfType<XmlEnumAttribute>().FirstOrDefault();
-            return xmlEnum?.Name ?? schema.ToString();
+            return EnumHelper.GetXmlCode(schema);
         }
     }
 }

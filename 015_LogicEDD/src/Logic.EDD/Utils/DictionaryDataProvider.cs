@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Serialization;
 using ExciseProductType = Logic.EDD.Models.ExciseProductType;
 using GlobalConclusionOfReceipt = Logic.EDD.Models.GlobalConclusionOfReceipt;
@@ -44,7 +43,7 @@ namespace Logic.EDD.Utils
         public List<DictionaryItem<DocumentType>> GetMessageTypeDictionary()
         {
             return Enum.GetValues<DocumentType>().Where(type => !type.IsPrintOnly())
-                .Select(type => new DictionaryItem<DocumentType>(type, $"{type} - {GetAttributeText<Description>(type)}")).ToList();
+                .Select(type => new DictionaryItem<DocumentType>(type, $"{type} - {EnumHelper.GetAttributeText<Description>(type)}")).ToList();
         }
 
         public List<DictionaryItem<IExciseProductType>> GetEDDExciseProducts()
@@ -120,12 +119,12 @@ namespace Logic.EDD.Utils
 
         public List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
         {
-            return Enum.GetValues<TEnum>().Select(value => new DictionaryItem<TEnum>(value, GetAttributeText<TAttribute>(value))).ToList();
+            return EnumHelper.GetEnumDictionary<TEnum, TAttribute>();
         }
 
         public List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
         {
-            return Enum.GetValues<TEnum>().Select(value => new DictionaryItem<string>(EnumCodeHelper.GetCode(value), GetAttributeText<TAttribute>(value))).ToList();
+            return EnumHelper.GetStringEnumDictionary<TEnum, TAttribute>();
         }
 
         private static List<DictionaryItem<string>> Codes<T>(T[] items, Func<T, string> code, Func<T, LSDDescriptionType[]> descriptions)
@@ -137,20 +136,6 @@ namespace Logic.EDD.Utils
         {
             var description = descriptions?.FirstOrDefault(d => d.language == _language) ?? descriptions?.FirstOrDefault();
             return description == null ? code : $"{code} - {description.Value}";
-        }
-
-        private static string GetAttributeText<TAttribute>(Enum value) where TAttribute : Attribute
-        {
-            var attribute = value.GetType().GetField(value.ToString())?.GetCustomAttributes(typeof(TAttribute), false).FirstOrDefault();
-            switch (attribute)
-            {
-                case Description description:
-                    return description.Value;
-                case EnumStringAttribute enumString:
-                    return enumString.Value;
-                default:
-                    return value.ToString();
-            }
         }
     }
 }

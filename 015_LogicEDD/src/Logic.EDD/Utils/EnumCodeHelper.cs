@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Xml.Serialization;
+using Logic.Utils;
 
 namespace Logic.EDD.Utils
 {
@@ -29,7 +29,7 @@ namespace Logic.EDD.Utils
             if (target == typeof(string))
                 return code;
 
-            var field = target.GetFields().Where(f => f.IsLiteral).FirstOrDefault(f => GetCode(f) == code);
+            var field = target.GetFields().Where(f => f.IsLiteral).FirstOrDefault(f => EnumHelper.GetXmlCode(f) == code);
             if (field == null)
                 throw new ArgumentException($"Kod {code} nie występuje w {target.Name}");
 
@@ -41,12 +41,7 @@ namespace Logic.EDD.Utils
         /// </summary>
         public static string GetCode(Enum value)
         {
-            return GetCode(value.GetType().GetField(value.ToString()));
-        }
-
-        private static string GetCode(System.Reflection.FieldInfo field)
-        {
-            return field.GetCustomAttributes(typeof(XmlEnumAttribute), false).OfType<XmlEnumAttribute>().FirstOrDefault()?.Name ?? field.Name;
+            return EnumHelper.GetXmlCode(value);
         }
     }
 }

@@ -163,30 +163,12 @@ namespace Logic.EAD.Utils
 
 		public List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
 		{
-			return Enum.GetValues(typeof(TEnum)).Cast<TEnum>()
-				.Select(v => new DictionaryItem<TEnum>(v, AttributeValue<TAttribute>(v) ?? v.ToString()))
-				.ToList();
+			return EnumHelper.GetEnumDictionary<TEnum, TAttribute>();
 		}
 
 		public List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
 		{
-			return Enum.GetValues(typeof(TEnum)).Cast<TEnum>()
-				.Select(v => new DictionaryItem<string>(XmlCode(v), AttributeValue<TAttribute>(v) ?? v.ToString()))
-				.ToList();
-		}
-
-		private static string XmlCode(Enum value)
-		{
-			var field = value.GetType().GetField(value.ToString());
-			var xmlEnum = field.GetCustomAttributes(typeof(XmlEnumAttribute), false).OfType<XmlEnumAttribute>().FirstOrDefault();
-			return xmlEnum?.Name ?? value.ToString();
-		}
-
-		private static string AttributeValue<TAttribute>(Enum value) where TAttribute : Attribute
-		{
-			var field = value.GetType().GetField(value.ToString());
-			var attribute = field.GetCustomAttributes(typeof(TAttribute), false).FirstOrDefault();
-			return attribute?.GetType().GetProperty("Value")?.GetValue(attribute) as string;
+			return EnumHelper.GetStringEnumDictionary<TEnum, TAttribute>();
 		}
 
 		private static List<DictionaryItem<string>> Items<T>(IEnumerable<T> list, Func<T, string> code, Func<T, LSDDescriptionType[]> descriptions)
