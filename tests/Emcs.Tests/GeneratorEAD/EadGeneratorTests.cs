@@ -140,6 +140,7 @@ namespace Emcs.Tests.GeneratorEAD
             Assert.Contains(provider.GetEADExciseProducts(), p => p.Value.ExciseProductCode == "E430" && p.Value.ExciseProductsCategoryCode == "E");
             Assert.Contains(provider.GetPackagingCodes(), p => ((PackagingCodeType)p.Value).PackagingCode == "CT");
             Assert.Contains(provider.GetCnCodes(), c => c.Value == "27101943");
+            Assert.Contains(provider.GetLanguageCodes(), l => l.Value == "pl");
             Assert.Contains(provider.GetCorrespondenceCnCodeExciseProduct(), c => c.Value == "22030001");
             Assert.All(new[]
             {

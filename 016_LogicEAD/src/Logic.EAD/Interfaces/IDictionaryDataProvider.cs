@@ -34,6 +34,8 @@ namespace Logic.EAD.Interfaces
 
 		List<DictionaryItem<string>> GetCountryDictionary();
 
+		List<DictionaryItem<string>> GetLanguageCodes();
+
 		List<DictionaryItem<string>> GetDocumentTypeNullable();
 
 		List<DictionaryItem<string>> GetNationalAdministrationCodeDictionary();

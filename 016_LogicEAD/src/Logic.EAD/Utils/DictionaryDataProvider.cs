@@ -101,6 +101,11 @@ namespace Logic.EAD.Utils
 			return Items(_codes.Country, c => c.CountryCode, c => c.LanguageSpecificData);
 		}
 
+		public List<DictionaryItem<string>> GetLanguageCodes()
+		{
+			return Items(_codes.LanguageCode, c => c.LanguageCode, c => c.LanguageSpecificData);
+		}
+
 		public List<DictionaryItem<string>> GetDocumentTypeNullable()
 		{
 			return Nullable(Items(_codes.TypeOfDocument, c => c.TypeOfDocumentCode, c => c.LanguageSpecificData));

@@ -32,6 +32,8 @@ namespace Logic.ESAD.Interfaces
 
 		List<DictionaryItem<string>> GetCountryDictionary();
 
+		List<DictionaryItem<string>> GetLanguageCodes();
+
 		List<DictionaryItem<string>> GetDocumentTypeNullable();
 
 		List<DictionaryItem<string>> GetNationalAdministrationCodeDictionary();

@@ -73,6 +73,8 @@ namespace Logic.ESAD.Utils
 
 		public List<DictionaryItem<string>> GetCountryDictionary() => _codes.GetCountryDictionary();
 
+		public List<DictionaryItem<string>> GetLanguageCodes() => _codes.GetLanguageCodes();
+
 		public List<DictionaryItem<string>> GetDocumentTypeNullable() => _codes.GetDocumentTypeNullable();
 
 		public List<DictionaryItem<string>> GetNationalAdministrationCodeDictionary() => _codes.GetNationalAdministrationCodeDictionary();
