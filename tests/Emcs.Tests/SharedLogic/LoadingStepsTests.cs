@@ -77,13 +77,21 @@ namespace Emcs.Tests.SharedLogic
 
         [Theory]
         [InlineData("DD815", DocumentType.DD815)]
-        [InlineData("IE818", DocumentType.DD818)]
+        [InlineData("PL815", DocumentType.Brak)]
         [InlineData("Unsupported", default(DocumentType))]
         public void DocumentType_IsFoundFromTheRootElement(string rootName, DocumentType expected)
         {
             byte[] content = Encoding.UTF8.GetBytes($"<{rootName} xmlns=\"urn:x\"/>");
 
             Assert.Equal(expected, DocumentTypeHelper.GetDocumentTypeFromContent(content, DocumentType.DD801));
+        }
+
+        [Fact]
+        public void IERoot_IsTakenAsThePLType_ByTheEADGenerator()
+        {
+            byte[] content = Encoding.UTF8.GetBytes("<IE818 xmlns=\"urn:x\"/>");
+
+            Assert.Equal(Common.EAD.Enums.DocumentType.PL818, DocumentTypeHelper.GetDocumentTypeFromContent(content, Common.EAD.Enums.DocumentType.PL019));
         }
 
         [Fact]

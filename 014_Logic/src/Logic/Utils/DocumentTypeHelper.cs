@@ -16,8 +16,8 @@ namespace Logic.Utils
     {
         /// <summary>
         /// Typ komunikatu według nazwy elementu głównego. Gdy nazwa nie jest wartością wyliczenia,
-        /// jej dwuliterowy przedrostek zastępuje się przedrostkiem typów generatora wziętym z <paramref name="generatorType"/>
-        /// (np. IE810 -> PL810 dla typów PL...); wreszcie szuka się wartości, której EnumStringAttribute równa się nazwie
+        /// jej dwuliterowy przedrostek IE lub PL zastępuje się przedrostkiem IE lub PL typów generatora wziętym z <paramref name="generatorType"/>
+        /// (np. IE810 -> PL810 dla typów PL...; typy DD nie przejmują nazw IE ani PL); wreszcie szuka się wartości, której EnumStringAttribute równa się nazwie
         /// elementu. Nieznany typ: wartość domyślna wyliczenia (0).
         /// </summary>
         public static TDoc GetDocumentTypeFromContent<TDoc>(byte[] content, TDoc generatorType) where TDoc : struct, Enum
@@ -30,7 +30,8 @@ namespace Logic.Utils
                 return documentType;
 
             string prefix = generatorType.ToString().Substring(0, Math.Min(2, generatorType.ToString().Length));
-            if (rootName.Length > 2 && TryParse(prefix + rootName.Substring(2), out documentType))
+            string[] swappedPrefixes = { "IE", "PL" };
+            if (rootName.Length > 2 && swappedPrefixes.Contains(prefix) && swappedPrefixes.Contains(rootName.Substring(0, 2)) && TryParse(prefix + rootName.Substring(2), out documentType))
                 return documentType;
 
             var field = typeof(TDoc).GetFields().FirstOrDefault(f => f.GetCustomAttributes(typeof(EnumStringAttribute), false)
