@@ -84,7 +84,7 @@ namespace Generator.EDD.ViewModel
 
                 if (reportOfReceipt.GlobalConclusionOfReceipt == GlobalConclusionOfReceipt._1 || reportOfReceipt.GlobalConclusionOfReceipt == GlobalConclusionOfReceipt._21)
                 {
-                    ((DD818Type)DocumentModel).Body.AcceptedOrRejectedReportOfReceipt.BodyReportOfReceiptObservableCollection = null;
+                    ((DD818Type)DocumentModel).Body.AcceptedOrRejectedReportOfReceipt.BodyReportOfReceiptObservableCollection.Clear();
                 }
                 else
                 {
