@@ -6,6 +6,8 @@ using Common.ESAD.Enums;
 using Gallatro.Emcs.Common.Common;
 using Gallatro.Emcs.Common.Common.Enums;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL816;
+using Gallatro.Emcs.Common.MessagesModel.Business.PL818;
 using Logic.ESAD.Models;
 using Logic.ESAD.ProcessManagers;
 using Logic.ESAD.Utils;
@@ -113,6 +115,36 @@ namespace Emcs.Tests.GeneratorESAD
         }
 
         [Fact]
+        public void IE815_IsPrintedWithItsESADTitle()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var content = manager.GetContent(manager.GetInitialData(null).DocumentModel);
+
+            var text = Print(file => manager.SavePdfDocument(content, file, false));
+
+            Assert.Contains("Projekt e-SAD (PL815)", text);
+        }
+
+        [Fact]
+        public void NewIE816_SavesMovementOfficeAndGuarantee_AndReadsThemBack()
+        {
+            var manager = new PL816ProcessManager(Dict);
+            var document = (DocumentModel<PL816Type>)manager.GetInitialData(null).DocumentModel;
+            var information = document.Message.Body.InformationForMovementGuarantee;
+            information.ExciseMovement.AdministrativeReferenceCode = "26PLAAAAAAAAAAAAAAAA1";
+            information.DestinationOffice.ReferenceNumber = "PL000000";
+            information.MovementGuarantee.GuaranteeReferenceNumber = "GRN-1";
+
+            var loaded = manager.GetInitialData(manager.GetContent(document));
+
+            Assert.True(loaded.IsSuccess, loaded.ErrorMessage);
+            var read = ((DocumentModel<PL816Type>)loaded.DocumentModel).Message.Body.InformationForMovementGuarantee;
+            Assert.Equal("26PLAAAAAAAAAAAAAAAA1", read.ExciseMovement.AdministrativeReferenceCode);
+            Assert.Equal("PL000000", read.DestinationOffice.ReferenceNumber);
+            Assert.Equal("GRN-1", read.MovementGuarantee.GuaranteeReferenceNumber);
+        }
+
+        [Fact]
         public void CodeListsTheFormsBind_ReturnTheirEntries()
         {
             var provider = new DictionaryDataProvider(Dict);
@@ -138,7 +170,7 @@ namespace Emcs.Tests.GeneratorESAD
         }
 
         [Fact]
-        public void S600_RequiresZeroRatedExciseTax()
+        public void S600_RequiresZeroRatedExciseTax_OnGoodsLinesThatHaveIt()
         {
             var manager = new PL815ProcessManager(Dict);
             var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
@@ -151,6 +183,11 @@ namespace Emcs.Tests.GeneratorESAD
             item.ZeroRatedExciseTaxSpecified = true;
             Assert.True(manager.Validate(manager.GetContent(document)).IsSuccess);
             Assert.True(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27111211"));
+
+            var ie818 = new Logic.ESAD.ProcessManager.PL818ProcessManager(Dict);
+            var report = (DocumentModel<PL818Type>)ie818.GetInitialData(null).DocumentModel;
+            report.Message.Body.AcceptedOrRejectedReportOfReceiptExportWithGuarantee.BodyReportOfReceiptExport = new[] { new BodyReportOfReceiptExportType { BodyRecordUniqueReference = "1", ExciseProductCode = "S600" } };
+            Assert.DoesNotContain(ie818.Validate(ie818.GetContent(report)).Errors, e => e.Message.Contains("S600"));
         }
 
         private static byte[] NewPL815(SubmissionType submissionType)

@@ -50,7 +50,8 @@ namespace Logic.ESAD.ProcessManagers
 		}
 
 		/// <summary>
-		/// Walidacja względem schematu XSD e-SAD oraz reguła stawki zerowej dla wyrobu S600.
+		/// Walidacja względem schematu XSD e-SAD oraz reguła stawki zerowej dla wyrobu S600 w pozycjach towarowych,
+		/// które mają pole stawki zerowej (BodyEadEsad komunikatu IE815, BodyEsad komunikatu IE816).
 		/// </summary>
 		public SyntacticValidationResult Validate(byte[] content)
 		{
@@ -69,7 +70,7 @@ namespace Logic.ESAD.ProcessManagers
 				return result;
 			}
 
-			var products = document.Descendants().Where(e => e.Elements().Any(c => c.Name.LocalName == "ExciseProductCode"));
+			var products = document.Descendants().Where(e => (e.Name.LocalName == "BodyEadEsad" || e.Name.LocalName == "BodyEsad") && e.Elements().Any(c => c.Name.LocalName == "ExciseProductCode"));
 			foreach (var product in products)
 			{
 				var exciseProductCode = product.Elements().First(c => c.Name.LocalName == "ExciseProductCode").Value;

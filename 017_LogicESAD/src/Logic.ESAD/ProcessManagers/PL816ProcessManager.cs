@@ -26,7 +26,7 @@ namespace Logic.ESAD.ProcessManagers
 				return new PL816Type
 				{
 					Header = CreateHeader(),
-					Body = new BodyType { InformationForMovementGuarantee = new InformationForMovementGuaranteeType() },
+					Body = new BodyType { InformationForMovementGuarantee = new InformationForMovementGuaranteeType { ExciseMovement = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.ExciseMovementType(), DestinationOffice = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.CustomsOfficeType(), MovementGuarantee = new MovementGuaranteeType() } },
 				};
 			}
 		}

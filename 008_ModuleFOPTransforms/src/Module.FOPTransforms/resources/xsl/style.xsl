@@ -16,7 +16,13 @@
       </fo:layout-master-set>
       <fo:page-sequence master-reference="A4">
         <fo:flow flow-name="xsl-region-body">
-          <fo:block font-size="14pt" font-weight="bold" space-after="5mm"><xsl:value-of select="$title"/></fo:block>
+          <fo:block font-size="14pt" font-weight="bold" space-after="5mm">
+            <!-- Komunikat e-SAD (przestrzeń nazw wydania ESAD): tytuł z e-SAD w miejscu e-AD. -->
+            <xsl:choose>
+              <xsl:when test="contains(namespace-uri(/*), 'ESAD') and contains($title, 'e-AD')"><xsl:value-of select="concat(substring-before($title, 'e-AD'), 'e-SAD', substring-after($title, 'e-AD'))"/></xsl:when>
+              <xsl:otherwise><xsl:value-of select="$title"/></xsl:otherwise>
+            </xsl:choose>
+          </fo:block>
           <xsl:apply-templates select="/*/*"/>
         </fo:flow>
       </fo:page-sequence>
