@@ -24,7 +24,11 @@ namespace Generator.ESAD.Controls
         public static readonly DependencyProperty HideEORIProperty = DependencyProperty.Register("HideEORI", typeof(bool),
             typeof(ConsigneeTraderInformation), new PropertyMetadata(false));
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>) GetValue(LanguageCodeCollectionDependencyProperty);
+            set => SetValue(LanguageCodeCollectionDependencyProperty, value);
+        }
 
         public IConsigneeTraderType ConsigneeTraderInfo
         {

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using Logic.Models;
+using Logic.Utils;
 
 namespace Generator.ESAD.Utils
 {
@@ -21,7 +22,8 @@ namespace Generator.ESAD.Utils
         /// </returns>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if ((DestinationTypeCode) value == DestinationTypeCode.C)
+            // Pole modelu komunikatu (011) albo wyliczenie Logic.Models - po kodzie EMCS.
+            if (value is Enum code && EnumHelper.GetXmlCode(code) == EnumHelper.GetXmlCode(DestinationTypeCode.C))
                 return true;
             return false;
         }
