@@ -5,6 +5,8 @@ using System.Text;
 using Common.EAD.Enums;
 using Gallatro.Emcs.Common.Common;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
+using PL814 = Gallatro.Emcs.Common.MessagesModel.Business.PL814;
+using PlTypes = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes;
 using Logic.EAD.Models;
 using Logic.EAD.ProcessManagers;
 using Logic.EAD.Utils;
@@ -62,6 +64,33 @@ namespace Emcs.Tests.GeneratorEAD
             Assert.True(loaded.IsSuccess);
             Assert.Equal("PL11111111111", loaded.DocumentModel.Header.MessageSender);
             Assert.Equal("LRN-815", ((DocumentModel<PL815Type>)loaded.DocumentModel).Message.Body.SubmittedDraftOfEADESAD.EadEsadDraft.LocalReferenceNumber);
+        }
+
+        [Fact]
+        public void NewPL814_WithGoodsLinesPackagesTransportAndGuarantee_IsSavedAsValidXml_AndReadBack()
+        {
+            var manager = new PL814ProcessManager(Dict);
+            var created = manager.GetInitialData(null);
+            var draft = ((DocumentModel<PL814.PL814Type>)created.DocumentModel).Message.Body.SubmittedDraftOfDelivery;
+            draft.Attributes.MovementCode = PlTypes.MovementCodeType.K;
+            draft.EadDraft.LocalReferenceNumber = "LRN-814";
+            draft.HeaderEad.DestinationTypeCode = Gallatro.Emcs.Common.MessagesModel.Business.TCL.DestinationTypeCode.Item7;
+            draft.TransportMode.TransportModeCode = "3";
+            draft.TransportDetails = new[] { new PL814.TransportDetailsType { TransportUnitCode = "1" } };
+            draft.MovementGuarantee.GuarantorTypeCode = Gallatro.Emcs.Common.MessagesModel.Business.TCL.GuarantorTypeCode.Item2;
+            draft.MovementGuarantee.GuarantorTrader = new[] { new PlTypes.GuarantorTraderType { TraderName = "Gwarant" } };
+            draft.BodyEad = new[] { new PL814.BodyEadType { BodyRecordUniqueReference = "1", ExciseProductCode = "E700", CnCode = "27111211", Quantity = 100, GrossMass = 60, NetMass = 50,
+                Package = new[] { new PlTypes.PackageType { KindOfPackages = "CT", NumberOfPackages = "2" } } } };
+
+            var content = manager.GetContent(created.DocumentModel);
+            var validation = manager.Validate(content);
+            Assert.True(validation.IsSuccess, validation.ErrorMessage + string.Join("; ", validation.Errors.Select(e => e.Message)));
+
+            var loaded = ((DocumentModel<PL814.PL814Type>)manager.GetInitialData(content).DocumentModel).Message.Body.SubmittedDraftOfDelivery;
+            Assert.Equal("CT", loaded.BodyEad.Single().Package.Single().KindOfPackages);
+            Assert.Equal("1", loaded.TransportDetails.Single().TransportUnitCode);
+            Assert.Equal("Gwarant", loaded.MovementGuarantee.GuarantorTrader.Single().TraderName);
+            Assert.Equal(Gallatro.Emcs.Common.MessagesModel.Business.TCL.DestinationTypeCode.Item7, loaded.HeaderEad.DestinationTypeCode);
         }
 
         [Fact]
@@ -156,6 +185,20 @@ namespace Emcs.Tests.GeneratorEAD
         }
 
         [Fact]
+        public void OriginAndDestinationLists_HoldOnlyCodesTheAccessCheckAccepts_EachOnce()
+        {
+            var provider = new DictionaryDataProvider(Dict);
+            var codes = provider.GetOriginTypeCodes().Select(i => "<OriginTypeCode>" + EnumHelper.GetXmlCode(i.Value) + "</OriginTypeCode>")
+                .Concat(provider.GetDestinationTypeCodes().Select(i => "<DestinationTypeCode>" + EnumHelper.GetXmlCode(i.Value) + "</DestinationTypeCode>"))
+                .Concat(provider.GetChangedDestinationTypeCodes().Select(i => "<DestinationTypeCode>" + EnumHelper.GetXmlCode(i.Value) + "</DestinationTypeCode>"))
+                .ToList();
+
+            Assert.Contains("<DestinationTypeCode>7</DestinationTypeCode>", codes);
+            Assert.All(codes, code => Assert.True(new MessageAccessResolver().ResolveMessageAccess(Encoding.UTF8.GetBytes("<PL815>" + code + "</PL815>"), DocumentType.PL815), code));
+            Assert.Single(provider.GetEnumDictionary<CategoryOfWineProduct, Gallatro.Emcs.Common.Common.Enums.Description>(), i => i.DisplayMember == "Inne");
+        }
+
+        [Fact]
         public void GuarantorRule_AnswersForCodesOnEachSide()
         {
             Assert.Contains(GuarantorTypeCode.Item2, GuarantorTraderHelper.OneGuarantorCodes);
@@ -168,6 +211,7 @@ namespace Emcs.Tests.GeneratorEAD
         {
             Assert.True(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27050000"));
             Assert.True(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27101211"));
+            Assert.Contains(new DictionaryDataProvider(Dict).GetCnCodes(), c => ZeroRatedExciseTaxHelper.CnCodesWhichApplies(c.Value));
             Assert.False(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("27101943"));
             Assert.False(ZeroRatedExciseTaxHelper.CnCodesWhichApplies("22030001"));
         }

@@ -66,6 +66,7 @@ namespace Logic.Models
         [XmlEnum("2")] [Description("Zarejestrowany odbiorca")] RegisteredConsignee,
         [XmlEnum("3")] [Description("Tymczasowo zarejestrowany odbiorca")] TemporaryRegisteredConsignee,
         [XmlEnum("4")] [Description("Dostawa bezpośrednia")] DirectDelivery,
+        [XmlEnum("5")] [Description("Organizacje zwolnione")] ExemptedOrganisations,
         [XmlEnum("6")] [Description("Eksport")] Export,
         [XmlEnum("8")] [Description("Miejsce przeznaczenia nieznane")] UnknownDestination,
     }

@@ -17,7 +17,7 @@ namespace Logic.EAD.ProcessManagers
 			return new Gallatro.Emcs.Common.MessagesModel.Business.PL814.PL814Type
 			{
 				Header = CreateHeader(),
-				Body = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.BodyType { SubmittedDraftOfDelivery = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.SubmittedDraftOfDeliveryType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.AttributesType(), ConsigneeTrader = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.ConsigneeTraderType(), ConsignorTrader = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.ConsignorTraderType() } },
+				Body = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.BodyType { SubmittedDraftOfDelivery = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.SubmittedDraftOfDeliveryType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.AttributesType(), ConsigneeTrader = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.ConsigneeTraderType(), ConsignorTrader = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.ConsignorTraderType(), EadDraft = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.EadDraftType(), HeaderEad = new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.HeaderEadEsadType(), TransportMode = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.TransportModeType(), MovementGuarantee = new Gallatro.Emcs.Common.MessagesModel.Business.PL814.MovementGuaranteeType() } },
 			};
 		}
 	}

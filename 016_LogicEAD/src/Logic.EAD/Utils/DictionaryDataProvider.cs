@@ -55,19 +55,31 @@ namespace Logic.EAD.Utils
 			return GetEnumDictionary<Flag, Gallatro.Emcs.Common.Common.Enums.Description>();
 		}
 
+		/// <summary>
+		/// Kody miejsca przeznaczenia e-AD: bez kodów e-SAD, które odrzuca MessageAccessResolver.
+		/// </summary>
 		public List<DictionaryItem<DestinationTypeCode>> GetDestinationTypeCodes()
 		{
-			return GetEnumDictionary<DestinationTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>();
+			return GetEnumDictionary<DestinationTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>()
+				.Where(i => !MessageAccessResolver.EsadDestinationTypeCodes.Contains(EnumHelper.GetXmlCode(i.Value)))
+				.ToList();
 		}
 
 		public List<DictionaryItem<ChangedDestinationTypeCode>> GetChangedDestinationTypeCodes()
 		{
-			return GetEnumDictionary<ChangedDestinationTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>();
+			return GetEnumDictionary<ChangedDestinationTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>()
+				.Where(i => !MessageAccessResolver.EsadDestinationTypeCodes.Contains(EnumHelper.GetXmlCode(i.Value)))
+				.ToList();
 		}
 
+		/// <summary>
+		/// Kody miejsca pochodzenia e-AD: bez kodu e-SAD (zapłacona akcyza), który odrzuca MessageAccessResolver.
+		/// </summary>
 		public List<DictionaryItem<OriginTypeCode>> GetOriginTypeCodes()
 		{
-			return GetEnumDictionary<OriginTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>();
+			return GetEnumDictionary<OriginTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>()
+				.Where(i => EnumHelper.GetXmlCode(i.Value) != MessageAccessResolver.EsadOriginTypeCode)
+				.ToList();
 		}
 
 		public List<DictionaryItem<GlobalConclusionOfReceipt>> GetGlobalConclusionOfReceiptDictionary()
@@ -168,7 +180,8 @@ namespace Logic.EAD.Utils
 
 		public List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
 		{
-			return EnumHelper.GetEnumDictionary<TEnum, TAttribute>();
+			// Nazwy e-SAD bywają drugą nazwą tego samego kodu (np. CategoryOfWineProduct.Bubbly = Corection): jedna pozycja na kod.
+			return EnumHelper.GetEnumDictionary<TEnum, TAttribute>().GroupBy(i => i.Value).Select(g => g.First()).ToList();
 		}
 
 		public List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute

@@ -13,7 +13,9 @@ namespace Logic.EAD.Utils
 	/// </summary>
 	public class MessageAccessResolver
 	{
-		private static readonly string[] EsadDestinationTypeCodes = { "9", "10", "11" };
+		internal static readonly string[] EsadDestinationTypeCodes = { "9", "10", "11" };
+
+		internal const string EsadOriginTypeCode = "3";
 
 		/// <summary>
 		/// True, gdy komunikat może być otwarty w generatorze e-AD.
@@ -36,7 +38,7 @@ namespace Logic.EAD.Utils
 			var isEsad = document.Descendants().Any(e =>
 				(e.Name.LocalName == "SubmissionMessageType" && e.Value.Trim() == "3") ||
 				(e.Name.LocalName == "DestinationTypeCode" && EsadDestinationTypeCodes.Contains(e.Value.Trim())) ||
-				(e.Name.LocalName == "OriginTypeCode" && e.Value.Trim() == "3"));
+				(e.Name.LocalName == "OriginTypeCode" && e.Value.Trim() == EsadOriginTypeCode));
 
 			return !isEsad;
 		}

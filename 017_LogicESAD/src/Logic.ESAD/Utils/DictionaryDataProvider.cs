@@ -102,7 +102,7 @@ namespace Logic.ESAD.Utils
 
 		public List<DictionaryItem<ChangedDestinationTypeCode>> GetChangedDestinationTypeCodes()
 		{
-			return _codes.GetChangedDestinationTypeCodes()
+			return GetEnumDictionary<ChangedDestinationTypeCode, Gallatro.Emcs.Common.Common.Enums.Description>()
 				.Where(i => EsadChangedDestinationTypeCodes.Contains(i.Value))
 				.ToList();
 		}

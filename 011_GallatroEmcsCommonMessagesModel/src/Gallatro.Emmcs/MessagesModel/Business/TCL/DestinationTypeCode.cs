@@ -34,6 +34,10 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.TCL
         [PentaHub.EnumUtils.Attributes.DescriptionAttribute("Eksport")]
         Item6,
 
+        [XmlEnumAttribute("7")]
+        [PentaHub.EnumUtils.Attributes.DescriptionAttribute("Wyprowadzenie do konsumpcji")]
+        Item7,
+
         [XmlEnumAttribute("8")]
         [PentaHub.EnumUtils.Attributes.DescriptionAttribute("Miejsce przeznaczenia nieznane")]
         Item8,
