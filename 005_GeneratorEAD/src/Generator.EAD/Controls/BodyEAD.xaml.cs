@@ -1,5 +1,5 @@
 using Common;
-using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using Logic.Models.Interfaces;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -17,11 +17,11 @@ namespace Generator.EAD.Controls
             InitializeComponent();
         }
 
-        public static readonly DependencyProperty BodyEADInfoProperty = DependencyProperty.Register("BodyEADInfo", typeof(BodyEadType), typeof(BodyEAD), null);
+        public static readonly DependencyProperty BodyEADInfoProperty = DependencyProperty.Register("BodyEADInfo", typeof(IBodyEad), typeof(BodyEAD), null);
 
-        public BodyEadType BodyEADInfo
+        public IBodyEad BodyEADInfo
         {
-            get { return (BodyEadType)GetValue(BodyEADInfoProperty); }
+            get { return (IBodyEad)GetValue(BodyEADInfoProperty); }
             set { SetValue(BodyEADInfoProperty, value); }
         }
 

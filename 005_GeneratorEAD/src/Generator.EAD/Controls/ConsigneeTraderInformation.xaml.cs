@@ -13,7 +13,11 @@ namespace Generator.EAD.Controls
         public static readonly DependencyProperty ConsigneeTraderInfoDependencyProperty
          = DependencyProperty.Register("ConsigneeTraderInfo", typeof(IConsigneeTraderType), typeof(ConsigneeTraderInformation), new PropertyMetadata(null));
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(LanguageCodeCollectionDependencyProperty); }
+            set { SetValue(LanguageCodeCollectionDependencyProperty, value); }
+        }
 
         public static readonly DependencyProperty LanguageCodeCollectionDependencyProperty
          = DependencyProperty.Register("LanguageCodeCollection", typeof(ObservableCollection<DictionaryItem<string>>), typeof(ConsigneeTraderInformation));
