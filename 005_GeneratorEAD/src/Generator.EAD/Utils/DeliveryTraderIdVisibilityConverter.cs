@@ -1,4 +1,5 @@
 using Logic.Models;
+using Logic.Utils;
 using System;
 using System.Windows.Data;
 
@@ -9,7 +10,8 @@ namespace Generator.EAD.Utils
 	{
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			if ((DestinationTypeCode)value == DestinationTypeCode.RegisteredConsignee)
+			// Pole modelu komunikatu (011) albo wyliczenie Logic.Models - po kodzie EMCS.
+			if (value is Enum code && EnumHelper.GetXmlCode(code) == EnumHelper.GetXmlCode(DestinationTypeCode.RegisteredConsignee))
 				return true;
 
 			return false;
