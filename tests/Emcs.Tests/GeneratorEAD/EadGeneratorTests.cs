@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Common.EAD.Enums;
+using Emcs.Tests.BusinessValidator;
 using Gallatro.Emcs.Common.Common;
+using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
 using PL814 = Gallatro.Emcs.Common.MessagesModel.Business.PL814;
 using PlTypes = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes;
@@ -91,6 +93,81 @@ namespace Emcs.Tests.GeneratorEAD
             Assert.Equal("1", loaded.TransportDetails.Single().TransportUnitCode);
             Assert.Equal("Gwarant", loaded.MovementGuarantee.GuarantorTrader.Single().TraderName);
             Assert.Equal(Gallatro.Emcs.Common.MessagesModel.Business.TCL.DestinationTypeCode.Item7, loaded.HeaderEad.DestinationTypeCode);
+        }
+
+        /// <summary>
+        /// An export PL815 from a tax warehouse filled only through the fields its form binds: goods lines with alcoholic strength,
+        /// degree Plato, density, flags, fiscal mark and retail price, the place of dispatch and the transport arranger through the
+        /// trader control's Traderid, the customs offices. It is saved valid, read back, and the validator example finds nothing in it.
+        /// </summary>
+        [Fact]
+        public void PL815_FilledThroughTheFormsFields_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000001";
+            var draft = document.Message.Body.SubmittedDraftOfEADESAD;
+            draft.Attributes.SubmissionMessageType = Gallatro.Emcs.Common.MessagesModel.Business.TCL.SubmissionType.Item1;
+            draft.Attributes.MovementCode = PlTypes.MovementCodeType.K;
+            draft.ConsigneeTrader = new PlTypes.ConsigneeTraderType { Traderid = "PL00000000002", TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Kraków", language = "pl" };
+            draft.ConsignorTrader.TraderExciseNumber = "PL00000000001";
+            draft.ConsignorTrader.TraderName = "Wysyłający";
+            draft.ConsignorTrader.StreetName = "Leśna";
+            draft.ConsignorTrader.Postcode = "00-002";
+            draft.ConsignorTrader.City = "Warszawa";
+            draft.PlaceOfDispatchTrader = Trader(new PlTypes.PlaceOfDispatchTraderType(), "PL00000000001");
+            draft.TransportArrangerTrader = Trader(new PlTypes.TransportTraderType(), "PL1234567890");
+            draft.DeliveryPlaceCustomsOffice = new PlTypes.CustomsOfficeType { ReferenceNumber = "PL000000" };
+            draft.CompetentAuthorityDispatchOffice = new PlTypes.CustomsOfficeType { ReferenceNumber = "PL000000" };
+            draft.EadEsadDraft.LocalReferenceNumber = "00000000001000012026001";
+            draft.EadEsadDraft.DateOfDispatch = new DateTime(2026, 12, 2);
+            draft.EadEsadDraft.OriginTypeCode = Gallatro.Emcs.Common.MessagesModel.Business.TCL.OriginTypeCode.Item1;
+            draft.HeaderEadEsad.DestinationTypeCode = Gallatro.Emcs.Common.MessagesModel.Business.TCL.DestinationTypeCode.Item6;
+            draft.HeaderEadEsad.JourneyTime = "D02";
+            draft.HeaderEadEsad.TransportArrangement = Gallatro.Emcs.Common.MessagesModel.Business.TCL.TransportArrangement.Item4;
+            draft.TransportMode.TransportModeCode = "3";
+            draft.TransportDetails = new[] { new PlTypes.TransportDetailsType { TransportUnitCode = "1", IdentityOfTransportUnits = "WA12345" } };
+            draft.MovementGuarantee.GuarantorTypeCode = Gallatro.Emcs.Common.MessagesModel.Business.TCL.GuarantorTypeCode.Item1;
+            draft.MovementGuarantee.GuaranteeReferenceNumber = "26PL0000G000000001";
+            var yes = Gallatro.Emcs.Common.MessagesModel.Business.TCL.Flag.YES_OR_TRUE;
+            draft.BodyEadEsad = new[]
+            {
+                Line("1", "W200", "22042109", l => { l.AlcoholicStrengthByVolumeInPercentage = 12.5m; l.AlcoholicStrengthByVolumeInPercentageSpecified = true; }),
+                Line("2", "B000", "22030001", l => { l.AlcoholicStrengthByVolumeInPercentage = 5m; l.AlcoholicStrengthByVolumeInPercentageSpecified = true; l.DegreePlato = 12m; l.DegreePlatoSpecified = true; }),
+                Line("3", "E430", "27101943", l => { l.Density = 830m; l.DensitySpecified = true; l.BiofuelContentMeetsQualityRequirements = yes; l.BiofuelContentMeetsQualityRequirementsSpecified = true; }),
+                Line("4", "T200", "24022090", l => { l.FiscalMarkUsedFlag = yes; l.FiscalMarkUsedFlagSpecified = true; l.MaxRetailPrice = 20m; l.MaxRetailPriceSpecified = true;
+                    ((IBodyEad)l).FiscalMark = new PlTypes.LSDFiscalMarkType { Value = "Znaki akcyzy", language = "pl" }; }),
+            };
+
+            var content = manager.GetContent(document);
+
+            var validation = manager.Validate(content);
+            Assert.True(validation.IsSuccess, validation.ErrorMessage + string.Join("; ", validation.Errors.Select(e => e.Message)));
+            var loaded = ((DocumentModel<PL815Type>)manager.GetInitialData(content).DocumentModel).Message.Body.SubmittedDraftOfEADESAD;
+            Assert.Equal("PL00000000001", loaded.PlaceOfDispatchTrader.ReferenceOfTaxWarehouse);
+            Assert.Equal("PL1234567890", loaded.TransportArrangerTrader.VatNumber);
+            Assert.Equal(12m, loaded.BodyEadEsad[1].DegreePlato);
+            Assert.Equal("pl", loaded.BodyEadEsad[3].FiscalMark.language);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        private static T Trader<T>(T trader, string id) where T : IDeliveryPlaceTraderType
+        {
+            trader.Traderid = id;
+            trader.TraderName = "Podmiot";
+            trader.StreetName = "Polna";
+            trader.Postcode = "00-001";
+            trader.City = "Warszawa";
+            trader.language = "pl";
+            return trader;
+        }
+
+        private static FullBodyEadEsadType Line(string number, string product, string cnCode, Action<FullBodyEadEsadType> fields)
+        {
+            var line = new FullBodyEadEsadType { BodyRecordUniqueReference = number, ExciseProductCode = product, CnCode = cnCode, Quantity = 100, GrossMass = 120, NetMass = 100,
+                Package = new[] { new PlTypes.PackageType { KindOfPackages = "CT", NumberOfPackages = "10" } } };
+            fields(line);
+            return line;
         }
 
         [Fact]

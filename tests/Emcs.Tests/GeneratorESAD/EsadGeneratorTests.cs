@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Common.ESAD.Enums;
+using Emcs.Tests.BusinessValidator;
 using Gallatro.Emcs.Common.Common;
 using Gallatro.Emcs.Common.Common.Enums;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
@@ -15,6 +16,8 @@ using Logic.Models;
 using Logic.Utils;
 using Xunit;
 using SubmissionType = Gallatro.Emcs.Common.MessagesModel.Business.TCL.SubmissionType;
+using TCL = Gallatro.Emcs.Common.MessagesModel.Business.TCL;
+using PlTypes = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes;
 
 namespace Emcs.Tests.GeneratorESAD
 {
@@ -188,6 +191,56 @@ namespace Emcs.Tests.GeneratorESAD
             var report = (DocumentModel<PL818Type>)ie818.GetInitialData(null).DocumentModel;
             report.Message.Body.AcceptedOrRejectedReportOfReceiptExportWithGuarantee.BodyReportOfReceiptExport = new[] { new BodyReportOfReceiptExportType { BodyRecordUniqueReference = "1", ExciseProductCode = "S600" } };
             Assert.DoesNotContain(ie818.Validate(ie818.GetContent(report)).Errors, e => e.Message.Contains("S600"));
+        }
+
+        /// <summary>
+        /// An IE815 filled through the fields its form binds: a goods line with its alcoholic strength and complementary texts in a
+        /// language, the place of dispatch, the first transporter and the delivery place with their language. Under the e-SAD
+        /// namespaces it is saved valid and read back; the validator example reports only the delivery-place identifier, which the
+        /// form enables for destination 9 alone.
+        /// </summary>
+        [Fact]
+        public void IE815_FilledThroughTheFormsFields_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000001";
+            var draft = document.Message.Body.SubmittedDraftOfEADESAD;
+            draft.Attributes.SubmissionMessageType = SubmissionType.Item3;
+            draft.Attributes.MovementCode = PlTypes.MovementCodeType.U;
+            draft.ConsigneeTrader = new PlTypes.ConsigneeTraderType { Traderid = "DE00000000002", TraderName = "Odbiorca", StreetName = "Feldweg", Postcode = "10115", City = "Berlin", language = "de" };
+            draft.ConsignorTrader.TraderExciseNumber = "PL00000000001";
+            draft.ConsignorTrader.TraderName = "Wysyłający";
+            draft.ConsignorTrader.StreetName = "Leśna";
+            draft.ConsignorTrader.Postcode = "00-002";
+            draft.ConsignorTrader.City = "Warszawa";
+            draft.PlaceOfDispatchTrader = new PlTypes.PlaceOfDispatchTraderType { TraderName = "Magazyn", StreetName = "Leśna", Postcode = "00-002", City = "Warszawa", language = "pl" };
+            draft.FirstTransporterTrader = new PlTypes.TransportTraderType { VatNumber = "PL1234567890", TraderName = "Przewoźnik", StreetName = "Polna", Postcode = "00-001", City = "Warszawa", language = "pl" };
+            draft.DeliveryPlaceTrader = new PlTypes.DeliveryPlaceTraderType { TraderName = "Odbiorca", StreetName = "Feldweg", Postcode = "10115", City = "Berlin", language = "de" };
+            draft.EadEsadDraft.LocalReferenceNumber = "00000000001000012026001";
+            draft.EadEsadDraft.DateOfDispatch = new System.DateTime(2026, 12, 2);
+            draft.EadEsadDraft.OriginTypeCode = TCL.OriginTypeCode.Item3;
+            draft.HeaderEadEsad.DestinationTypeCode = TCL.DestinationTypeCode.Item10;
+            draft.HeaderEadEsad.JourneyTime = "D02";
+            draft.HeaderEadEsad.TransportArrangement = TCL.TransportArrangement.Item1;
+            draft.TransportMode.TransportModeCode = "3";
+            draft.TransportDetails = new[] { new PlTypes.TransportDetailsType { TransportUnitCode = "1", IdentityOfTransportUnits = "WA12345" } };
+            draft.MovementGuarantee.GuarantorTypeCode = TCL.GuarantorTypeCode.Item1;
+            draft.MovementGuarantee.GuaranteeReferenceNumber = "26PL0000G000000001";
+            draft.BodyEadEsad = new[] { new FullBodyEadEsadType { BodyRecordUniqueReference = "1", ExciseProductCode = "W200", CnCode = "22042109", Quantity = 100, GrossMass = 120, NetMass = 100,
+                AlcoholicStrengthByVolumeInPercentage = 12.5m, AlcoholicStrengthByVolumeInPercentageSpecified = true,
+                CommercialDescription = new PlTypes.LSDCommercialDescriptionType { Value = "Wino białe", language = "pl" },
+                Package = new[] { new PlTypes.PackageType { KindOfPackages = "BO", NumberOfPackages = "100" } } } };
+
+            var content = manager.GetContent(document);
+
+            var validation = manager.Validate(content);
+            Assert.True(validation.IsSuccess, validation.ErrorMessage + string.Join("; ", validation.Errors.Select(e => e.Message)));
+            var loaded = ((DocumentModel<PL815Type>)manager.GetInitialData(content).DocumentModel).Message.Body.SubmittedDraftOfEADESAD;
+            Assert.Equal("pl", loaded.BodyEadEsad[0].CommercialDescription.language);
+            Assert.Equal("PL1234567890", loaded.FirstTransporterTrader.VatNumber);
+            Assert.Equal("de", loaded.DeliveryPlaceTrader.language);
+            Assert.All(ExampleCheck.Errors(content), error => Assert.StartsWith("C074 ", error));
         }
 
         private static byte[] NewPL815(SubmissionType submissionType)

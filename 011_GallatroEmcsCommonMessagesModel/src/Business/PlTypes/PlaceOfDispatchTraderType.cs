@@ -7,7 +7,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PlTypes
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PLTYPES/2025/02/")]
-    public sealed class PlaceOfDispatchTraderType : Messages._Interfaces.IPlaceOfDispatchTraderType
+    public sealed class PlaceOfDispatchTraderType : Messages._Interfaces.IPlaceOfDispatchTraderType, Messages._Interfaces.IDeliveryPlaceTraderType
     {
         private string referenceOfTaxWarehouseField;
 
@@ -111,6 +111,22 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PlTypes
             set
             {
                 languageField = value;
+            }
+        }
+
+        /// <summary>
+        ///     Identyfikator podmiotu w kontrolkach podmiotów formularzy: numer składu podatkowego (ReferenceOfTaxWarehouse).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public string Traderid
+        {
+            get
+            {
+                return ReferenceOfTaxWarehouse;
+            }
+            set
+            {
+                ReferenceOfTaxWarehouse = value;
             }
         }
     }

@@ -7,7 +7,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PlTypes
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PLTYPES/2025/02/")]
-    public sealed class TransportTraderType : Messages._Interfaces.ITransportTraderType
+    public sealed class TransportTraderType : Messages._Interfaces.ITransportTraderType, Messages._Interfaces.IDeliveryPlaceTraderType
     {
         private string vatNumberField;
 
@@ -111,6 +111,22 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PlTypes
             set
             {
                 languageField = value;
+            }
+        }
+
+        /// <summary>
+        ///     Identyfikator podmiotu w kontrolkach podmiotów formularzy: numer VAT (VatNumber).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public string Traderid
+        {
+            get
+            {
+                return VatNumber;
+            }
+            set
+            {
+                VatNumber = value;
             }
         }
     }

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using EMCS.BusinessValidator;
+using EMCS.BusinessValidator.Context;
+using EMCS.BusinessValidator.Example;
+using EMCS.BusinessValidator.Types;
+
+namespace Emcs.Tests.BusinessValidator
+{
+    /// <summary>
+    /// A message saved by a generator, checked as the validator example checks a file: its rules against the example's codelists.txt.
+    /// </summary>
+    internal static class ExampleCheck
+    {
+        public static List<string> Errors(byte[] content)
+        {
+            var message = new XmlDocument();
+            message.Load(new MemoryStream(content));
+            var context = new ValidationContext
+            {
+                Message = message,
+                MessageType = (MessageType)Enum.Parse(typeof(MessageType), message.DocumentElement.LocalName),
+                ValidateWithRelatedMessageAndMovement = false
+            };
+            return new Validator(new FileDictionary(Path.Combine(AppContext.BaseDirectory, "codelists.txt"))).Validate(context)
+                .Select(e => $"{e.RuleName} {e.Path}").ToList();
+        }
+    }
+}
