@@ -1,8 +1,20 @@
+using Emcs.Tests.BusinessValidator;
+using EMCS.BusinessValidator;
+using EMCS.BusinessValidator.Context;
+using EMCS.BusinessValidator.Example;
+using EMCS.BusinessValidator.Types;
 using Gallatro.Emcs.Common.MessagesModel.Business.DD818;
+using Gallatro.Emcs.Common.MessagesModel.Business.DD818B;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
+using Logic.EDD.Models;
 using Logic.EDD.ProcessManagers;
 using Logic.EDD.Utils;
+using System;
+using System.IO;
 using System.Text;
+using System.Xml;
 using Xunit;
+using DeliveryTraderTypeType = Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.DeliveryTraderTypeType;
 using DD818Type = Logic.EDD.Models.DD818.DD818Type;
 using GlobalConclusionOfReceipt = Logic.EDD.Models.GlobalConclusionOfReceipt;
 
@@ -10,7 +22,8 @@ namespace Emcs.Tests.GeneratorEDD
 {
     /// <summary>
     /// The DD818 members that DD818ViewModel.GlobalConclusionOfReceiptBinding works through: the conclusion set under
-    /// the form's name is written with its code, the goods report and the refused quantity reach the XML.
+    /// the form's name is written with its code, the goods report and the refused quantity reach the XML; the DD818 and
+    /// DD818B fields the forms bind, checked with the validator example.
     /// </summary>
     public class DD818BindingTests
     {
@@ -30,6 +43,42 @@ namespace Emcs.Tests.GeneratorEDD
             Assert.Contains("<RefusedQuantity>12.5</RefusedQuantity>", xml);
             Assert.Single(document.BodyBinding.AcceptedOrRejectedReportOfReceiptBinding.BodyReportOfReceipt, g => g.RefusedQuantitySpecified);
             Assert.Equal(GlobalConclusionOfReceipt._4, document.BodyBinding.AcceptedOrRejectedReportOfReceiptBinding.ReportOfReceiptBinding.GlobalConclusionOfReceipt);
+        }
+
+        /// <summary>
+        /// A DD818B for a DD815B whose consignee had a delivery place (zero rate): the consignee line with its delivery place
+        /// and its date of arrival (an attribute, as 001 reads it), validated with the related DD801B, gives no error and throws nothing.
+        /// </summary>
+        [Fact]
+        public void DD818BWithDeliveryPlaces_ValidatedWithItsDD801B_GivesNoError()
+        {
+            var processManager = new DD818BProcessManager(DictionaryResourceProvider.GetDD733Dictionary());
+            var document = (DocumentModel<DD818BType>)processManager.GetInitialData(null).DocumentModel;
+            EditPageTests.Header(document.Message.Header, "PL00000000001");
+            var report = document.Message.Body.AcceptedOrRejectedReportOfReceipt;
+            report.DocumentReference.DeliveryDocumentAdministrativeReferenceCode = "25PLD0000000000000012";
+            report.ConsigneeTradersObservableCollection.Add(new ConsigneeTradersReceiptType { ConsigneeTrader = Trader(), DeliveryPlaceTrader = Trader(), DateOfArrivalOfExciseProducts = new DateTime(2025, 3, 2) });
+            report.BodyEDDInfo = new BodyEDDInfoType { ExciseProductCode = "E430", CnCode = "27101943" };
+
+            byte[] xml = processManager.GetContent(document);
+
+            Assert.True(processManager.Validate(xml).IsSuccess);
+            var message = new XmlDocument();
+            message.Load(new MemoryStream(xml));
+            var related = new XmlDocument();
+            related.LoadXml("<DD801B><Header><DateOfPreparation>2025-03-01</DateOfPreparation></Header><Body><EDDContainer><EDD><DateOfDispatch>2025-03-01</DateOfDispatch><ExciseDutyRate>2</ExciseDutyRate></EDD>" +
+                "<ConsigneeTraders><ConsigneeTrader deliveryTraderType=\"4\"><Traderid><TaxNumber>1234567890</TaxNumber></Traderid></ConsigneeTrader><DeliveryPlaceTrader deliveryTraderType=\"4\"><Traderid><TaxNumber>1234567890</TaxNumber></Traderid>" +
+                "<StreetName>Polna</StreetName><Postcode>00-001</Postcode><City>Warszawa</City></DeliveryPlaceTrader></ConsigneeTraders><BodyEDD><ExciseProductCode>E430</ExciseProductCode><CnCode>27101943</CnCode></BodyEDD></EDDContainer></Body></DD801B>");
+            var context = new ValidationContext { Message = message, MessageType = MessageType.DD818B, RelatedMessage = related, RelatedMessageType = MessageType.DD801B, MessageSource = MessageDirection.ED };
+            Assert.Empty(new Validator(new FileDictionary(Path.Combine(AppContext.BaseDirectory, "codelists.txt"))).Validate(context));
+        }
+
+        private static TraderType Trader()
+        {
+            var trader = new TraderType { DeliveryTraderTypeBinding = DeliveryTraderTypeType.ConsumingBusinessEntity, TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Warszawa", language = "pl" };
+            trader.TraderidBinding.ItemElementName = ItemChoiceType.TaxNumber;
+            trader.TraderidBinding.Item = "1234567890";
+            return trader;
         }
     }
 }

@@ -8,12 +8,15 @@ using Logic.EDD.Utils;
 using System;
 using Xunit;
 using DeliveryTraderTypeType = Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.DeliveryTraderTypeType;
+using DeliveryClosingFlagType = Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.DeliveryClosingFlagType;
+using DeliveryDocumentModeFlag = Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.DeliveryDocumentModeFlag;
+using ExciseDutyRateType = Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.ExciseDutyRateType;
 
 namespace Emcs.Tests.GeneratorEDD
 {
     /// <summary>
-    /// A new DD815 as the edit page handles it: empty document (InitiateView(null)), filled, validated and saved
-    /// (GetContent), then opened again.
+    /// New e-DD documents as the edit page handles them: empty document (InitiateView(null)), filled, validated and saved
+    /// (GetContent), then opened again or checked with the validator example.
     /// </summary>
     public class EditPageTests
     {
@@ -48,9 +51,10 @@ namespace Emcs.Tests.GeneratorEDD
         }
 
         /// <summary>
-        /// A DD815 filled through the fields its form binds: every trader with its type, identifier kind and language, the goods
-        /// line with its masses, density, biofuel flag and commercial description in a language. It is saved valid, read back,
-        /// and the validator example (which needs the trader types) finds nothing in it.
+        /// A DD815 filled through the fields its form binds: every trader with its type, identifier kind and language, a goods
+        /// line with its masses, density, biofuel flag and commercial description in a language and a line of spirits with its
+        /// alcoholic strength. It is saved valid, read back, and the validator example (which needs the trader types, and C047
+        /// the strength under the name it reads) finds nothing in it.
         /// </summary>
         [Fact]
         public void DD815_FilledThroughTheFormsFields_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
@@ -71,10 +75,12 @@ namespace Emcs.Tests.GeneratorEDD
             draft.DDMovementGuarantee = new GuaranteeType { GuarantorTypeCode = GuarantorTypeCode.Item1, GuaranteeReferenceNumber = "GRN-1" };
             draft.TransportMode.TransportModeCode = "3";
             draft.BodyEDD = new[] { new FullBodyEDDType { BodyRecordUniqueReference = "1", ExciseProductCode = "E430", CnCode = "27101943", Quantity = 1500m,
-                GrossMass = 1300m, GrossMassSpecified = true, NetMass = 1250m, NetMassSpecified = true, Density = 830m, DensitySpecified = true,
+                GrossWeight = 1300m, GrossWeightSpecified = true, NetWeight = 1250m, NetWeightSpecified = true, Density = 830m, DensitySpecified = true,
                 BiofuelContentMeetsQualityRequirements = Flag.YES_OR_TRUE, BiofuelContentMeetsQualityRequirementsSpecified = true,
                 CommercialDescription = new LSDDDComplementaryInformation350Type { Value = "Olej napędowy", language = "pl" },
-                Package = new[] { new PackageType { KindOfPackages = "VL" } } } };
+                Package = new[] { new PackageType { KindOfPackages = "VL" } } },
+                new FullBodyEDDType { BodyRecordUniqueReference = "2", ExciseProductCode = "S200", CnCode = "22084011", Quantity = 70m, AlcoholicStrength = 40m, AlcoholicStrengthSpecified = true,
+                    Package = new[] { new PackageType { KindOfPackages = "BO", NumberOfPackages = "100" } } } };
 
             byte[] xml = processManager.GetContent(document);
 
@@ -86,6 +92,77 @@ namespace Emcs.Tests.GeneratorEDD
             Assert.Equal(830m, reopened.BodyEDD[0].Density);
             Assert.Equal("pl", reopened.BodyEDD[0].CommercialDescription.language);
             Assert.Empty(ExampleCheck.Errors(xml));
+        }
+
+        /// <summary>
+        /// A DD815B in each mode its form offers (delivery 0, return 1): consignees with their delivery places. Saved valid,
+        /// the validator example finds nothing in it (no RuleDD_MessageType_DeliveryDocumentModeRestriction).
+        /// </summary>
+        [Theory]
+        [InlineData(Logic.EDD.Models.DeliveryDocumentModeFlag.notDividedIntoPacks, DeliveryTraderTypeType.RegisteredConsignee, DeliveryTraderTypeType.ConsumingBusinessEntity)]
+        [InlineData(Logic.EDD.Models.DeliveryDocumentModeFlag.dividedIntoPacks, DeliveryTraderTypeType.IntercessoryTrader, DeliveryTraderTypeType.ConsumingTrader)]
+        public void DD815B_InEachModeOfItsForm_PassesTheValidatorExample(Logic.EDD.Models.DeliveryDocumentModeFlag mode, DeliveryTraderTypeType consignor, DeliveryTraderTypeType consignee)
+        {
+            bool delivery = mode == Logic.EDD.Models.DeliveryDocumentModeFlag.notDividedIntoPacks;
+            var processManager = new DD815BProcessManager(DictionaryResourceProvider.GetDD733Dictionary());
+            var document = (DocumentModel<Gallatro.Emcs.Common.MessagesModel.Business.DD815B.DD815BType>)processManager.GetInitialData(null).DocumentModel;
+            Header(document.Message.Header, "PL00000000001");
+            var draft = document.Message.Body.SubmittedDraftOfEDD;
+            draft.DDDraft.LocalReferenceNumber = "00000000001000000012026";
+            draft.DDDraft.DateOfDispatch = new DateTime(2026, 12, 2);
+            draft.DDDraft.JourneyTime = "D02";
+            draft.DDDraft.DeliveryDocumentMode = EnumCodeHelper.Convert<DeliveryDocumentModeFlag>(mode);
+            draft.DDDraft.DeliveryDocumentModeSpecified = true;
+            draft.DDDraft.ExciseDutyRate = EnumCodeHelper.Convert<ExciseDutyRateType>(delivery ? Logic.EDD.Models.ExciseDutyRateType.Item2 : Logic.EDD.Models.ExciseDutyRateType.Item1);
+            draft.DDDraft.DeliveryClosingFlag = EnumCodeHelper.Convert<DeliveryClosingFlagType>(delivery ? Logic.EDD.Models.DeliveryClosingFlagType.pack : Logic.EDD.Models.DeliveryClosingFlagType.wholeDocument);
+            draft.ConsignorTrader = Trader(consignor, ItemChoiceType.ExciseNumber, "PL00000000001");
+            draft.DDMovementGuarantee = new Gallatro.Emcs.Common.MessagesModel.Business.DD815B.GuaranteeType { GuarantorTypeCode = GuarantorTypeCode.Item1 };
+            draft.ConsigneeTradersObservableCollection.Add(new ConsigneeTradersType { ConsigneeTrader = Trader(consignee, ItemChoiceType.TaxNumber, "1234567890"), DeliveryPlaceTrader = Trader(consignee, ItemChoiceType.TaxNumber, "1234567890") });
+            draft.TransportMode.TransportModeCode = "3";
+            draft.BodyEDD = new FullBodyEDDType { BodyRecordUniqueReference = "1", ExciseProductCode = "E430", CnCode = "27101943", Quantity = 1000m, Density = 830m, DensitySpecified = true,
+                BiofuelContentMeetsQualityRequirements = Flag.YES_OR_TRUE, BiofuelContentMeetsQualityRequirementsSpecified = true, Package = new[] { new PackageType { KindOfPackages = "VL" } } };
+
+            byte[] xml = processManager.GetContent(document);
+
+            Assert.True(processManager.Validate(xml).IsSuccess);
+            Assert.Empty(ExampleCheck.Errors(xml));
+        }
+
+        /// <summary>
+        /// A DD815C coal delivery with the codes its form offers (mode deliveryTransMainly, consignor exportSenderCode with a NIP,
+        /// consignee exportReceiveClassCode with a PESEL): the validator example finds nothing in it.
+        /// </summary>
+        [Fact]
+        public void DD815CCoalDelivery_WithTheCodesOfItsForm_PassesTheValidatorExample()
+        {
+            var processManager = new DD815CProcessManager(DictionaryResourceProvider.GetDD733Dictionary());
+            var document = (DocumentModel<Gallatro.Emcs.Common.MessagesModel.Business.DD815C.DD815CType>)processManager.GetInitialData(null).DocumentModel;
+            Header(document.Message.Header, "1234567890");
+            var draft = document.Message.Body.SubmittedDraftOfEDD;
+            draft.DDDraft.LocalReferenceNumber = "01234567890000000002026";
+            draft.DDDraft.DateOfDispatch = new DateTime(2026, 12, 2);
+            draft.DDDraft.JourneyTime = "D02";
+            draft.DDDraft.DeliveryDocumentMode = EnumCodeHelper.Convert<DeliveryDocumentModeFlag>(Logic.EDD.Models.DeliveryDocumentModeFlag.deliveryTransMainly);
+            draft.DDDraft.DeliveryDocumentModeSpecified = true;
+            draft.DDDraft.DeliveryClosingFlag = EnumCodeHelper.Convert<DeliveryClosingFlagType>(Logic.EDD.Models.DeliveryClosingFlagType._3);
+            draft.DDDraft.DeferredSubmissionFlag = Flag.YES_OR_TRUE;
+            draft.DDDraft.DeferredSubmissionFlagSpecified = true;
+            draft.ConsignorTrader = Trader(EnumCodeHelper.Convert<DeliveryTraderTypeType>(Logic.EDD.Models.DeliveryTraderTypeType.exportSenderCode), ItemChoiceType.TaxNumber, "1234567890");
+            draft.ConsigneeTrader = Trader(EnumCodeHelper.Convert<DeliveryTraderTypeType>(Logic.EDD.Models.DeliveryTraderTypeType.exportReceiveClassCode), ItemChoiceType.PersonalId, "12345678901");
+            draft.TransportMode.TransportModeCode = "3";
+            draft.BodyEDDObservableCollection.Add(new BodyEDDType { BodyRecordUniqueReference = "1", ExciseProductCode = "C100", CnCode = "27011100", Quantity = 1000m });
+
+            byte[] xml = processManager.GetContent(document);
+
+            Assert.True(processManager.Validate(xml).IsSuccess);
+            Assert.Empty(ExampleCheck.Errors(xml));
+        }
+
+        internal static void Header(Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType.HeaderType header, string sender)
+        {
+            header.MessageSender = sender;
+            header.MessageRecipient = "NDEA.PL";
+            header.MessageIdentifier = "MSG-9";
         }
 
         private static TraderType Trader(DeliveryTraderTypeType type, ItemChoiceType idKind, string id)

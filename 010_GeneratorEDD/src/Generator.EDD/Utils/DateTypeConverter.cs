@@ -6,13 +6,13 @@ namespace Generator.EDD.Utils
     using System.Windows.Data;
 
     /// <summary>
-    /// Pole tekstowe daty / czasu modelu komunikatu (DateType rrrr-MM-dd, TimeType GG:mm:ss, DateTimeType rrrr-MM-ddTGG:mm:ss).
+    /// Pole tekstowe daty / czasu modelu komunikatu (DateType i DateTime rrrr-MM-dd, TimeType GG:mm:ss, DateTimeType rrrr-MM-ddTGG:mm:ss).
     /// </summary>
     public class DateTypeConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value?.ToString();
+            return value is DateTime date ? date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : value?.ToString();
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
@@ -25,6 +25,8 @@ namespace Generator.EDD.Utils
                 return (TimeType)dateTime;
             if (target == typeof(DateTimeType))
                 return (DateTimeType)dateTime;
+            if (target == typeof(DateTime))
+                return dateTime.Date;
             return (DateType)dateTime;
         }
     }

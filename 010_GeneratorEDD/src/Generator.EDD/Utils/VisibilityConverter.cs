@@ -20,10 +20,10 @@ namespace Generator.EDD.Utils
                 switch (caseName)
                 {
                     case "IfNotCoveredBySystemTraderThenHide":
-                        visibility = (DeliveryTraderTypeType?)value == DeliveryTraderTypeType._8 ? Visibility.Collapsed : Visibility.Visible;
+                        visibility = (DeliveryTraderTypeType?)value == DeliveryTraderTypeType.exportReceiveClassCode ? Visibility.Collapsed : Visibility.Visible;
                         break;
                     case "IfNotCoveredBySystemTraderThenShow":
-                        visibility = (DeliveryTraderTypeType?)value == DeliveryTraderTypeType._8 ? Visibility.Visible : Visibility.Collapsed;
+                        visibility = (DeliveryTraderTypeType?)value == DeliveryTraderTypeType.exportReceiveClassCode ? Visibility.Visible : Visibility.Collapsed;
                         break;
                     case "SADNumbers":
                         visibility = (DeliveryDocumentModeFlag?)value == DeliveryDocumentModeFlag._2 ? Visibility.Visible : Visibility.Collapsed;

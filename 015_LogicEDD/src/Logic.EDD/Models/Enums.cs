@@ -5,7 +5,7 @@ namespace Logic.EDD.Models
 {
     /// <summary>
     /// Rodzaj podmiotu (kody jak w DDEnumTypes.DeliveryTraderTypeType).
-    /// Nazwy exportSenderCode / exportReceiveClassCode pochodzą ze starszej listy kodów; odpowiadają kodom 9 i 11.
+    /// Nazwy exportSenderCode / exportReceiveClassCode pochodzą ze starszej listy kodów; odpowiadają kodom 9 i 8.
     /// </summary>
     public enum DeliveryTraderTypeType
     {
@@ -39,7 +39,7 @@ namespace Logic.EDD.Models
 
         [XmlEnum("8")]
         [Description("Podmiot nieobjęty systemem")]
-        _8,
+        exportReceiveClassCode,
 
         [XmlEnum("9")]
         [Description("Pośredniczący podmiot węglowy")]
@@ -51,11 +51,12 @@ namespace Logic.EDD.Models
 
         [XmlEnum("11")]
         [Description("Zużywający podmiot fizyczny")]
-        exportReceiveClassCode,
+        _11,
     }
 
     /// <summary>
     /// Rodzaj dostawy (kody jak w DDEnumTypes.DeliveryDocumentModeFlag).
+    /// Nazwy notDividedIntoPacks / dividedIntoPacks / deliveryTransMainly / deliveryPartially pochodzą ze starszej listy kodów; odpowiadają kodom 0, 1, 5 i 6.
     /// </summary>
     public enum DeliveryDocumentModeFlag
     {
@@ -67,7 +68,7 @@ namespace Logic.EDD.Models
         [XmlEnum("1")]
         [EnumString("Zwrot")]
         [Description("Zwrot")]
-        _1,
+        dividedIntoPacks,
 
         [XmlEnum("2")]
         [EnumString("Import")]
@@ -77,7 +78,7 @@ namespace Logic.EDD.Models
         [XmlEnum("3")]
         [EnumString("Dostawa ze zbiornika")]
         [Description("Dostawa ze zbiornika")]
-        dividedIntoPacks,
+        _3,
 
         [XmlEnum("4")]
         [EnumString("Eksport")]
@@ -92,12 +93,12 @@ namespace Logic.EDD.Models
         [XmlEnum("6")]
         [EnumString("Zwrot w dorejestrowaniu")]
         [Description("Zwrot w dorejestrowaniu")]
-        _6,
+        deliveryPartially,
 
         [XmlEnum("7")]
         [EnumString("Dostawa na lotnisku")]
         [Description("Dostawa na lotnisku")]
-        deliveryPartially,
+        _7,
     }
 
     /// <summary>

@@ -12,7 +12,8 @@ namespace Logic.EDD.Utils
         {
             DeliveryTraderTypeType._4,
             DeliveryTraderTypeType._7,
-            DeliveryTraderTypeType._8,
+            DeliveryTraderTypeType.exportSenderCode,
+            DeliveryTraderTypeType._10,
         };
     }
 }

@@ -18,16 +18,16 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DDTypes
         [XmlElement(Order=1)]
         public TraderType DeliveryPlaceTrader { get; set; }
 
-        [XmlElement(Order=2)]
-        public Types.DateType DateOfArrivalOfExciseProducts { get; set; }
+        [XmlAttribute(DataType="date")]
+        public DateTime DateOfArrivalOfExciseProducts { get; set; }
 
-        [XmlElement(Order=3)]
+        [XmlAttribute]
         public decimal PaidExcise { get; set; }
 
         [XmlIgnore]
         public bool PaidExciseSpecified { get; set; }
 
-        [XmlElement(Order=4)]
+        [XmlElement(Order=2)]
         public ExciseExemptionType ExciseExemption { get; set; }
     }
 }

@@ -25,22 +25,22 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DDTypes
         public decimal Quantity { get; set; }
 
         [XmlElement(Order=4)]
-        public decimal GrossMass { get; set; }
+        public decimal GrossWeight { get; set; }
 
         [XmlIgnore]
-        public bool GrossMassSpecified { get; set; }
+        public bool GrossWeightSpecified { get; set; }
 
         [XmlElement(Order=5)]
-        public decimal NetMass { get; set; }
+        public decimal NetWeight { get; set; }
 
         [XmlIgnore]
-        public bool NetMassSpecified { get; set; }
+        public bool NetWeightSpecified { get; set; }
 
         [XmlElement(Order=6)]
-        public decimal AlcoholicStrengthByVolumeInPercentage { get; set; }
+        public decimal AlcoholicStrength { get; set; }
 
         [XmlIgnore]
-        public bool AlcoholicStrengthByVolumeInPercentageSpecified { get; set; }
+        public bool AlcoholicStrengthSpecified { get; set; }
 
         [XmlElement(Order=7)]
         public decimal DegreePlato { get; set; }
@@ -94,18 +94,24 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DDTypes
         public bool BiofuelContentMeetsQualityRequirementsSpecified { get; set; }
 
         [XmlElement(Order=18)]
-        public DDEnumTypes.Flag NotColouredAndMarkedFuelOils { get; set; }
+        public DDEnumTypes.Flag NotColouredRedAndMarkedFuelOils { get; set; }
 
         [XmlIgnore]
-        public bool NotColouredAndMarkedFuelOilsSpecified { get; set; }
+        public bool NotColouredRedAndMarkedFuelOilsSpecified { get; set; }
 
         [XmlElement(Order=19)]
+        public DDEnumTypes.Flag NotColouredBlueAndMarkedFuelOils { get; set; }
+
+        [XmlIgnore]
+        public bool NotColouredBlueAndMarkedFuelOilsSpecified { get; set; }
+
+        [XmlElement(Order=20)]
         public decimal AdditionalQuantity { get; set; }
 
         [XmlIgnore]
         public bool AdditionalQuantitySpecified { get; set; }
 
-        [XmlElement("Package", Order=20)]
+        [XmlElement("Package", Order=21)]
         public PackageType[] Package { get; set; }
     }
 }
