@@ -46,6 +46,30 @@ namespace Emcs.Tests.GeneratorEDD
         }
 
         /// <summary>
+        /// A DD818 goods line with a shortage and its observed quantity, and an unsatisfactory reason 0 with its text: the
+        /// validator example reports neither C067 nor C126, and both values are saved.
+        /// </summary>
+        [Fact]
+        public void ShortageWithItsQuantity_AndReasonZeroWithItsText_PassTheValidatorExample()
+        {
+            var processManager = new DD818ProcessManager(DictionaryResourceProvider.GetDD733Dictionary());
+            var document = (DD818Type)processManager.GetInitialData(null).DocumentModel;
+            EditPageTests.Header(document.Message.Header, "PL1234567890");
+            document.Body.AcceptedOrRejectedReportOfReceipt.DocumentReference.DeliveryDocumentAdministrativeReferenceCode = "25PLD0000000000000012";
+            document.BodyBinding.AcceptedOrRejectedReportOfReceiptBinding.ReportOfReceiptBinding.GlobalConclusionOfReceipt = GlobalConclusionOfReceipt._2;
+            var line = new BodyReportOfReceiptType { BodyRecordUniqueReference = "1", ExciseProductCode = "E430", IndicatorOfShortageOrExcessSpecified = true, ObservedShortageOrExcess = 12.5m, ObservedShortageOrExcessSpecified = true,
+                IndicatorOfShortageOrExcess = EnumCodeHelper.Convert<Gallatro.Emcs.Common.MessagesModel.Business.DDEnumTypes.IndicatorOfShortageOrExcess>(Logic.EDD.Models.IndicatorOfShortageOrExcess.S) };
+            line.UnsatisfactoryReasonObservableCollection.Add(new UnsatisfactoryReasonType { UnsatisfactoryReasonCode = "0", ComplementaryInformation = new LSDDDComplementaryInformation350Type { Value = "Uszkodzone opakowanie", language = "pl" } });
+            document.Body.AcceptedOrRejectedReportOfReceipt.BodyReportOfReceiptObservableCollection.Add(line);
+
+            byte[] xml = processManager.GetContent(document);
+
+            Assert.True(processManager.Validate(xml).IsSuccess);
+            Assert.DoesNotContain(ExampleCheck.Errors(xml), e => e.StartsWith("C067") || e.StartsWith("C126"));
+            Assert.Contains("<ObservedShortageOrExcess>12.5</ObservedShortageOrExcess>", Encoding.UTF8.GetString(xml));
+        }
+
+        /// <summary>
         /// A DD818B for a DD815B whose consignee had a delivery place (zero rate): the consignee line with its delivery place
         /// and its date of arrival (an attribute, as 001 reads it), validated with the related DD801B, gives no error and throws nothing.
         /// </summary>
