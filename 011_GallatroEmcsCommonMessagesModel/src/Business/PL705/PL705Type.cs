@@ -43,15 +43,15 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL705 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL705/2025/02/")]
     public sealed partial class BodyType {
 
-        private ReferenceDataRequestType referenceDataRequestField;
+        private ExternalRequestType externalRequestField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public ReferenceDataRequestType ReferenceDataRequest {
+        public ExternalRequestType ExternalRequest {
             get {
-                return this.referenceDataRequestField;
+                return this.externalRequestField;
             }
             set {
-                this.referenceDataRequestField = value;
+                this.externalRequestField = value;
             }
         }
     }
@@ -61,11 +61,23 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL705 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL705/2025/02/")]
-    public sealed partial class ReferenceDataRequestType {
+    public sealed partial class ExternalRequestType {
+
+        private AttributesType attributesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public AttributesType Attributes {
+            get {
+                return this.attributesField;
+            }
+            set {
+                this.attributesField = value;
+            }
+        }
 
         private string requestedListOfCodesField;
 
-        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=1)]
         public string RequestedListOfCodes {
             get {
                 return this.requestedListOfCodesField;
@@ -77,13 +89,33 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL705 {
 
         private Gallatro.Emcs.Common.MessagesModel.Business.Types.DateType dateOfRequestField;
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Gallatro.Emcs.Common.MessagesModel.Business.Types.DateType DateOfRequest {
             get {
                 return this.dateOfRequestField;
             }
             set {
                 this.dateOfRequestField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.mf.gov.pl/schematy/EAD/PL705/2025/02/")]
+    public sealed partial class AttributesType {
+
+        private string requestingEconomicOperatorField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string RequestingEconomicOperator {
+            get {
+                return this.requestingEconomicOperatorField;
+            }
+            set {
+                this.requestingEconomicOperatorField = value;
             }
         }
     }

@@ -19,7 +19,7 @@ namespace Logic.EAD.ProcessManagers
 			return new Gallatro.Emcs.Common.MessagesModel.Business.IE813.IE813Type
 			{
 				Header = CreateHeader(),
-				Body = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.BodyType { ChangeOfDestination = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.ChangeOfDestinationType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.AttributesType(), UpdateEadEsad = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.UpdateEadEsadType(), DestinationChanged = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.DestinationChangedType { NewConsigneeTrader = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.TraderType(), DeliveryPlaceTrader = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.TraderType() } } },
+				Body = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.BodyType { ChangeOfDestination = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.ChangeOfDestinationType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.AttributesType(), UpdateEadEsad = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.UpdateEadEsadType(), DestinationChanged = new Gallatro.Emcs.Common.MessagesModel.Business.IE813.DestinationChangedType() } },
 			};
 		}
 

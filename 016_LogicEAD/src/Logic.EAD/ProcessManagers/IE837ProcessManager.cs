@@ -17,7 +17,7 @@ namespace Logic.EAD.ProcessManagers
 			return new Gallatro.Emcs.Common.MessagesModel.Business.IE837.IE837Type
 			{
 				Header = CreateHeader(),
-				Body = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.BodyType { ExplanationOnDelayForDelivery = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.ExplanationOnDelayForDeliveryType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.AttributesType(), ExciseMovement = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.ExciseMovementType() } },
+				Body = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.BodyType { ExplanationOnDelayForDelivery = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.ExplanationOnDelayForDeliveryType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.AttributesType(), ExciseMovementEad = new Gallatro.Emcs.Common.MessagesModel.Business.IE837.ExciseMovementType() } },
 			};
 		}
 	}

@@ -17,7 +17,7 @@ namespace Logic.EAD.ProcessManagers
 			return new Gallatro.Emcs.Common.MessagesModel.Business.IE871.IE871Type
 			{
 				Header = CreateHeader(),
-				Body = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.BodyType { ExplanationOnReasonForShortage = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.ExplanationOnReasonForShortageType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.AttributesType(), ExciseMovement = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.ExciseMovementType(), Analysis = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.AnalysisType() } },
+				Body = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.BodyType { ExplanationOnReasonForShortage = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.ExplanationOnReasonForShortageType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.AttributesType(), ExciseMovementEad = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.ExciseMovementType(), Analysis = new Gallatro.Emcs.Common.MessagesModel.Business.IE871.AnalysisType() } },
 			};
 		}
 	}

@@ -17,7 +17,7 @@ namespace Logic.EAD.ProcessManagers
 			return new Gallatro.Emcs.Common.MessagesModel.Business.PL705.PL705Type
 			{
 				Header = CreateHeader(),
-				Body = new Gallatro.Emcs.Common.MessagesModel.Business.PL705.BodyType { ReferenceDataRequest = new Gallatro.Emcs.Common.MessagesModel.Business.PL705.ReferenceDataRequestType() },
+				Body = new Gallatro.Emcs.Common.MessagesModel.Business.PL705.BodyType { ExternalRequest = new Gallatro.Emcs.Common.MessagesModel.Business.PL705.ExternalRequestType { Attributes = new Gallatro.Emcs.Common.MessagesModel.Business.PL705.AttributesType() } },
 			};
 		}
 	}

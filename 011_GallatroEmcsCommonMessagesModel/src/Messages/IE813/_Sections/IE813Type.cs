@@ -98,6 +98,18 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813 {
                 this.destinationChangedField = value;
             }
         }
+
+        private NewTransporterTraderType newTransportArrangerTraderField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public NewTransporterTraderType NewTransportArrangerTrader {
+            get {
+                return this.newTransportArrangerTraderField;
+            }
+            set {
+                this.newTransportArrangerTraderField = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -174,6 +186,18 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813 {
                 this.deliveryPlaceTraderField = value;
             }
         }
+
+        private CustomsOfficeType deliveryPlaceCustomsOfficeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public CustomsOfficeType DeliveryPlaceCustomsOffice {
+            get {
+                return this.deliveryPlaceCustomsOfficeField;
+            }
+            set {
+                this.deliveryPlaceCustomsOfficeField = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -181,7 +205,27 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE813:V3.13")]
-    public sealed partial class TraderType {
+    public sealed partial class CustomsOfficeType {
+
+        private string referenceNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string ReferenceNumber {
+            get {
+                return this.referenceNumberField;
+            }
+            set {
+                this.referenceNumberField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE813:V3.13")]
+    public sealed partial class TraderType : Messages._Interfaces.IConsigneeTraderType, Messages._Interfaces.IDeliveryPlaceTraderType {
 
         private string traderidField;
 
@@ -252,6 +296,30 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813 {
             }
             set {
                 this.cityField = value;
+            }
+        }
+
+        private string eoriNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=6)]
+        public string EoriNumber {
+            get {
+                return this.eoriNumberField;
+            }
+            set {
+                this.eoriNumberField = value;
+            }
+        }
+
+        private string languageField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+        public string language {
+            get {
+                return this.languageField;
+            }
+            set {
+                this.languageField = value;
             }
         }
     }

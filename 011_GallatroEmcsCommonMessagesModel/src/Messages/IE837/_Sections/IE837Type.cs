@@ -75,15 +75,15 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE837 {
             }
         }
 
-        private ExciseMovementType exciseMovementField;
+        private ExciseMovementType exciseMovementEadField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ExciseMovementType ExciseMovement {
+        public ExciseMovementType ExciseMovementEad {
             get {
-                return this.exciseMovementField;
+                return this.exciseMovementEadField;
             }
             set {
-                this.exciseMovementField = value;
+                this.exciseMovementEadField = value;
             }
         }
     }

@@ -75,15 +75,15 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE871 {
             }
         }
 
-        private ExciseMovementType exciseMovementField;
+        private ExciseMovementType exciseMovementEadField;
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ExciseMovementType ExciseMovement {
+        public ExciseMovementType ExciseMovementEad {
             get {
-                return this.exciseMovementField;
+                return this.exciseMovementEadField;
             }
             set {
-                this.exciseMovementField = value;
+                this.exciseMovementEadField = value;
             }
         }
 
@@ -108,6 +108,30 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE871 {
             }
             set {
                 this.bodyAnalysisField = value;
+            }
+        }
+
+        private ConsigneeTraderType consigneeTraderField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public ConsigneeTraderType ConsigneeTrader {
+            get {
+                return this.consigneeTraderField;
+            }
+            set {
+                this.consigneeTraderField = value;
+            }
+        }
+
+        private ConsignorTraderType consignorTraderField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public ConsignorTraderType ConsignorTrader {
+            get {
+                return this.consignorTraderField;
+            }
+            set {
+                this.consignorTraderField = value;
             }
         }
     }
@@ -284,6 +308,215 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE871 {
             }
             set {
                 this.actualQuantityFieldSpecified = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE871:V3.13")]
+    public sealed partial class ConsigneeTraderType : Messages._Interfaces.IConsigneeTraderType, Messages._Interfaces.IDeliveryPlaceTraderType {
+
+        private string traderidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string Traderid {
+            get {
+                return this.traderidField;
+            }
+            set {
+                this.traderidField = value;
+            }
+        }
+
+        private string traderNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=1)]
+        public string TraderName {
+            get {
+                return this.traderNameField;
+            }
+            set {
+                this.traderNameField = value;
+            }
+        }
+
+        private string streetNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=2)]
+        public string StreetName {
+            get {
+                return this.streetNameField;
+            }
+            set {
+                this.streetNameField = value;
+            }
+        }
+
+        private string streetNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=3)]
+        public string StreetNumber {
+            get {
+                return this.streetNumberField;
+            }
+            set {
+                this.streetNumberField = value;
+            }
+        }
+
+        private string postcodeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=4)]
+        public string Postcode {
+            get {
+                return this.postcodeField;
+            }
+            set {
+                this.postcodeField = value;
+            }
+        }
+
+        private string cityField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=5)]
+        public string City {
+            get {
+                return this.cityField;
+            }
+            set {
+                this.cityField = value;
+            }
+        }
+
+        private string eoriNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=6)]
+        public string EoriNumber {
+            get {
+                return this.eoriNumberField;
+            }
+            set {
+                this.eoriNumberField = value;
+            }
+        }
+
+        private string languageField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+        public string language {
+            get {
+                return this.languageField;
+            }
+            set {
+                this.languageField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE871:V3.13")]
+    public sealed partial class ConsignorTraderType : Messages._Interfaces.IConsignorTraderType, Messages._Interfaces.IDeliveryPlaceTraderType {
+
+        private string traderExciseNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=0)]
+        public string TraderExciseNumber {
+            get {
+                return this.traderExciseNumberField;
+            }
+            set {
+                this.traderExciseNumberField = value;
+            }
+        }
+
+        private string traderNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=1)]
+        public string TraderName {
+            get {
+                return this.traderNameField;
+            }
+            set {
+                this.traderNameField = value;
+            }
+        }
+
+        private string streetNameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=2)]
+        public string StreetName {
+            get {
+                return this.streetNameField;
+            }
+            set {
+                this.streetNameField = value;
+            }
+        }
+
+        private string streetNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=3)]
+        public string StreetNumber {
+            get {
+                return this.streetNumberField;
+            }
+            set {
+                this.streetNumberField = value;
+            }
+        }
+
+        private string postcodeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=4)]
+        public string Postcode {
+            get {
+                return this.postcodeField;
+            }
+            set {
+                this.postcodeField = value;
+            }
+        }
+
+        private string cityField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", Order=5)]
+        public string City {
+            get {
+                return this.cityField;
+            }
+            set {
+                this.cityField = value;
+            }
+        }
+
+        private string languageField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+        public string language {
+            get {
+                return this.languageField;
+            }
+            set {
+                this.languageField = value;
+            }
+        }
+
+        /// <summary>
+        ///     Identyfikator podmiotu w kontrolkach podmiotów formularzy: numer akcyzowy (TraderExciseNumber).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public string Traderid {
+            get {
+                return this.TraderExciseNumber;
+            }
+            set {
+                this.TraderExciseNumber = value;
             }
         }
     }

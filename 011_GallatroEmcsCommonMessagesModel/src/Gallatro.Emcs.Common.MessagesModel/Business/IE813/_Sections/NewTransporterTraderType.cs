@@ -9,7 +9,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE813:V3.13")]
-    public sealed class NewTransporterTraderType : Messages._Interfaces.ITransportTraderType
+    public sealed class NewTransporterTraderType : Messages._Interfaces.ITransportTraderType, Messages._Interfaces.IDeliveryPlaceTraderType
     { 
         private string vatNumberField;
         private string traderNameField;
@@ -101,6 +101,21 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.IE813
             get
             {
                 return this.languageField;
+            }
+        }
+        /// <summary>
+        ///     Identyfikator podmiotu w kontrolkach podmiotów formularzy: numer VAT (VatNumber).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public string Traderid
+        {
+            set
+            {
+                this.VatNumber = value;
+            }
+            get
+            {
+                return this.VatNumber;
             }
         }
     }
