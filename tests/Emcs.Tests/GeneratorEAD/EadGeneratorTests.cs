@@ -9,6 +9,10 @@ using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
 using PL814 = Gallatro.Emcs.Common.MessagesModel.Business.PL814;
 using PlTypes = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes;
+using IE813 = Gallatro.Emcs.Common.MessagesModel.Business.IE813;
+using IE837 = Gallatro.Emcs.Common.MessagesModel.Business.IE837;
+using IE871 = Gallatro.Emcs.Common.MessagesModel.Business.IE871;
+using PL705 = Gallatro.Emcs.Common.MessagesModel.Business.PL705;
 using Logic.EAD.Models;
 using Logic.EAD.ProcessManagers;
 using Logic.EAD.Utils;
@@ -148,6 +152,127 @@ namespace Emcs.Tests.GeneratorEAD
             Assert.Equal("PL1234567890", loaded.TransportArrangerTrader.VatNumber);
             Assert.Equal(12m, loaded.BodyEadEsad[1].DegreePlato);
             Assert.Equal("pl", loaded.BodyEadEsad[3].FiscalMark.language);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        private const string Arc = "25PLA0000000000000015";
+
+        /// <summary>
+        /// An IE871 from each submitter filled through its form's fields: the trader section that the submitter type asks for, the
+        /// global explanation and an analysed line with its quantity and explanation. It is saved valid and read back, the validator
+        /// example finds nothing in it, and it checks the ARC where the form puts it.
+        /// </summary>
+        [Theory]
+        [InlineData("1", "PL00000000001")]
+        [InlineData("2", "PL00000000002")]
+        public void IE871_FromEachSubmitter_IsSavedValid_ReadBack_AndPassesTheValidatorExample(string submitterType, string trader)
+        {
+            var manager = new IE871ProcessManager(Dict);
+            var document = (DocumentModel<IE871.IE871Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = trader;
+            var explanation = document.Message.Body.ExplanationOnReasonForShortage;
+            explanation.ExciseMovementEad.AdministrativeReferenceCode = Arc;
+            explanation.Attributes.SubmitterType = submitterType;
+            if (submitterType == "1")
+                explanation.ConsignorTrader = Trader(new IE871.ConsignorTraderType(), trader);
+            else
+                explanation.ConsigneeTrader = Trader(new IE871.ConsigneeTraderType(), trader);
+            explanation.Analysis.GlobalExplanation = new IE871.LSDComplementaryInformationType { Value = "Ubytek naturalny", language = "pl" };
+            explanation.BodyAnalysisObservableCollection.Add(new IE871.BodyAnalysisType { BodyRecordUniqueReference = "1", ExciseProductCode = "W200", ActualQuantity = 90, ActualQuantitySpecified = true,
+                Explanation = new IE871.LSDComplementaryInformationType { Value = "Stłuczka", language = "pl" } });
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<IE871.IE871Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ExplanationOnReasonForShortage;
+            Assert.Equal(trader, submitterType == "1" ? loaded.ConsignorTrader.TraderExciseNumber : loaded.ConsigneeTrader.Traderid);
+            Assert.Equal(90m, loaded.BodyAnalysis.Single().ActualQuantity);
+            Assert.Empty(ExampleCheck.Errors(content));
+            explanation.ExciseMovementEad.AdministrativeReferenceCode = "25PLA";
+            Assert.Contains(ExampleCheck.Errors(manager.GetContent(document)), e => e.StartsWith("R030 "));
+        }
+
+        /// <summary>
+        /// An IE837 with explanation code 0 ("Inne") and its complementary information in a language: saved valid, read back, nothing
+        /// found by the validator example, and its ARC checked where the form puts it.
+        /// </summary>
+        [Fact]
+        public void IE837_WithExplanationCode0AndItsText_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
+        {
+            var manager = new IE837ProcessManager(Dict);
+            var document = (DocumentModel<IE837.IE837Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = "PL00000000001";
+            var explanation = document.Message.Body.ExplanationOnDelayForDelivery;
+            explanation.ExciseMovementEad.AdministrativeReferenceCode = Arc;
+            explanation.Attributes.SubmitterIdentification = "PL00000000001";
+            explanation.Attributes.SubmitterType = "1";
+            explanation.Attributes.ExplanationCode = "0";
+            explanation.Attributes.ComplementaryInformation = new IE837.LSDComplementaryInformationType { Value = "Awaria pojazdu", language = "pl" };
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.Equal("Awaria pojazdu", ((DocumentModel<IE837.IE837Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ExplanationOnDelayForDelivery.Attributes.ComplementaryInformation.Value);
+            Assert.Empty(ExampleCheck.Errors(content));
+            explanation.ExciseMovementEad.AdministrativeReferenceCode = "25PLA";
+            Assert.Contains(ExampleCheck.Errors(manager.GetContent(document)), e => e.StartsWith("R030 "));
+        }
+
+        /// <summary>
+        /// An IE813 to a tax warehouse, to a registered consignee with a new transport arranger (arrangement 4) and to export,
+        /// filled through its form's sections: the new consignee and the delivery place with their language, or the delivery-place
+        /// office alone. It is saved valid and read back without the sections not added, and the validator example finds nothing in it.
+        /// </summary>
+        [Theory]
+        [InlineData("1", "PL00000000003", false)]
+        [InlineData("2", "DE00000000003", true)]
+        [InlineData("6", null, false)]
+        public void IE813_ToEachDestination_IsSavedValid_ReadBack_AndPassesTheValidatorExample(string destination, string consignee, bool otherArranger)
+        {
+            var manager = new IE813ProcessManager(Dict);
+            var document = (DocumentModel<IE813.IE813Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = "PL00000000001";
+            var change = document.Message.Body.ChangeOfDestination;
+            change.UpdateEadEsad.AdministrativeReferenceCode = Arc;
+            change.UpdateEadEsad.JourneyTime = "D02";
+            change.DestinationChanged.DestinationTypeCode = destination;
+            if (consignee != null)
+            {
+                change.DestinationChanged.NewConsigneeTrader = Trader(new IE813.TraderType(), consignee);
+                change.DestinationChanged.DeliveryPlaceTrader = Trader(new IE813.TraderType(), consignee);
+            }
+            else
+                change.DestinationChanged.DeliveryPlaceCustomsOffice = new IE813.CustomsOfficeType { ReferenceNumber = "PL000000" };
+            if (otherArranger)
+            {
+                change.UpdateEadEsad.ChangedTransportArrangement = Gallatro.Emcs.Common.MessagesModel.Business.TCL.TransportArrangement.Item4;
+                change.UpdateEadEsad.ChangedTransportArrangementSpecified = true;
+                change.NewTransportArrangerTrader = Trader(new IE813.NewTransporterTraderType(), "PL1234567890");
+            }
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<IE813.IE813Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ChangeOfDestination;
+            Assert.Equal(consignee == null ? null : "pl", loaded.DestinationChanged.DeliveryPlaceTrader?.language);
+            Assert.Equal(consignee == null ? "PL000000" : null, loaded.DestinationChanged.DeliveryPlaceCustomsOffice?.ReferenceNumber);
+            Assert.Equal(otherArranger ? "PL1234567890" : null, loaded.NewTransportArrangerTrader?.VatNumber);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        [Fact]
+        public void PL705_WithTheRequestingOperator_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
+        {
+            var manager = new PL705ProcessManager(Dict);
+            var document = (DocumentModel<PL705.PL705Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = "PL00000000001";
+            document.Message.Body.ExternalRequest.Attributes.RequestingEconomicOperator = "PL00000000001";
+            document.Message.Body.ExternalRequest.RequestedListOfCodes = "1";
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.Equal("PL00000000001", ((DocumentModel<PL705.PL705Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ExternalRequest.Attributes.RequestingEconomicOperator);
             Assert.Empty(ExampleCheck.Errors(content));
         }
 

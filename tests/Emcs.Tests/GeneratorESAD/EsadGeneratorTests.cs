@@ -18,6 +18,11 @@ using Xunit;
 using SubmissionType = Gallatro.Emcs.Common.MessagesModel.Business.TCL.SubmissionType;
 using TCL = Gallatro.Emcs.Common.MessagesModel.Business.TCL;
 using PlTypes = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes;
+using IE813 = Gallatro.Emcs.Common.MessagesModel.Business.IE813;
+using IE837 = Gallatro.Emcs.Common.MessagesModel.Business.IE837;
+using IE871 = Gallatro.Emcs.Common.MessagesModel.Business.IE871;
+using PL705 = Gallatro.Emcs.Common.MessagesModel.Business.PL705;
+using EMCS.BusinessValidator.Context;
 
 namespace Emcs.Tests.GeneratorESAD
 {
@@ -241,6 +246,116 @@ namespace Emcs.Tests.GeneratorESAD
             Assert.Equal("PL1234567890", loaded.FirstTransporterTrader.VatNumber);
             Assert.Equal("de", loaded.DeliveryPlaceTrader.language);
             Assert.All(ExampleCheck.Errors(content), error => Assert.StartsWith("C074 ", error));
+        }
+
+        private const string Arc = "25PLA0000000000000015";
+
+        /// <summary>
+        /// An e-SAD IE871 from each submitter filled through its form's fields: the trader section the submitter type asks for, the
+        /// global explanation, and an analysed line whose quantity is saved with its check box. Saved valid under the e-SAD
+        /// namespaces, read back, and the validator example finds nothing in it.
+        /// </summary>
+        [Theory]
+        [InlineData("1", "PL00000000001")]
+        [InlineData("2", "PL00000000002")]
+        public void IE871_FromEachSubmitter_IsSavedValid_ReadBack_AndPassesTheValidatorExample(string submitterType, string trader)
+        {
+            var manager = new IE871ProcessManager(Dict);
+            var document = (DocumentModel<IE871.IE871Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = trader;
+            var explanation = document.Message.Body.ExplanationOnReasonForShortage;
+            explanation.ExciseMovementEad.AdministrativeReferenceCode = Arc;
+            explanation.Attributes.SubmitterType = submitterType;
+            if (submitterType == "1")
+                explanation.ConsignorTrader = new IE871.ConsignorTraderType { Traderid = trader, TraderName = "Wysyłający", StreetName = "Leśna", Postcode = "00-002", City = "Warszawa", language = "pl" };
+            else
+                explanation.ConsigneeTrader = new IE871.ConsigneeTraderType { Traderid = trader, TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Kraków", language = "pl" };
+            explanation.Analysis.GlobalExplanation = new IE871.LSDComplementaryInformationType { Value = "Ubytek naturalny", language = "pl" };
+            explanation.BodyAnalysisObservableCollection.Add(new IE871.BodyAnalysisType { BodyRecordUniqueReference = "1", ExciseProductCode = "W200", ActualQuantity = 90, ActualQuantitySpecified = true });
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<IE871.IE871Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ExplanationOnReasonForShortage;
+            Assert.Equal(90m, loaded.BodyAnalysis.Single().ActualQuantity);
+            Assert.Equal("Ubytek naturalny", loaded.Analysis.GlobalExplanation.Value);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        [Fact]
+        public void IE837_WithExplanationCode0AndItsText_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
+        {
+            var manager = new IE837ProcessManager(Dict);
+            var document = (DocumentModel<IE837.IE837Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = "PL00000000001";
+            var attributes = document.Message.Body.ExplanationOnDelayForDelivery.Attributes;
+            document.Message.Body.ExplanationOnDelayForDelivery.ExciseMovementEad.AdministrativeReferenceCode = Arc;
+            attributes.SubmitterIdentification = "PL00000000001";
+            attributes.SubmitterType = "1";
+            attributes.ExplanationCode = "0";
+            attributes.ComplementaryInformation = new IE837.LSDComplementaryInformationType { Value = "Awaria pojazdu", language = "pl" };
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.Equal("pl", ((DocumentModel<IE837.IE837Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ExplanationOnDelayForDelivery.Attributes.ComplementaryInformation.language);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        /// <summary>
+        /// An e-SAD IE813 to a temporarily certified consignee (10), with a new transport arranger saved with its check box, and a
+        /// return to the place of dispatch (11) with no delivery place, filled through the form's sections. Saved valid, read back, and
+        /// checked by the validator example with its related e-SAD (origin 3) and movement: nothing found.
+        /// </summary>
+        [Theory]
+        [InlineData("10", "PL00000000002", true)]
+        [InlineData("11", "PL00000000001", false)]
+        public void IE813_ToEachESADDestination_IsSavedValid_ReadBack_AndPassesTheValidatorExample(string destination, string consignee, bool newPlaceAndArranger)
+        {
+            var manager = new IE813ProcessManager(Dict);
+            var document = (DocumentModel<IE813.IE813Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = "PL00000000001";
+            var change = document.Message.Body.ChangeOfDestination;
+            change.UpdateEadEsad.AdministrativeReferenceCode = Arc;
+            change.UpdateEadEsad.JourneyTime = "D02";
+            change.DestinationChanged.DestinationTypeCode = destination;
+            change.DestinationChanged.NewConsigneeTrader = new IE813.TraderType { Traderid = consignee, TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Kraków", language = "pl" };
+            if (newPlaceAndArranger)
+            {
+                change.DestinationChanged.DeliveryPlaceTrader = new IE813.TraderType { Traderid = "PL00000000003", TraderName = "Magazyn", StreetName = "Leśna", Postcode = "00-003", City = "Łódź", language = "pl" };
+                change.UpdateEadEsad.ChangedTransportArrangement = TCL.TransportArrangement.Item4;
+                change.UpdateEadEsad.ChangedTransportArrangementSpecified = true;
+                change.NewTransportArrangerTrader = new IE813.NewTransporterTraderType { VatNumber = "PL1234567890", TraderName = "Organizator", StreetName = "Polna", Postcode = "00-001", City = "Warszawa", language = "pl" };
+            }
+            var ead = new System.Xml.XmlDocument();
+            ead.LoadXml("<IE801><Body><EADESADContainer><ConsigneeTrader><Traderid>PL00000000002</Traderid></ConsigneeTrader><ConsignorTrader><TraderExciseNumber>PL00000000001</TraderExciseNumber></ConsignorTrader>" +
+                $"<ExciseMovement><AdministrativeReferenceCode>{Arc}</AdministrativeReferenceCode></ExciseMovement><EadEsad><OriginTypeCode>3</OriginTypeCode></EadEsad>" +
+                "<HeaderEadEsad><DestinationTypeCode>9</DestinationTypeCode></HeaderEadEsad></EADESADContainer></Body></IE801>");
+            var context = new ValidationContext { RelatedMessage = ead, RelatedMessageType = EMCS.BusinessValidator.Types.MessageType.IE801, Movement = new IE813Movement
+                { SubmissionMessageType = "3", DestinationTypeCode = "9", ConsignorExciseNumber = "PL00000000001", ConsigneeTraderId = "PL00000000002", DeliveryPlaceTraderId = "PL00000000002" } };
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<IE813.IE813Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ChangeOfDestination;
+            Assert.Equal(newPlaceAndArranger ? "PL00000000003" : null, loaded.DestinationChanged.DeliveryPlaceTrader?.Traderid);
+            Assert.Equal(newPlaceAndArranger, loaded.UpdateEadEsad.ChangedTransportArrangementSpecified);
+            Assert.Empty(ExampleCheck.Errors(content, context));
+        }
+
+        [Fact]
+        public void IE705_WithTheRequestingOperator_IsSavedValid_ReadBack_AndPassesTheValidatorExample()
+        {
+            var manager = new PL705ProcessManager(Dict);
+            var document = (DocumentModel<PL705.PL705Type>)manager.GetInitialData(null).DocumentModel;
+            document.Message.Header.MessageSender = "PL00000000001";
+            document.Message.Body.ExternalRequest.Attributes.RequestingEconomicOperator = "PL00000000001";
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.Equal("PL00000000001", ((DocumentModel<PL705.PL705Type>)manager.GetInitialData(content).DocumentModel).Message.Body.ExternalRequest.Attributes.RequestingEconomicOperator);
+            Assert.Empty(ExampleCheck.Errors(content));
         }
 
         private static byte[] NewPL815(SubmissionType submissionType)
