@@ -15,7 +15,21 @@ namespace Emcs.Tests.BusinessValidator
     /// </summary>
     internal static class ExampleCheck
     {
-        public static List<string> Errors(byte[] content)
+        public static List<string> Errors(byte[] content) => Errors(content, null, null);
+
+        /// <summary>
+        /// The same with the related e-AD (an IE801 of the given destination type with goods line 1 of W200) and its movement, for the rules
+        /// that read them (e.g. C105 of the report of receipt).
+        /// </summary>
+        public static List<string> ErrorsWithRelatedEad(byte[] content, string destinationTypeCode)
+        {
+            var related = new XmlDocument();
+            related.LoadXml("<IE801><Body><EADESADContainer><HeaderEadEsad><DestinationTypeCode>" + destinationTypeCode + "</DestinationTypeCode></HeaderEadEsad>" +
+                "<BodyEadEsad><BodyRecordUniqueReference>1</BodyRecordUniqueReference><ExciseProductCode>W200</ExciseProductCode></BodyEadEsad></EADESADContainer></Body></IE801>");
+            return Errors(content, related, new PL818Movement { DestinationTypeCode = destinationTypeCode, Products = new List<MovementProduct> { new MovementProduct { BodyUniqueReferenceNumber = "1" } } });
+        }
+
+        private static List<string> Errors(byte[] content, XmlDocument relatedMessage, Movement movement)
         {
             var message = new XmlDocument();
             message.Load(new MemoryStream(content));
@@ -23,7 +37,9 @@ namespace Emcs.Tests.BusinessValidator
             {
                 Message = message,
                 MessageType = (MessageType)Enum.Parse(typeof(MessageType), message.DocumentElement.LocalName),
-                ValidateWithRelatedMessageAndMovement = false
+                RelatedMessage = relatedMessage,
+                Movement = movement,
+                ValidateWithRelatedMessageAndMovement = relatedMessage != null
             };
             return new Validator(new FileDictionary(Path.Combine(AppContext.BaseDirectory, "codelists.txt"))).Validate(context)
                 .Select(e => $"{e.RuleName} {e.Path}").ToList();

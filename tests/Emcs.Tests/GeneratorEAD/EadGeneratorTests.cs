@@ -7,8 +7,14 @@ using Emcs.Tests.BusinessValidator;
 using Gallatro.Emcs.Common.Common;
 using Gallatro.Emcs.Common.MessagesModel.Business.Messages._Interfaces;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
+using IE810 = Gallatro.Emcs.Common.MessagesModel.Business.IE810;
+using IE819 = Gallatro.Emcs.Common.MessagesModel.Business.IE819;
+using PL812 = Gallatro.Emcs.Common.MessagesModel.Business.PL812;
 using PL814 = Gallatro.Emcs.Common.MessagesModel.Business.PL814;
+using PL818 = Gallatro.Emcs.Common.MessagesModel.Business.PL818;
+using PL825 = Gallatro.Emcs.Common.MessagesModel.Business.PL825;
 using PlTypes = Gallatro.Emcs.Common.MessagesModel.Business.PlTypes;
+using TCL = Gallatro.Emcs.Common.MessagesModel.Business.TCL;
 using Logic.EAD.Models;
 using Logic.EAD.ProcessManagers;
 using Logic.EAD.Utils;
@@ -148,6 +154,180 @@ namespace Emcs.Tests.GeneratorEAD
             Assert.Equal("PL1234567890", loaded.TransportArrangerTrader.VatNumber);
             Assert.Equal(12m, loaded.BodyEadEsad[1].DegreePlato);
             Assert.Equal("pl", loaded.BodyEadEsad[3].FiscalMark.language);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        /// <summary>
+        /// A cancellation (IE810) and a rejection (IE819) for the reason "0 – Inne", each with the complementary information and its
+        /// language that their forms take: saved valid, read back, and the validator example finds nothing (no C154, no C161).
+        /// </summary>
+        [Fact]
+        public void CancellationAndRejection_ForReasonOther_KeepTheirComplementaryInformation_AndPassTheValidatorExample()
+        {
+            var ie810 = new IE810ProcessManager(Dict);
+            var cancellation = (DocumentModel<IE810.IE810Type>)ie810.GetInitialData(null).DocumentModel;
+            cancellation.Header.MessageSender = "PL00000000001";
+            cancellation.Message.Body.CancellationOfEAD.ExciseMovementEad.AdministrativeReferenceCode = "26PL00000000000000001";
+            cancellation.Message.Body.CancellationOfEAD.Cancellation.CancellationReasonCode = "0";
+            cancellation.Message.Body.CancellationOfEAD.Cancellation.ComplementaryInformation = new IE810.LSDComplementaryInformationType { Value = "Zmiana kontrahenta", language = "pl" };
+            var ie819 = new IE819ProcessManager(Dict);
+            var rejection = (DocumentModel<IE819.IE819Type>)ie819.GetInitialData(null).DocumentModel;
+            rejection.Header.MessageSender = "PL00000000002";
+            var alert = rejection.Message.Body.AlertOrRejectionOfEADESAD;
+            alert.ExciseMovement.AdministrativeReferenceCode = "26PL00000000000000001";
+            alert.ExciseMovement.SequenceNumber = "1";
+            alert.AlertOrRejection.DateOfAlertOrRejection = new DateTime(2026, 12, 3);
+            alert.AlertOrRejection.EadEsadRejectedFlag = TCL.Flag.YES_OR_TRUE;
+            var reason = new IE819.AlertOrRejectionOfEadEsadReasonType { AlertOrRejectionOfMovementReasonCode = "0" };
+            alert.AlertOrRejectionOfEadEsadReasonObservableCollection.Add(reason);
+            reason.ComplementaryInformation = new IE819.LSDComplementaryInformationType { Value = "Nie zamawiano", language = "pl" };
+
+            var content810 = ie810.GetContent(cancellation);
+            var content819 = ie819.GetContent(rejection);
+
+            Assert.True(ie810.Validate(content810).IsSuccess && ie819.Validate(content819).IsSuccess);
+            Assert.Equal("pl", ((DocumentModel<IE810.IE810Type>)ie810.GetInitialData(content810).DocumentModel).Message.Body.CancellationOfEAD.Cancellation.ComplementaryInformation.language);
+            Assert.Equal("Nie zamawiano", ((DocumentModel<IE819.IE819Type>)ie819.GetInitialData(content819).DocumentModel).Message.Body.AlertOrRejectionOfEADESAD.AlertOrRejectionOfEadEsadReason.Single().ComplementaryInformation.Value);
+            Assert.Empty(ExampleCheck.Errors(content810).Concat(ExampleCheck.Errors(content819)));
+        }
+
+        /// <summary>
+        /// Reports of receipt (PL818) filled through the form's fields with an unsatisfactory reason "0 – Inne" and its complementary
+        /// information, for a related e-AD to a registered consignee with the destination office, for an export without it: saved valid,
+        /// read back, and the validator example given the related e-AD finds nothing (no C105, no C126).
+        /// </summary>
+        [Theory]
+        [InlineData("2")]
+        [InlineData("6")]
+        public void PL818_DestinationOfficeAndOtherUnsatisfactoryReason_PassTheValidatorExampleWithTheRelatedEad(string destination)
+        {
+            var manager = new Logic.EAD.ProcessManager.PL818ProcessManager(Dict);
+            var document = (DocumentModel<PL818.PL818Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000002";
+            var report = document.Message.Body.AcceptedOrRejectedReportOfReceiptExportWithGuarantee;
+            report.ExciseMovement.AdministrativeReferenceCode = "26PL00000000000000001";
+            report.ExciseMovement.SequenceNumber = "1";
+            report.ConsigneeTrader = new PlTypes.ConsigneeTraderType { Traderid = "PL00000000002", TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Kraków", language = "pl" };
+            report.DestinationOffice = destination == "6" ? null : new PlTypes.CustomsOfficeType { ReferenceNumber = "PL000000" };
+            report.ReportOfReceiptExport.DateOfArrivalOfExciseProducts = new DateTime(2026, 12, 3);
+            report.ReportOfReceiptExport.GlobalConclusionOfReceipt = destination == "6" ? TCL.GlobalConclusionOfReceipt.EXIT_ACCEPTED_ALTHOUGH_UNSATISFACTORY : TCL.GlobalConclusionOfReceipt.RECEIPT_ACCEPTED_ALTHOUGH_UNSATISFACTORY;
+            var line = new PL818.BodyReportOfReceiptExportType { BodyRecordUniqueReference = "1", ExciseProductCode = "W200" };
+            report.BodyReportOfReceiptExportObservableCollection.Add(line);
+            line.UnsatisfactoryReasonObservableCollection.Add(new PL818.UnsatisfactoryReasonType { UnsatisfactoryReasonCode = "0",
+                ComplementaryInformation = new PlTypes.LSDComplementaryInformationType { Value = "Uszkodzone opakowania", language = "pl" } });
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<PL818.PL818Type>)manager.GetInitialData(content).DocumentModel).Message.Body.AcceptedOrRejectedReportOfReceiptExportWithGuarantee;
+            Assert.Equal("Uszkodzone opakowania", loaded.BodyReportOfReceiptExport.Single().UnsatisfactoryReason.Single().ComplementaryInformation.Value);
+            Assert.Equal(destination == "6" ? null : "PL000000", loaded.DestinationOffice?.ReferenceNumber);
+            Assert.Empty(ExampleCheck.ErrorsWithRelatedEad(content, destination));
+        }
+
+        /// <summary>
+        /// The guarantee of the PL814 and PL815 drafts with a guarantor trader (guarantor type 2, the first transporter's guarantee):
+        /// the trader's address and language and, on PL815, the guarantor's TIN that the forms take are saved valid and read back, and
+        /// the validator example finds nothing in the guarantee (no C101, C002, PL_TIN).
+        /// </summary>
+        [Fact]
+        public void DraftGuarantee_WithAGuarantorTrader_KeepsItsAddressLanguageAndTin_AndPassesTheValidatorExample()
+        {
+            var guarantor = new PlTypes.GuarantorTraderType { VatNumber = "PL1234567890", TraderName = "Przewoźnik", StreetName = "Polna", Postcode = "00-001", City = "Warszawa", language = "pl" };
+            var pl814 = new PL814ProcessManager(Dict);
+            var delivery = (DocumentModel<PL814.PL814Type>)pl814.GetInitialData(null).DocumentModel;
+            var draft814 = delivery.Message.Body.SubmittedDraftOfDelivery;
+            delivery.Header.MessageSender = "PL00000000001";
+            draft814.EadDraft.LocalReferenceNumber = "00000000001000012026001";
+            draft814.EadDraft.DateOfDispatch = new DateTime(2026, 12, 2);
+            draft814.MovementGuarantee.GuarantorTypeCode = TCL.GuarantorTypeCode.Item2;
+            draft814.MovementGuarantee.GuarantorTrader = new[] { guarantor };
+            draft814.FirstTransporterTrader = Trader(new PlTypes.TransportTraderType(), "PL1234567890");
+            var pl815 = new PL815ProcessManager(Dict);
+            var submitted = (DocumentModel<PL815Type>)pl815.GetInitialData(null).DocumentModel;
+            var draft815 = submitted.Message.Body.SubmittedDraftOfEADESAD;
+            submitted.Header.MessageSender = "PL00000000001";
+            draft815.EadEsadDraft.LocalReferenceNumber = "00000000001000012026001";
+            draft815.EadEsadDraft.DateOfDispatch = new DateTime(2026, 12, 2);
+            draft815.MovementGuarantee.GuarantorTypeCode = TCL.GuarantorTypeCode.Item2;
+            draft815.MovementGuarantee.GuaranteeReferenceNumber = "26PL0000GT00000001";
+            draft815.MovementGuarantee.GuarantorTIN = "PL1234567890";
+            draft815.MovementGuarantee.GuarantorTraderObservableCollection.Add(guarantor);
+            draft815.FirstTransporterTrader = Trader(new PlTypes.TransportTraderType(), "PL1234567890");
+            draft815.BodyEadEsad = new[] { Line("1", "E700", "27111211", l => { }) };
+
+            var content814 = pl814.GetContent(delivery);
+            var content815 = pl815.GetContent(submitted);
+
+            Assert.True(pl814.Validate(content814).IsSuccess && pl815.Validate(content815).IsSuccess);
+            Assert.Equal("pl", ((DocumentModel<PL814.PL814Type>)pl814.GetInitialData(content814).DocumentModel).Message.Body.SubmittedDraftOfDelivery.MovementGuarantee.GuarantorTrader.Single().language);
+            var loaded815 = ((DocumentModel<PL815Type>)pl815.GetInitialData(content815).DocumentModel).Message.Body.SubmittedDraftOfEADESAD.MovementGuarantee;
+            Assert.Equal("PL1234567890", loaded815.GuarantorTIN);
+            Assert.Equal("Warszawa", loaded815.GuarantorTrader.Single().City);
+            Assert.DoesNotContain(ExampleCheck.Errors(content814).Concat(ExampleCheck.Errors(content815)), error => error.Contains("/MovementGuarantee/"));
+        }
+
+        /// <summary>
+        /// A transhipment (PL812) changing the transport arrangement to 4, with the new transport arranger that the form takes through
+        /// the trader control: saved valid, read back, and the validator example finds nothing (no C103).
+        /// </summary>
+        [Fact]
+        public void PL812_ChangedTransportArrangementWithTheNewArranger_IsSavedValid_AndPassesTheValidatorExample()
+        {
+            var manager = new PL812ProcessManager(Dict);
+            var document = (DocumentModel<PL812.PL812Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000001";
+            var transhipment = document.Message.Body.TranshipmentOfProducts;
+            transhipment.ExciseMovementEad.AdministrativeReferenceCode = "26PL00000000000000001";
+            transhipment.ExciseMovementEad.SequenceNumber = "1";
+            transhipment.TranshipmentDetails.CompetentAuthorityReferenceNumber = "PL000000";
+            transhipment.TranshipmentDetails.DateAndTimeOfTranshipment = new DateTime(2026, 12, 3, 10, 0, 0);
+            transhipment.TranshipmentDetails.TransportModeCode = "3";
+            transhipment.TranshipmentDetails.ChangedTransportArrangement = TCL.TransportArrangement.Item4;
+            transhipment.TranshipmentDetails.ChangedTransportArrangementSpecified = true;
+            transhipment.NewTransportArrangerTrader = Trader(new PlTypes.TransportTraderType(), "PL1234567890");
+            transhipment.TransportDetails = new[] { new PlTypes.TransportDetailsType { TransportUnitCode = "1", IdentityOfTransportUnits = "WA12345" } };
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.Equal("PL1234567890", ((DocumentModel<PL812.PL812Type>)manager.GetInitialData(content).DocumentModel).Message.Body.TranshipmentOfProducts.NewTransportArrangerTrader.VatNumber);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        /// <summary>
+        /// A splitting (PL825) into a part for a tax warehouse with its delivery place and the place's language, and an export part with
+        /// the delivery-place customs office, as the form takes them: saved valid, read back, and the validator example finds nothing
+        /// (no C002, no C164).
+        /// </summary>
+        [Fact]
+        public void PL825_DeliveryPlaceLanguageAndExportCustomsOffice_AreSavedValid_AndPassTheValidatorExample()
+        {
+            var manager = new PL825ProcessManager(Dict);
+            var document = (DocumentModel<PL825.PL825Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000001";
+            document.Message.Body.SubmittedDraftOfSplittingOperation.SplittingEad.UpstreamArc = "26PL00000000000000001";
+            document.Message.Body.SubmittedDraftOfSplittingOperation.MsaOfSplitting.MemberStateCode = "PL";
+            foreach (var destination in new[] { TCL.SplittingDestinationTypeCode.Item1, TCL.SplittingDestinationTypeCode.Item6 })
+            {
+                var split = new PL825.SplitDetailsEadType();
+                document.Message.Body.SplitDetailsEadObservableCollection.Add(split);
+                split.LocalReferenceNumber = "0000000000100001202600" + (int)destination;
+                split.JourneyTime = "D02";
+                split.DestinationChanged.DestinationTypeCode = destination;
+                split.NewConsigneeTrader = new PlTypes.ConsigneeTraderType { Traderid = "PL00000000002", TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Kraków", language = "pl" };
+                split.DeliveryPlaceTrader = destination == TCL.SplittingDestinationTypeCode.Item1 ? Trader(new PlTypes.DeliveryPlaceTraderType(), "PL00000000003") : null;
+                split.DeliveryPlaceCustomsOffice = destination == TCL.SplittingDestinationTypeCode.Item6 ? new PlTypes.CustomsOfficeType { ReferenceNumber = "PL000000" } : null;
+                split.BodyEadObservableCollection.Add(new PL825.BodyEadType { BodyRecordUniqueReference = "1", ExciseProductCode = "E700", CnCode = "27111211", Quantity = 100, GrossMass = 120, NetMass = 100,
+                    Package = new[] { new PlTypes.PackageType { KindOfPackages = "CT", NumberOfPackages = "10" } } });
+            }
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<PL825.PL825Type>)manager.GetInitialData(content).DocumentModel).Message.Body.SubmittedDraftOfSplittingOperation.SplitDetailsEad;
+            Assert.Equal("pl", loaded[0].DeliveryPlaceTrader.language);
+            Assert.Equal("PL000000", loaded[1].DeliveryPlaceCustomsOffice.ReferenceNumber);
             Assert.Empty(ExampleCheck.Errors(content));
         }
 

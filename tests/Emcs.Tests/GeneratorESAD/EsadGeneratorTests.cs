@@ -9,6 +9,7 @@ using Gallatro.Emcs.Common.Common.Enums;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL815;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL816;
 using Gallatro.Emcs.Common.MessagesModel.Business.PL818;
+using IE819 = Gallatro.Emcs.Common.MessagesModel.Business.IE819;
 using Logic.ESAD.Models;
 using Logic.ESAD.ProcessManagers;
 using Logic.ESAD.Utils;
@@ -241,6 +242,100 @@ namespace Emcs.Tests.GeneratorESAD
             Assert.Equal("PL1234567890", loaded.FirstTransporterTrader.VatNumber);
             Assert.Equal("de", loaded.DeliveryPlaceTrader.language);
             Assert.All(ExampleCheck.Errors(content), error => Assert.StartsWith("C074 ", error));
+        }
+
+        /// <summary>
+        /// An IE819 rejecting for the reason "0 – Inne" with the complementary information and its language that the form takes: under
+        /// the e-SAD namespaces it is saved valid, read back, and the validator example finds nothing (no C161).
+        /// </summary>
+        [Fact]
+        public void IE819_ForReasonOther_KeepsItsComplementaryInformation_AndPassesTheValidatorExample()
+        {
+            var manager = new IE819ProcessManager(Dict);
+            var document = (DocumentModel<IE819.IE819Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000002";
+            var alert = document.Message.Body.AlertOrRejectionOfEADESAD;
+            alert.ExciseMovement.AdministrativeReferenceCode = "26PL00000000000000001";
+            alert.ExciseMovement.SequenceNumber = "1";
+            alert.AlertOrRejection.DateOfAlertOrRejection = new System.DateTime(2026, 12, 3);
+            alert.AlertOrRejection.EadEsadRejectedFlag = TCL.Flag.YES_OR_TRUE;
+            var reason = new IE819.AlertOrRejectionOfEadEsadReasonType { AlertOrRejectionOfMovementReasonCode = "0" };
+            alert.AlertOrRejectionOfEadEsadReasonObservableCollection.Add(reason);
+            reason.ComplementaryInformation = new IE819.LSDComplementaryInformationType { Value = "Nie zamawiano", language = "pl" };
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            Assert.Equal("pl", ((DocumentModel<IE819.IE819Type>)manager.GetInitialData(content).DocumentModel).Message.Body.AlertOrRejectionOfEADESAD.AlertOrRejectionOfEadEsadReason.Single().ComplementaryInformation.language);
+            Assert.Empty(ExampleCheck.Errors(content));
+        }
+
+        /// <summary>
+        /// Reports of receipt (IE818) filled through the form's fields with an unsatisfactory reason "0 – Inne" and its complementary
+        /// information, for a related e-SAD to a registered consignee with the destination office, for an export without it: under the
+        /// e-SAD namespaces saved valid, read back, and the validator example given the related message finds nothing (no C105, no C126).
+        /// </summary>
+        [Theory]
+        [InlineData("2")]
+        [InlineData("6")]
+        public void IE818_DestinationOfficeAndOtherUnsatisfactoryReason_PassTheValidatorExampleWithTheRelatedMessage(string destination)
+        {
+            var manager = new Logic.ESAD.ProcessManager.PL818ProcessManager(Dict);
+            var document = (DocumentModel<PL818Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000002";
+            var report = document.Message.Body.AcceptedOrRejectedReportOfReceiptExportWithGuarantee;
+            report.ExciseMovement.AdministrativeReferenceCode = "26PL00000000000000001";
+            report.ExciseMovement.SequenceNumber = "1";
+            report.ConsigneeTrader = new PlTypes.ConsigneeTraderType { Traderid = "PL00000000002", TraderName = "Odbiorca", StreetName = "Polna", Postcode = "00-001", City = "Kraków", language = "pl" };
+            report.DestinationOffice = destination == "6" ? null : new PlTypes.CustomsOfficeType { ReferenceNumber = "PL000000" };
+            report.ReportOfReceiptExport.DateOfArrivalOfExciseProducts = new System.DateTime(2026, 12, 3);
+            report.ReportOfReceiptExport.GlobalConclusionOfReceipt = destination == "6" ? TCL.GlobalConclusionOfReceipt.EXIT_ACCEPTED_ALTHOUGH_UNSATISFACTORY : TCL.GlobalConclusionOfReceipt.RECEIPT_ACCEPTED_ALTHOUGH_UNSATISFACTORY;
+            var line = new BodyReportOfReceiptExportType { BodyRecordUniqueReference = "1", ExciseProductCode = "W200" };
+            report.BodyReportOfReceiptExportObservableCollection.Add(line);
+            line.UnsatisfactoryReasonObservableCollection.Add(new UnsatisfactoryReasonType { UnsatisfactoryReasonCode = "0",
+                ComplementaryInformation = new PlTypes.LSDComplementaryInformationType { Value = "Uszkodzone opakowania", language = "pl" } });
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<PL818Type>)manager.GetInitialData(content).DocumentModel).Message.Body.AcceptedOrRejectedReportOfReceiptExportWithGuarantee;
+            Assert.Equal("pl", loaded.BodyReportOfReceiptExport.Single().UnsatisfactoryReason.Single().ComplementaryInformation.language);
+            Assert.Equal(destination == "6" ? null : "PL000000", loaded.DestinationOffice?.ReferenceNumber);
+            Assert.Empty(ExampleCheck.ErrorsWithRelatedEad(content, destination));
+        }
+
+        /// <summary>
+        /// An IE815 with the deferred-submission flag given with its check box and the guarantee of a guarantor trader (guarantor type 2,
+        /// the first transporter's guarantee) with the trader's address and language and the guarantor's TIN: under the e-SAD namespaces
+        /// saved valid, read back with the flag, and the validator example finds nothing in the guarantee (no C101, C002, PL_TIN).
+        /// </summary>
+        [Fact]
+        public void IE815_DeferredSubmissionFlagAndGuarantorTrader_AreSaved_AndPassTheValidatorExample()
+        {
+            var manager = new PL815ProcessManager(Dict);
+            var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
+            document.Header.MessageSender = "PL00000000001";
+            var draft = document.Message.Body.SubmittedDraftOfEADESAD;
+            draft.Attributes.SubmissionMessageType = SubmissionType.Item3;
+            draft.Attributes.DeferredSubmissionFlag = TCL.Flag.YES_OR_TRUE;
+            draft.Attributes.DeferredSubmissionFlagSpecified = true;
+            draft.EadEsadDraft.LocalReferenceNumber = "00000000001000012026001";
+            draft.EadEsadDraft.DateOfDispatch = new System.DateTime(2026, 12, 2);
+            draft.FirstTransporterTrader = new PlTypes.TransportTraderType { VatNumber = "PL1234567890", TraderName = "Przewoźnik", StreetName = "Polna", Postcode = "00-001", City = "Warszawa", language = "pl" };
+            draft.MovementGuarantee.GuarantorTypeCode = TCL.GuarantorTypeCode.Item2;
+            draft.MovementGuarantee.GuaranteeReferenceNumber = "26PL0000GT00000001";
+            draft.MovementGuarantee.GuarantorTIN = "PL1234567890";
+            draft.MovementGuarantee.GuarantorTraderObservableCollection.Add(new PlTypes.GuarantorTraderType { VatNumber = "PL1234567890", TraderName = "Przewoźnik", StreetName = "Polna", Postcode = "00-001", City = "Warszawa", language = "pl" });
+            draft.BodyEadEsad = new[] { new FullBodyEadEsadType { BodyRecordUniqueReference = "1", ExciseProductCode = "E700", CnCode = "27111211", Quantity = 100, GrossMass = 120, NetMass = 100 } };
+
+            var content = manager.GetContent(document);
+
+            Assert.True(manager.Validate(content).IsSuccess);
+            var loaded = ((DocumentModel<PL815Type>)manager.GetInitialData(content).DocumentModel).Message.Body.SubmittedDraftOfEADESAD;
+            Assert.True(loaded.Attributes.DeferredSubmissionFlagSpecified);
+            Assert.Equal("PL1234567890", loaded.MovementGuarantee.GuarantorTIN);
+            Assert.Equal("pl", loaded.MovementGuarantee.GuarantorTrader.Single().language);
+            Assert.DoesNotContain(ExampleCheck.Errors(content), error => error.Contains("/MovementGuarantee/"));
         }
 
         private static byte[] NewPL815(SubmissionType submissionType)
