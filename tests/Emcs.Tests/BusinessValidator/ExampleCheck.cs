@@ -26,5 +26,18 @@ namespace Emcs.Tests.BusinessValidator
             return new Validator(new FileDictionary(Path.Combine(AppContext.BaseDirectory, "codelists.txt"))).Validate(context)
                 .Select(e => $"{e.RuleName} {e.Path}").ToList();
         }
+
+        /// <summary>
+        /// The same with the related e-AD (an IE801 of the given destination type with goods line 1 of W200) and its movement, for the rules
+        /// that read them (e.g. C105 of the report of receipt).
+        /// </summary>
+        public static List<string> ErrorsWithRelatedEad(byte[] content, string destinationTypeCode)
+        {
+            var related = new XmlDocument();
+            related.LoadXml("<IE801><Body><EADESADContainer><HeaderEadEsad><DestinationTypeCode>" + destinationTypeCode + "</DestinationTypeCode></HeaderEadEsad>" +
+                "<BodyEadEsad><BodyRecordUniqueReference>1</BodyRecordUniqueReference><ExciseProductCode>W200</ExciseProductCode></BodyEadEsad></EADESADContainer></Body></IE801>");
+            return Errors(content, new ValidationContext { RelatedMessage = related, ValidateWithRelatedMessageAndMovement = true,
+                Movement = new PL818Movement { DestinationTypeCode = destinationTypeCode, Products = new List<MovementProduct> { new MovementProduct { BodyUniqueReferenceNumber = "1" } } } });
+        }
     }
 }
