@@ -1,7 +1,11 @@
 using Common.EDD;
 using Common.EDD.Enums;
+using Gallatro.Emcs.Common.MessagesModel.Business.DD818B;
+using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
+using Logic.EDD.Models;
 using Logic.EDD.ProcessManagers;
 using Logic.EDD.Utils;
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -67,6 +71,24 @@ namespace Emcs.Tests.GeneratorEDD
             string whole = PrintedText(pdf => processManager.SavePdfDocument(content, pdf));
             Assert.Contains("Odbiorca Pierwszy", whole);
             Assert.Contains("Odbiorca Drugi", whole);
+        }
+
+        /// <summary>
+        /// A DD818B consignee line writes its date of arrival as an attribute: the printout shows it for each line.
+        /// </summary>
+        [Fact]
+        public void DD818B_PrintsEachConsigneeDateOfArrival()
+        {
+            var processManager = new DD818BProcessManager(DictionaryResourceProvider.GetDD733Dictionary());
+            var document = (DocumentModel<DD818BType>)processManager.GetInitialData(null).DocumentModel;
+            var consignees = document.Message.Body.AcceptedOrRejectedReportOfReceipt.ConsigneeTradersObservableCollection;
+            consignees.Add(new ConsigneeTradersReceiptType { DateOfArrivalOfExciseProducts = new DateTime(2026, 3, 3) });
+            consignees.Add(new ConsigneeTradersReceiptType { DateOfArrivalOfExciseProducts = new DateTime(2026, 3, 4) });
+
+            string text = PrintedText(pdf => processManager.SavePdfDocument(processManager.GetContent(document), pdf, false));
+
+            Assert.Contains("DateOfArrivalOfExciseProducts: 2026-03-03", text);
+            Assert.Contains("DateOfArrivalOfExciseProducts: 2026-03-04", text);
         }
     }
 }

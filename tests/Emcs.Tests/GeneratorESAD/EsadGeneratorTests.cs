@@ -173,7 +173,7 @@ namespace Emcs.Tests.GeneratorESAD
 
             Assert.All(lists, list => Assert.NotEmpty(list));
             Assert.Contains(provider.GetESADExciseProducts(), p => p.Value.ExciseProductCode == "S600");
-            Assert.Equal(new[] { DestinationTypeCode.C, DestinationTypeCode.E, DestinationTypeCode.F }, provider.GetDestinationTypeCodes().Select(i => i.Value));
+            Assert.Equal(new[] { DestinationTypeCode.C, DestinationTypeCode.E }, provider.GetDestinationTypeCodes().Select(i => i.Value));
             Assert.Equal(new[] { OriginTypeCode.O }, provider.GetOriginTypeCodes().Select(i => i.Value));
             Assert.Single(provider.GetEnumDictionary<CategoryOfWineProduct, Description>(), i => i.Value == CategoryOfWineProduct.Bubbly);
         }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Logic.EDD.Utils
 {
     /// <summary>
-    /// Rodzaje podmiotów identyfikowanych numerem NIP (10 znaków); pozostałe mają numer akcyzowy.
+    /// Rodzaje podmiotów identyfikowanych numerem NIP (10 znaków); podmiot nieobjęty systemem (8) ma numer PESEL, pozostałe numer akcyzowy.
     /// </summary>
     public static class TraderTypeIdHelper
     {

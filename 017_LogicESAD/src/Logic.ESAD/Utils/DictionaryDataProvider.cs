@@ -16,7 +16,8 @@ namespace Logic.ESAD.Utils
 	/// </summary>
 	public class DictionaryDataProvider : IDictionaryDataProvider
 	{
-		private static readonly List<DestinationTypeCode> EsadDestinationTypeCodes = new List<DestinationTypeCode> { DestinationTypeCode.C, DestinationTypeCode.E, DestinationTypeCode.F };
+		// Projekt e-SAD (typ zgłoszenia 3) przyjmuje tylko 9 i 10 (reguła R196).
+		private static readonly List<DestinationTypeCode> EsadDestinationTypeCodes = new List<DestinationTypeCode> { DestinationTypeCode.C, DestinationTypeCode.E };
 
 		private static readonly List<ChangedDestinationTypeCode> EsadChangedDestinationTypeCodes = new List<ChangedDestinationTypeCode> { ChangedDestinationTypeCode.E, ChangedDestinationTypeCode.F };
 

@@ -1,5 +1,5 @@
 <?xml version="1.0" encoding="UTF-8"?>
-<!-- Wspólny arkusz XSL-FO wydruków: tytuł, potem każdy element komunikatu z nazwą i wartością, grupy z wcięciem.
+<!-- Wspólny arkusz XSL-FO wydruków: tytuł, potem każdy element i atrybut komunikatu z nazwą i wartością, grupy z wcięciem.
      Arkusz typu dokumentu importuje ten arkusz i podaje własny tytuł ($title). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform" xmlns:fo="http://www.w3.org/1999/XSL/Format">
   <xsl:include href="enums.xsl"/>
@@ -32,11 +32,17 @@
   <!-- Grupa: nazwa, pod nią jej elementy z wcięciem -->
   <xsl:template match="*[*]">
     <fo:block font-weight="bold" space-before="2mm" keep-with-next="always"><xsl:value-of select="local-name()"/></fo:block>
-    <fo:block margin-left="5mm"><xsl:apply-templates select="*"/></fo:block>
+    <fo:block margin-left="5mm"><xsl:apply-templates select="@*|*"/></fo:block>
   </xsl:template>
 
   <!-- Element z wartością: nazwa i wartość -->
   <xsl:template match="*">
+    <fo:block><xsl:value-of select="local-name()"/>: <xsl:call-template name="value"/></fo:block>
+    <xsl:if test="@*"><fo:block margin-left="5mm"><xsl:apply-templates select="@*"/></fo:block></xsl:if>
+  </xsl:template>
+
+  <!-- Atrybut: nazwa i wartość -->
+  <xsl:template match="@*">
     <fo:block><xsl:value-of select="local-name()"/>: <xsl:call-template name="value"/></fo:block>
   </xsl:template>
 </xsl:stylesheet>
