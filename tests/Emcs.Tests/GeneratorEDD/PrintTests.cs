@@ -7,9 +7,7 @@ using Logic.EDD.ProcessManagers;
 using Logic.EDD.Utils;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Text;
 using Xunit;
 
 namespace Emcs.Tests.GeneratorEDD
@@ -19,7 +17,10 @@ namespace Emcs.Tests.GeneratorEDD
     /// </summary>
     public class PrintTests
     {
-        private static string PrintedText(System.Func<string, Logic.Results.BaseResult> print)
+        /// <summary>
+        /// Prints to a temporary PDF file through the given call and returns the PDF's text.
+        /// </summary>
+        internal static string PrintedText(System.Func<string, Logic.Results.BaseResult> print)
         {
             string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
             try
@@ -27,13 +28,7 @@ namespace Emcs.Tests.GeneratorEDD
                 var result = print(pdf);
                 Assert.True(result.IsSuccess, result.ErrorMessage);
 
-                var info = new ProcessStartInfo("pdftotext", $"-enc UTF-8 \"{pdf}\" -") { RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
-                using (var process = Process.Start(info))
-                {
-                    string text = process.StandardOutput.ReadToEnd();
-                    process.WaitForExit();
-                    return text;
-                }
+                return Emcs.Tests.Pdf.PdfGeneratorTests.PdfFileToText(pdf);
             }
             finally
             {

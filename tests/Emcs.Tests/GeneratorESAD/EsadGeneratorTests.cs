@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -106,7 +105,7 @@ namespace Emcs.Tests.GeneratorESAD
             Assert.True(XmlHelper.TryGetContentVersion(content, out int version) && version == 15);
             Assert.True(type.IsPrintOnly() && !type.IsReadOnly());
 
-            var text = Print(file => new DocumentProcessManager(type).SavePdfDocument(content, file, false));
+            var text = GeneratorEDD.PrintTests.PrintedText(file => new DocumentProcessManager(type).SavePdfDocument(content, file, false));
 
             Assert.Contains("(IE810)", text);
             Assert.Contains("MessageSender: PL000000000001", text);
@@ -118,7 +117,7 @@ namespace Emcs.Tests.GeneratorESAD
             var manager = new Logic.ESAD.ProcessManager.PL818ProcessManager(Dict);
             var content = manager.GetContent(manager.GetInitialData(null).DocumentModel);
 
-            var text = Print(file => manager.SavePdfDocument(content, file, true));
+            var text = GeneratorEDD.PrintTests.PrintedText(file => manager.SavePdfDocument(content, file, true));
 
             Assert.Contains("procedura awaryjna (PL818)", text);
         }
@@ -129,7 +128,7 @@ namespace Emcs.Tests.GeneratorESAD
             var manager = new PL815ProcessManager(Dict);
             var content = manager.GetContent(manager.GetInitialData(null).DocumentModel);
 
-            var text = Print(file => manager.SavePdfDocument(content, file, false));
+            var text = GeneratorEDD.PrintTests.PrintedText(file => manager.SavePdfDocument(content, file, false));
 
             Assert.Contains("Projekt e-SAD (PL815)", text);
         }
@@ -459,26 +458,6 @@ namespace Emcs.Tests.GeneratorESAD
             var document = (DocumentModel<PL815Type>)manager.GetInitialData(null).DocumentModel;
             document.Message.Body.SubmittedDraftOfEADESAD.Attributes.SubmissionMessageType = submissionType;
             return manager.GetContent(document);
-        }
-
-        private static string Print(System.Func<string, Logic.Results.BaseResult> print)
-        {
-            var pdf = Path.GetTempFileName();
-            try
-            {
-                var result = print(pdf);
-                Assert.True(result.IsSuccess, result.ErrorMessage);
-                using (var process = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true }))
-                {
-                    var text = process.StandardOutput.ReadToEnd();
-                    process.WaitForExit();
-                    return text;
-                }
-            }
-            finally
-            {
-                File.Delete(pdf);
-            }
         }
     }
 }

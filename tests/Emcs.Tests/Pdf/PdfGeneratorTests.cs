@@ -60,17 +60,25 @@ namespace Emcs.Tests.Pdf
             File.WriteAllBytes(path, pdf);
             try
             {
-                var info = new ProcessStartInfo("pdftotext", $"-enc UTF-8 \"{path}\" -") { RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
-                using (var process = Process.Start(info))
-                {
-                    var text = process.StandardOutput.ReadToEnd();
-                    process.WaitForExit();
-                    return text;
-                }
+                return PdfFileToText(path);
             }
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The text of a PDF file (pdftotext).
+        /// </summary>
+        internal static string PdfFileToText(string path)
+        {
+            var info = new ProcessStartInfo("pdftotext", $"-enc UTF-8 \"{path}\" -") { RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
+            using (var process = Process.Start(info))
+            {
+                var text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
             }
         }
     }

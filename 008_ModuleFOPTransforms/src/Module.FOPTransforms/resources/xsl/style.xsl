@@ -35,14 +35,9 @@
     <fo:block margin-left="5mm"><xsl:apply-templates select="@*|*"/></fo:block>
   </xsl:template>
 
-  <!-- Element z wartością: nazwa i wartość -->
-  <xsl:template match="*">
+  <!-- Element z wartością lub atrybut: nazwa i wartość, pod elementem jego atrybuty z wcięciem -->
+  <xsl:template match="*|@*">
     <fo:block><xsl:value-of select="local-name()"/>: <xsl:call-template name="value"/></fo:block>
     <xsl:if test="@*"><fo:block margin-left="5mm"><xsl:apply-templates select="@*"/></fo:block></xsl:if>
-  </xsl:template>
-
-  <!-- Atrybut: nazwa i wartość -->
-  <xsl:template match="@*">
-    <fo:block><xsl:value-of select="local-name()"/>: <xsl:call-template name="value"/></fo:block>
   </xsl:template>
 </xsl:stylesheet>
