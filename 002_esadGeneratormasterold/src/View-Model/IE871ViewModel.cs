@@ -18,7 +18,5 @@ namespace Generator.ESAD.ViewModel
         public ObservableCollection<DictionaryItem<SubmitterType>> SubmitterTypeCollection => new ObservableCollection<DictionaryItem<SubmitterType>>(_dictionaryDataProvider.GetEnumDictionary<SubmitterType, Description>());
 
         public ObservableCollection<DictionaryItem<IExciseProductType>> ExciseProductCollection => new ObservableCollection<DictionaryItem<IExciseProductType>>(_dictionaryDataProvider.GetESADExciseProducts());
-
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

@@ -52,8 +52,6 @@ namespace Generator.ESAD.ViewModel
 
         public ObservableCollection<DictionaryItem<string>> NationalAdministrationCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetNationalAdministrationCodeDictionary());
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
-
         public ObservableCollection<DictionaryItem<CategoryOfWineProduct>> CategoryOfWineProductCollection => new ObservableCollection<DictionaryItem<CategoryOfWineProduct>>(_dictionaryDataProvider.GetEnumDictionary<CategoryOfWineProduct, Description>());
 
         public ObservableCollection<DictionaryItem<string>> CountryCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetCountryDictionary());

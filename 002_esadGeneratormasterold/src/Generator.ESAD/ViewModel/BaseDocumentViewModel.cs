@@ -1,7 +1,9 @@
+using Common;
 using Common.ESAD.Enums;
 using Logic.ESAD.Interfaces;
 using Logic.ESAD.Models;
 using Logic.ESAD.Utils;
+using System.Collections.ObjectModel;
 
 namespace Generator.ESAD.ViewModel
 {
@@ -17,5 +19,10 @@ namespace Generator.ESAD.ViewModel
             _dictContent = DictionaryResourceProvider.GetPL733Dictionary();
             _dictionaryDataProvider = new DictionaryDataProvider(_dictContent);
         }
+
+        /// <summary>
+        /// Kody języków (PL733) pól z atrybutem language, wspólne dla formularzy.
+        /// </summary>
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

@@ -18,7 +18,5 @@ namespace Generator.ESAD.ViewModel
         public ObservableCollection<DictionaryItem<Flag>> FlagValuesCollection => new ObservableCollection<DictionaryItem<Flag>>(_dictionaryDataProvider.GetFlagDictionary());
 
         public ObservableCollection<DictionaryItem<string>> AlertOrRejectionOfEadReasonCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetAlertOrRejectionOfEadReasonCodes());
-
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

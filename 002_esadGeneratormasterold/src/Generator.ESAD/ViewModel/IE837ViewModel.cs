@@ -21,7 +21,5 @@ namespace Generator.ESAD.ViewModel
         public ObservableCollection<DictionaryItem<MessageRoleCode>> MessageRoleCodeCollection => new ObservableCollection<DictionaryItem<MessageRoleCode>>(_dictionaryDataProvider.GetEnumDictionary<MessageRoleCode, Description>());
 
         public ObservableCollection<DictionaryItem<string>> DelayExplanationCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetDelayExplanationTypeDictionary());
-
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

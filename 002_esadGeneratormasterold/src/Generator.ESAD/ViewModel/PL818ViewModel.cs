@@ -34,7 +34,5 @@ namespace Generator.ESAD.ViewModel
         public ObservableCollection<DictionaryItem<string>> FuelTypeTypeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetStringEnumDictionary<FuelTypeType, Description>());
 
         public ObservableCollection<DictionaryItem<string>> CountryCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetCountryDictionary());
-
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

@@ -189,13 +189,5 @@ namespace Generator.EAD.ViewModel
                     _dictionaryDataProvider.GetCountryDictionary());
             }
         }
-
-        public System.Collections.ObjectModel.ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
-        {
-            get
-            {
-                return new System.Collections.ObjectModel.ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
-            }
-        }
     }
 }

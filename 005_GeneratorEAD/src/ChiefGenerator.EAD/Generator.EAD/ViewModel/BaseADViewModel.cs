@@ -1,9 +1,11 @@
+using Common;
 using Common.EAD.Enums;
 using Generator.Common.ViewModel;
 using Logic.EAD.Models;
 using Logic.EAD.Interfaces;
 using Logic.EAD.Utils;
 using Logic.Utils;
+using System.Collections.ObjectModel;
 
 namespace Generator.EAD.ViewModel
 {
@@ -30,5 +32,10 @@ namespace Generator.EAD.ViewModel
         {
             return DictionaryResourceProvider.GetPL733Dictionary();
         }
+
+        /// <summary>
+        /// Kody języków (PL733) pól z atrybutem language, wspólne dla formularzy.
+        /// </summary>
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

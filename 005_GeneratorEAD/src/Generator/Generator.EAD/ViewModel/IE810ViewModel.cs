@@ -17,7 +17,5 @@ namespace Generator.EAD.ViewModel
         }
 
         public ObservableCollection<DictionaryItem<string>> CancellationReasonCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetCancellationReasonCodeDictionary());
-
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

@@ -20,7 +20,5 @@ namespace Generator.EAD.ViewModel
         public ObservableCollection<DictionaryItem<Flag>> FlagValuesCollection => new ObservableCollection<DictionaryItem<Flag>>(_dictionaryDataProvider.GetFlagDictionary()); //enum
 
         public ObservableCollection<DictionaryItem<string>> AlertOrRejectionOfEadReasonCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetAlertOrRejectionOfEadReasonCodes());
-
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
     }
 }

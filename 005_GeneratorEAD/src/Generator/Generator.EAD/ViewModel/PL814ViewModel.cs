@@ -85,8 +85,6 @@ namespace Generator.EAD.ViewModel
 
         public ObservableCollection<DictionaryItem<string>> NationalAdministrationCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetNationalAdministrationCodeDictionary());
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
-
         #endregion AccompanyingDocument i AccompanyingDocumentCoveredByEad
 
         #endregion Combo box kolekcije

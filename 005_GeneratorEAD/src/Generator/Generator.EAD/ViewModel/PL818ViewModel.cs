@@ -24,8 +24,6 @@ namespace Generator.EAD.ViewModel
 
         public ObservableCollection<DictionaryItem<string>> UnsatisfactoryReasonCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetUnsatisfactoryReasonCodes());
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection => new ObservableCollection<DictionaryItem<string>>(_dictionaryDataProvider.GetLanguageCodes());
-
         #region SingleRecipientConsignment
 
         public ObservableCollection<DictionaryItem<IExciseProductType>> ExciseProductCollection => new ObservableCollection<DictionaryItem<IExciseProductType>>(_dictionaryDataProvider.GetEADExciseProducts());
