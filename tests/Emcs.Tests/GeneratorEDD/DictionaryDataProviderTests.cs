@@ -44,7 +44,7 @@ namespace Emcs.Tests.GeneratorEDD
         public void EnumLists_GiveTheValuesTheFormsFilterOn()
         {
             Assert.Contains(_provider.GetDeliveryTraderTypeDictionary(), t => t.Value == DeliveryTraderTypeType.exportSenderCode);
-            Assert.Equal(new[] { "4", "7", "9", "10" }, TraderTypeIdHelper.TaxNumberTraderTypes.Select(t => EnumCodeHelper.GetCode(t)));
+            Assert.Equal(new[] { "4", "7", "9", "10" }, TraderTypeIdHelper.TaxNumberTraderTypes.Select(t => Logic.Utils.EnumHelper.GetXmlCode(t)));
             Assert.Contains(_provider.GetDeliveryClosingFlagTypeDictionary(), f => f.Value == DeliveryClosingFlagType.pack);
             Assert.Contains(_provider.GetGlobalConclusionOfReceiptDictionary(), c => c.Value == Logic.EDD.Models.GlobalConclusionOfReceipt._21);
             Assert.Equal(2, _provider.GetFlagDictionary().Count);

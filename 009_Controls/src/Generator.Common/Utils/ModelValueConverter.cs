@@ -19,7 +19,7 @@ namespace Generator.Common.Utils
             if (value == null)
                 return null;
             if (parameter is Type listType)
-                return FromCode(listType, Code(value));
+                return EnumHelper.FromXmlCode(listType, Code(value));
             return ImplicitTo(value, typeof(DateTime)) ?? value;
         }
 
@@ -29,7 +29,7 @@ namespace Generator.Common.Utils
             if (value == null)
                 return type == typeof(string) ? null : Binding.DoNothing;
             if (parameter is Type)
-                return FromCode(type, Code(value)) ?? Binding.DoNothing;
+                return EnumHelper.FromXmlCode(type, Code(value)) ?? Binding.DoNothing;
             return ImplicitTo(value, type) ?? value;
         }
 
@@ -37,13 +37,6 @@ namespace Generator.Common.Utils
         {
             var enumValue = value as Enum;
             return enumValue != null ? EnumHelper.GetXmlCode(enumValue) : value.ToString();
-        }
-
-        private static object FromCode(Type type, string code)
-        {
-            if (type == typeof(string))
-                return code;
-            return Enum.GetValues(type).Cast<object>().FirstOrDefault(v => Code(v) == code);
         }
 
         private static object ImplicitTo(object value, Type type)

@@ -31,6 +31,17 @@ namespace Logic.Utils
         }
 
         /// <summary>
+        /// Wartość wyliczenia <paramref name="type"/> o kodzie XML <paramref name="code"/>; dla typu string - sam kod;
+        /// null, gdy wyliczenie nie ma takiego kodu.
+        /// </summary>
+        public static object FromXmlCode(Type type, string code)
+        {
+            if (type == typeof(string))
+                return code;
+            return type.GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => GetXmlCode(f) == code)?.GetValue(null);
+        }
+
+        /// <summary>
         /// Tekst atrybutu Description albo EnumStringAttribute wartości wyliczenia; bez atrybutu - nazwa wartości.
         /// </summary>
         public static string GetAttributeText<TAttribute>(Enum value) where TAttribute : Attribute

@@ -1,4 +1,3 @@
-using Common;
 using Gallatro.Emcs.Common.MessagesSchema;
 using Logic.Interfaces;
 using System;

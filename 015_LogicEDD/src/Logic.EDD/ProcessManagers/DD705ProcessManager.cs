@@ -1,7 +1,5 @@
 using Common.EDD.Enums;
 using Gallatro.Emcs.Common.MessagesModel.Business.DD705;
-using Logic.EDD.Models;
-using Logic.Models.Interfaces;
 
 namespace Logic.EDD.ProcessManagers
 {

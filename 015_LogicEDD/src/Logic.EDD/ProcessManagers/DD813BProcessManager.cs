@@ -1,8 +1,6 @@
 using Common.EDD.Enums;
 using Gallatro.Emcs.Common.MessagesModel.Business.DD813B;
 using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
-using Logic.EDD.Models;
-using Logic.Models.Interfaces;
 
 namespace Logic.EDD.ProcessManagers
 {

@@ -1,6 +1,7 @@
 using Common.EDD;
 using Gallatro.Emcs.Common.MessagesModel.Business.DDTypes;
 using Logic.EDD.Models.DD801B;
+using Logic.Utils;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -19,10 +20,10 @@ namespace Logic.EDD.Utils
             {
                 TraderId = trader.ConsigneeTrader?.Traderid?.Item,
                 TraderName = trader.ConsigneeTrader?.TraderName,
-                TraderType = trader.ConsigneeTrader != null && trader.ConsigneeTrader.deliveryTraderTypeSpecified ? EnumCodeHelper.GetCode(trader.ConsigneeTrader.deliveryTraderType) : null,
+                TraderType = trader.ConsigneeTrader != null && trader.ConsigneeTrader.deliveryTraderTypeSpecified ? EnumHelper.GetXmlCode(trader.ConsigneeTrader.deliveryTraderType) : null,
                 TraderPlaceId = trader.DeliveryPlaceTrader?.Traderid?.Item,
                 TraderPlaceName = trader.DeliveryPlaceTrader?.TraderName,
-                TraderPlaceType = trader.DeliveryPlaceTrader != null && trader.DeliveryPlaceTrader.deliveryTraderTypeSpecified ? EnumCodeHelper.GetCode(trader.DeliveryPlaceTrader.deliveryTraderType) : null,
+                TraderPlaceType = trader.DeliveryPlaceTrader != null && trader.DeliveryPlaceTrader.deliveryTraderTypeSpecified ? EnumHelper.GetXmlCode(trader.DeliveryPlaceTrader.deliveryTraderType) : null,
                 TraderOfficeRefNum = trader.DeliveryPlaceCustomsOffice?.ReferenceNumber,
                 Position = position,
             }).ToList();

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Logic.Utils;
 
 namespace Logic.EDD.Utils
@@ -25,23 +24,8 @@ namespace Logic.EDD.Utils
                 return null;
 
             Type target = Nullable.GetUnderlyingType(targetType) ?? targetType;
-            string code = value as string ?? GetCode((Enum)value);
-            if (target == typeof(string))
-                return code;
-
-            var field = target.GetFields().Where(f => f.IsLiteral).FirstOrDefault(f => EnumHelper.GetXmlCode(f) == code);
-            if (field == null)
-                throw new ArgumentException($"Kod {code} nie występuje w {target.Name}");
-
-            return field.GetValue(null);
-        }
-
-        /// <summary>
-        /// Kod XML wartości wyliczenia.
-        /// </summary>
-        public static string GetCode(Enum value)
-        {
-            return EnumHelper.GetXmlCode(value);
+            string code = value as string ?? EnumHelper.GetXmlCode((Enum)value);
+            return EnumHelper.FromXmlCode(target, code) ?? throw new ArgumentException($"Kod {code} nie występuje w {target.Name}");
         }
     }
 }
