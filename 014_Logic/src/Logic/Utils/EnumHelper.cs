@@ -63,7 +63,8 @@ namespace Logic.Utils
         /// </summary>
         public static List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
         {
-            return Enum.GetValues<TEnum>().Select(value => new DictionaryItem<TEnum>(value, GetAttributeText<TAttribute>(value))).ToList();
+            // Druga nazwa tego samego kodu (np. OriginTypeCode.O = Code3, CategoryOfWineProduct.Bubbly = Corection): jedna pozycja.
+            return Enum.GetValues<TEnum>().Distinct().Select(value => new DictionaryItem<TEnum>(value, GetAttributeText<TAttribute>(value))).ToList();
         }
 
         /// <summary>
@@ -71,7 +72,7 @@ namespace Logic.Utils
         /// </summary>
         public static List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
         {
-            return Enum.GetValues<TEnum>().Select(value => new DictionaryItem<string>(GetXmlCode(value), GetAttributeText<TAttribute>(value))).ToList();
+            return Enum.GetValues<TEnum>().Distinct().Select(value => new DictionaryItem<string>(GetXmlCode(value), GetAttributeText<TAttribute>(value))).ToList();
         }
     }
 }

@@ -180,8 +180,7 @@ namespace Logic.EAD.Utils
 
 		public List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
 		{
-			// Nazwy e-SAD bywają drugą nazwą tego samego kodu (np. CategoryOfWineProduct.Bubbly = Corection): jedna pozycja na kod.
-			return EnumHelper.GetEnumDictionary<TEnum, TAttribute>().GroupBy(i => i.Value).Select(g => g.First()).ToList();
+			return EnumHelper.GetEnumDictionary<TEnum, TAttribute>();
 		}
 
 		public List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute

@@ -90,16 +90,9 @@ namespace Logic.ESAD.Utils
 
 		public List<DictionaryItem<string>> GetWineOperationDictionary() => _codes.GetWineOperationDictionary();
 
-		public List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
-		{
-			// Nazwy e-SAD bywają drugą nazwą tego samego kodu (np. OriginTypeCode.O = Code3): jedna pozycja na kod.
-			return _codes.GetEnumDictionary<TEnum, TAttribute>().GroupBy(i => i.Value).Select(g => g.First()).ToList();
-		}
+		public List<DictionaryItem<TEnum>> GetEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute => _codes.GetEnumDictionary<TEnum, TAttribute>();
 
-		public List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute
-		{
-			return _codes.GetStringEnumDictionary<TEnum, TAttribute>().GroupBy(i => i.Value).Select(g => g.First()).ToList();
-		}
+		public List<DictionaryItem<string>> GetStringEnumDictionary<TEnum, TAttribute>() where TEnum : struct, Enum where TAttribute : Attribute => _codes.GetStringEnumDictionary<TEnum, TAttribute>();
 
 		public List<DictionaryItem<ChangedDestinationTypeCode>> GetChangedDestinationTypeCodes()
 		{
