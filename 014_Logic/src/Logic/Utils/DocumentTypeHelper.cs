@@ -67,7 +67,10 @@ namespace Logic.Utils
             return Enum.GetNames(typeof(TDoc)).Contains(name) && Enum.TryParse(name, out documentType);
         }
 
-        internal static string GetRootElementName(byte[] content)
+        /// <summary>
+        /// Nazwa (bez przedrostka) elementu głównego dokumentu; null, gdy treść nie jest dokumentem XML.
+        /// </summary>
+        public static string GetRootElementName(byte[] content)
         {
             return GetRootElement(content)?.Name;
         }

@@ -2,9 +2,9 @@ using Common.ESAD.Enums;
 using Gallatro.Emcs.Common.FOPGenerator;
 using Gallatro.Emcs.Common.FOPTransforms;
 using Logic.Results;
+using Logic.Utils;
 using System;
 using System.IO;
-using System.Xml;
 
 namespace Logic.ESAD.ProcessManagers
 {
@@ -50,24 +50,9 @@ namespace Logic.ESAD.ProcessManagers
 				return true;
 			}
 
-			return Enum.TryParse(GetRootName(content), out xsl)
+			return Enum.TryParse(DocumentTypeHelper.GetRootElementName(content), out xsl)
 				|| Enum.TryParse(_documentType.ToString(), out xsl)
 				|| Enum.TryParse("PL" + _documentType.ToString().Substring(2), out xsl);
-		}
-
-		private static string GetRootName(byte[] content)
-		{
-			try
-			{
-				using (var reader = XmlReader.Create(new MemoryStream(content ?? new byte[0]), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
-				{
-					return reader.MoveToContent() == XmlNodeType.Element ? reader.LocalName : string.Empty;
-				}
-			}
-			catch (XmlException)
-			{
-				return string.Empty;
-			}
 		}
 	}
 }

@@ -5,27 +5,27 @@ namespace Common.ESAD.Enums
 
 	/// <summary>
 	/// Schematy XSD komunikatów e-SAD (wydanie e-SAD, wersja treści 15), osadzone w 012 w Schemas/ESAD/
-	/// (XmlEnum = nazwa pliku bez .xsd).
+	/// (XmlEnum = nazwa pliku bez .xsd; nazwa wartości = typ komunikatu DocumentType).
 	/// </summary>
 	public enum XsdSchema
 	{
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PL705")]
-		pl705,
+		ie705,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_IE813")]
 		ie813,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PL815")]
-		pl815,
+		ie815,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PL816")]
-		pl816,
+		ie816,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PL817")]
-		pl817,
+		ie817,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PL818")]
-		pl818,
+		ie818,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_IE819")]
 		ie819,
@@ -37,10 +37,10 @@ namespace Common.ESAD.Enums
 		ie871,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PLMIPS")]
-		plmips,
+		movementreport,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_PL802")]
-		pl802,
+		ie802,
 
 		[System.Xml.Serialization.XmlEnumAttribute("ESAD_IE803")]
 		ie803,

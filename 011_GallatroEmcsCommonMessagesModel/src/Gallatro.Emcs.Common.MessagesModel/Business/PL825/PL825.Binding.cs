@@ -38,15 +38,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL825 {
         /// Elementy BodyEad dla listy formularza; każda zmiana listy trafia do tablicy BodyEad.
         /// </summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ObservableCollection<object> BodyEadObservableCollection {
-            get {
-                if (this.bodyEadObservableCollectionField == null) {
-                    this.bodyEadObservableCollectionField = new ObservableCollection<object>(this.BodyEad ?? new BodyEadType[0]);
-                    this.bodyEadObservableCollectionField.CollectionChanged += (sender, e) => this.BodyEad = this.bodyEadObservableCollectionField.Cast<BodyEadType>().ToArray();
-                }
-                return this.bodyEadObservableCollectionField;
-            }
-        }
+        public ObservableCollection<object> BodyEadObservableCollection => bodyEadObservableCollectionField ??= BindingCollection.Create(BodyEad, items => BodyEad = items);
     }
 
     public sealed partial class BodyEadType {
@@ -57,14 +49,6 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL825 {
         /// Elementy Package dla listy formularza; każda zmiana listy trafia do tablicy Package.
         /// </summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ObservableCollection<object> PackageObservableCollection {
-            get {
-                if (this.packageObservableCollectionField == null) {
-                    this.packageObservableCollectionField = new ObservableCollection<object>(this.Package ?? new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.PackageType[0]);
-                    this.packageObservableCollectionField.CollectionChanged += (sender, e) => this.Package = this.packageObservableCollectionField.Cast<Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.PackageType>().ToArray();
-                }
-                return this.packageObservableCollectionField;
-            }
-        }
+        public ObservableCollection<object> PackageObservableCollection => packageObservableCollectionField ??= BindingCollection.Create(Package, items => Package = items);
     }
 }
