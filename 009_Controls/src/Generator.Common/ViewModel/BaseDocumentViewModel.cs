@@ -4,6 +4,7 @@ using Logic.Interfaces;
 using Logic.Models.Interfaces;
 using Logic.Results;
 using Logic.Results.ValidationResults;
+using Logic.Utils;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -121,9 +122,7 @@ namespace Generator.Common.ViewModel
         /// </summary>
         protected ObservableCollection<DictionaryItem<T>> GetFilteredValues<T>(List<T> allowedValues) where T : struct, Enum
         {
-            return new ObservableCollection<DictionaryItem<T>>(allowedValues.Select(value =>
-                new DictionaryItem<T>(value, typeof(T).GetField(value.ToString())?.GetCustomAttributes(typeof(Description), false)
-                    .OfType<Description>().FirstOrDefault()?.Value ?? value.ToString())));
+            return new ObservableCollection<DictionaryItem<T>>(allowedValues.Select(value => new DictionaryItem<T>(value, EnumHelper.GetAttributeText<Description>(value))));
         }
     }
 }
