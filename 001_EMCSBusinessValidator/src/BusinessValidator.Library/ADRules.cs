@@ -311,7 +311,7 @@ namespace EMCS.BusinessValidator
 
         internal void RulePL_PL818_ICAGProducts()
         {
-            if (!Context.ValidateWithRelatedMessageAndMovement)
+            if (!Context.ValidateWithRelatedMessageAndMovement || Context.Movement == null)
             {
                 return;
             }

@@ -463,7 +463,7 @@ namespace EMCS.BusinessValidator
 
         internal void Rule_BR022()
         {
-            if (!Context.ValidateWithRelatedMessageAndMovement)
+            if (!Context.ValidateWithRelatedMessageAndMovement || Context.Movement == null)
                 return;
 
             var message = Context.Message;
