@@ -65,7 +65,7 @@ namespace EMCS.BusinessValidator
                     }
                     return;
                 }
-
+                return;
             } else if (messageType.Equals(MessageType.PL825))
             {
                 String destinationTypePath = "/PL825/Body/SubmittedDraftOfSplittingOperation/SplitDetailsEad/DestinationChanged/DestinationTypeCode";

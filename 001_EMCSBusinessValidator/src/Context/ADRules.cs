@@ -251,17 +251,17 @@ namespace EMCS.BusinessValidator
                         bool exists;
                         if (destinationTypeCode.Equals("1"))
                         {
-                            exists = (Boolean)xPath.Evaluate(XPaths.PL825Paths.DeliveryPlaceTraderTraderid, bodyEad, XPathConstants.BOOLEAN);
-                            id = (string)xPath.Evaluate(XPaths.PL825Paths.DeliveryPlaceTraderTraderid, bodyEad, XPathConstants.STRING);
+                            exists = (Boolean)xPath.Evaluate(XPaths.PL825Paths.DeliveryPlaceTraderTraderid, splitDetails, XPathConstants.BOOLEAN);
+                            id = (string)xPath.Evaluate(XPaths.PL825Paths.DeliveryPlaceTraderTraderid, splitDetails, XPathConstants.STRING);
                             bodyEadPath = bodyEadPath + XPaths.PL825Paths.DeliveryPlaceTraderTraderid;
                         }
                         else
                         {
-                            exists = (Boolean)xPath.Evaluate(XPaths.PL825Paths.NewConsigneeTraderTraderid, bodyEad, XPathConstants.BOOLEAN);
-                            id = (string)xPath.Evaluate(XPaths.PL825Paths.NewConsigneeTraderTraderid, bodyEad, XPathConstants.STRING);
+                            exists = (Boolean)xPath.Evaluate(XPaths.PL825Paths.NewConsigneeTraderTraderid, splitDetails, XPathConstants.BOOLEAN);
+                            id = (string)xPath.Evaluate(XPaths.PL825Paths.NewConsigneeTraderTraderid, splitDetails, XPathConstants.STRING);
                             bodyEadPath = bodyEadPath + XPaths.PL825Paths.NewConsigneeTraderTraderid;
                         }
-                        if (exists)
+                        if (exists && j == 0)
                         {
                             if (!ids.Contains(id))
                             {
