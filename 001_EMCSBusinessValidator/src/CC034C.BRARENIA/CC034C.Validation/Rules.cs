@@ -161,8 +161,8 @@ namespace EMCS.BusinessValidator
                     bool deliveryPlaceCustomsOffice =
                         (bool)newpath.evaluate(deliveryPlaceCustomsOfficeXPathNode, eadItem, XPathConstants.BOOLEAN);
 
-                    RuleC013Item(destinationTypeIe821, deliveryPlaceTrader,
-                        listOfEADXPathNode + "[" + i + "]/" + deliveryPlaceTraderXPathNode, deliveryPlaceCustomsOffice, listOfEADXPathNode + "[" + i + "]/" + deliveryPlaceCustomsOfficeXPathNode);
+                    RuleC013Item(destinationTypeIe821, deliveryPlaceCustomsOffice,
+                        listOfEADXPathNode + "[" + i + "]/" + deliveryPlaceCustomsOfficeXPathNode, deliveryPlaceTrader, listOfEADXPathNode + "[" + i + "]/" + deliveryPlaceTraderXPathNode);
                 }
                 return;
             }

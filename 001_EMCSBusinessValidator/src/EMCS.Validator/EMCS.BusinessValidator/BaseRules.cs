@@ -1210,7 +1210,7 @@ namespace EMCS.BusinessValidator
                 semanticError.Message = message1;
                 MessageWrapper.AddResult(semanticError);
             }
-            else if (dateAndTimeOfDelivery > DateTime.UtcNow)
+            else if (dateAndTimeOfDelivery > DateTime.Now)
             {
                 SemanticError semanticError = new SemanticError();
                 semanticError.RuleName = "PL_DateAndTimeOfDelivery";

@@ -152,7 +152,7 @@ namespace EMCS.BusinessValidator
 				return;
 			}
 
-			DateTime today = DateTime.UtcNow;
+			DateTime today = DateTime.Now;
 			if (dateAndTimeOfDelivery > today)
 			{
 				SemanticError error = new SemanticError();
@@ -333,6 +333,11 @@ namespace EMCS.BusinessValidator
             String dateOfArrivalOfExciseProductsPath = mType.Equals(MessageType.IE818) ? 
                 "/IE818/Body/AcceptedOrRejectedReportOfReceiptExport/ReportOfReceiptExport/DateOfArrivalOfExciseProducts" :
 				"/PL818/Body/AcceptedOrRejectedReportOfReceiptExportWithGuarantee/ReportOfReceiptExport/DateOfArrivalOfExciseProducts";
+			if (!Context.ValidateWithRelatedMessageAndMovement)
+			{
+				// wiadomość nie jest skojarzona, lub nie znamy szczegółów skojarzenia (RelatedMessage)
+				return;
+			}
                 
 			Node dateOfArrivalOfExciseProductsNode = (Node)xpath.evaluate(dateOfArrivalOfExciseProductsPath, message, XPathConstants.NODE);
 			if (dateOfArrivalOfExciseProductsNode != null)
