@@ -364,7 +364,7 @@ namespace EMCS.BusinessValidator
             var messageType = Context.MessageType;
 
             var xPath = taxPathFactory.newXpath();
-            string xPathBase = "/@language";
+            string xPathBase = "//@language";
             string dateOfPrepPath = "//Header/DateOfPreparation";
             string dateOfPrepstr = (string)xPath.evaluate(dateOfPrepPath, doc, XPathConstants.STRING);
             var dateFormatter = new SimpleDateFormat("yyyy-MM-dd");
@@ -415,11 +415,11 @@ namespace EMCS.BusinessValidator
                 }
                 else if (messageType.Equals(MessageType.PL814))
                 {
-                    xPathBase = "/PL814/Body/AADContainer/BodyEaad/Package/KindOfPackages";
+                    xPathBase = "/PL814/Body/SubmittedDraftOfDelivery/BodyEad/Package/KindOfPackages";
                 }
                 else if (messageType.Equals(MessageType.PL815))
                 {
-                    xPathBase = "/PL815/Body/AADContainer/BodyEaad/Package/KindOfPackages";
+                    xPathBase = "/PL815/Body/SubmittedDraftOfEAD/BodyEad/Package/KindOfPackages";
                 }
                 else if (messageType.Equals(MessageType.PL825))
                 {
