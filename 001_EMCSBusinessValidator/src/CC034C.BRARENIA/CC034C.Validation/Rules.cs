@@ -173,8 +173,8 @@ namespace EMCS.BusinessValidator
             bool deliveryPlaceTraderValue =
                     (bool)newpath.evaluate(deliveryPlaceTraderXPathNode, xmlDocument, XPathConstants.BOOLEAN);
 
-            RuleC013Item(exciseDestinationType, deliveryPlaceCustomsOfficeValue,
-                    deliveryPlaceCustomsOfficeXPathNode, deliveryPlaceTraderValue, deliveryPlaceTraderXPathNode);
+            RuleC013Item(exciseDestinationType, deliveryPlaceTraderValue,
+                    deliveryPlaceTraderXPathNode, deliveryPlaceCustomsOfficeValue, deliveryPlaceCustomsOfficeXPathNode);
         }
 
         internal void RuleC015()
