@@ -432,7 +432,7 @@ namespace EMCS.BusinessValidator
                 var indicatorOfShortageOrExcess = (bool)xpath.evaluate(indicatorOfShortageOrExcessPath, node, XPathConstants.BOOLEAN);
                 bool refusedQuantityExist = (bool)xpath.evaluate(refusedQuantityPath, bodyReportList.item(countOfItem), XPathConstants.BOOLEAN);
 
-                if (refusedQuantityExist && (!conclusionReceipt.Equals("4") || indicatorOfShortageOrExcess))
+                if (refusedQuantityExist && !conclusionReceipt.Equals("4") && !indicatorOfShortageOrExcess)
                 {
                     SemanticError error = new SemanticError();
                     error.setRuleName("C095");
