@@ -462,7 +462,7 @@ namespace EMCS.BusinessValidator
                 var item = eadDataList.Item(j);
                 var bodiesList = (NodeList)xPath.Evaluate(XPaths.PL825Paths.BodyEad, item, XPathConstants.NODESET);
 
-                var newConsigneeID = (String)xPath.Evaluate(XPaths.PL825Paths.NewConsigneeTraderTraderid, document, XPathConstants.STRING);
+                var newConsigneeID = (String)xPath.Evaluate(XPaths.PL825Paths.NewConsigneeTraderTraderid, item, XPathConstants.STRING);
                 var destinationMemberState = GetMemberStateCodeFromID(newConsigneeID);
 
                 Rule_C048_ItemsCheck(xPath, dateOfPreparation, bodiesList, String.Format("{0}[{1}]/{2}", XPaths.PL825Paths.SplitDetailsEad, j, XPaths.PL825Paths.BodyEad), consignorMemberState, destinationMemberState);
