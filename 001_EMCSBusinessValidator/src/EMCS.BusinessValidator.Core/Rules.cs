@@ -118,7 +118,7 @@ namespace EMCS.BusinessValidator
                 if (deliveryPlaceTraderNode != null)
                 {
                     Node DeliveryPlaceTraderIdNode = (Node)xPath.evaluate(xPath_IE817, Message, XPathConstants.NODE);
-                    var DeliveryPlaceTraderId = DeliveryPlaceTraderIdNode.getTextContent();
+                    var DeliveryPlaceTraderId = DeliveryPlaceTraderIdNode != null ? DeliveryPlaceTraderIdNode.getTextContent() : string.Empty;
                     var exists801 = (bool)xPath.evaluate(xPath_IE001, Context.RelatedMessage, XPathConstants.BOOLEAN);
                     if (exists801)
                     {
