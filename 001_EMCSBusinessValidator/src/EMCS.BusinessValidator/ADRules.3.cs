@@ -61,7 +61,7 @@ namespace EMCS.BusinessValidator
                     Node node = bodyEadList.Item(i);
                     string epc = (string)xPath.Evaluate(CommonPaths.ExciseProductCode, node, XPathConstants.STRING);
 
-                    if (!epc.StartsWith("E") || (!epc.StartsWith("N") && !epc.StartsWith("O") || !consigneeTraderId.StartsWith("PL")))
+                    if (!epc.StartsWith("E") && (!epc.StartsWith("N") && !epc.StartsWith("O") || !consigneeTraderId.StartsWith("PL")))
                     {
                         SemanticError result = new SemanticError();
                         result.RuleName = "PL_ExciseProductCode";
@@ -534,7 +534,8 @@ namespace EMCS.BusinessValidator
             for (int i = 0; i < cEadValNodeList.GetLength(); i++)
             {
                 Node cEadValNode = cEadValNodeList.Item(i);
-                Rule_R030_ItemCheck(cEadValNode, date, string.Format("{0}[{1}]{2}", IE839Paths.CEadVal, i, CommonPaths.AdministrativeReferenceCode));
+                Node administrativeReferenceCodeNode = (Node)xPath.Evaluate(CommonPaths.AdministrativeReferenceCode, cEadValNode, XPathConstants.NODE);
+                Rule_R030_ItemCheck(administrativeReferenceCodeNode, date, string.Format("{0}[{1}]/{2}", IE839Paths.CEadVal, i, CommonPaths.AdministrativeReferenceCode));
             }
         }
 
