@@ -327,6 +327,10 @@ namespace EMCS.BusinessValidator
                     }
                     break;
                 case MessageType.IE829:
+                    if (Context.Movement == null)
+                    {
+                        return;
+                    }
                     destinationTypeCodeValue = Context.Movement.DestinationTypeCode;
                     consigneeTraderIdPath = IE829Paths.ConsigneeTraderTraderid;
                     deliverytraderIdPath = null;

@@ -457,7 +457,7 @@ namespace EMCS.BusinessValidator
                     break;
 
                 case MessageType.IE829:
-                    if (!Context.ValidateWithRelatedMessageAndMovement) { return; }
+                    if (!Context.ValidateWithRelatedMessageAndMovement || Context.Movement == null) { return; }
                     destinationTypeCode = Context.Movement.DestinationTypeCode;
                     consigneeTraderXpath = IE829Paths.ConsigneeTrader;
                     consigneeTraderTraderIdXPath = IE829Paths.ConsigneeTraderTraderid;
