@@ -245,7 +245,7 @@ namespace EMCS.BusinessValidator
                     MessageWrapper.AddResult(semanticError);
                 }
             }
-            else
+            else if ((bool)xpath.Evaluate(DD839Paths.ExportCrossCheckingDiagnoses, message, XPathConstants.BOOLEAN))
             {
                 SemanticError semanticError = new SemanticError();
                 semanticError.RuleName = "C117";
