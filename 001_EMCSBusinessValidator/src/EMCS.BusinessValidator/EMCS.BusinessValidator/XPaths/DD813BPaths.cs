@@ -16,7 +16,7 @@ namespace EMCS.BusinessValidator.XPaths
 
         // UpdateEDD
         internal static string UpdateEDD = ChangeOfDestination + "/UpdateEDD";
-        internal static string JourneyTime = ChangeOfDestination + "/" + CommonPaths.JourneyTime;
+        internal static string JourneyTime = UpdateEDD + "/" + CommonPaths.JourneyTime;
         internal static string DocumentReference = UpdateEDD + "/DocumentReference";
         internal static string DeliveryDocumentAdministrativeReferenceCode = DocumentReference + "/" + CommonPaths.DeliveryDocumentAdministrativeReferenceCode;
         internal static string TransportMode = UpdateEDD + "/TransportMode";
