@@ -375,7 +375,7 @@ namespace EMCS.BusinessValidator
 					destinationTypeCodePath = "DestinationChanged/DestinationTypeCode";
 					traderPath = "NewConsigneeTrader/Traderid";
 					deliveryPlaceTraderPath = "DeliveryPlaceTrader/Traderid";
-					RulePL_ConsigneeTraderId_Item(document, xPath, planedSplitDetailsEadItemPath + traderPath, planedSplitDetailsEadItemPath + deliveryPlaceTraderPath, planedSplitDetailsEadItemPath + destinationTypeCodePath);
+					RulePL_ConsigneeTraderId_Item(document, xPath, planedSplitDetailsEadItemPath + traderPath, planedSplitDetailsEadItemPath + deliveryPlaceTraderPath, (string) xPath.evaluate(planedSplitDetailsEadItemPath + destinationTypeCodePath, document, XPathConstants.STRING));
 				}
 				return;
 			}
