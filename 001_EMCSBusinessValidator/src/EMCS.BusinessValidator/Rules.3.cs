@@ -289,18 +289,18 @@ namespace EMCS.BusinessValidator
 
                             if (destinationTypeCode == "1")
                             {
-                                exists = (bool)taxXpath.evaluate("DeliveryPlaceTrader/Traderid", bodyEad, XPathConstants.BOOLEAN);
-                                place = (string)taxXpath.evaluate("DeliveryPlaceTrader/Traderid", bodyEad, XPathConstants.STRING);
+                                exists = (bool)taxXpath.evaluate("DeliveryPlaceTrader/Traderid", splitDetailsEadNode, XPathConstants.BOOLEAN);
+                                place = (string)taxXpath.evaluate("DeliveryPlaceTrader/Traderid", splitDetailsEadNode, XPathConstants.STRING);
                                 xp_bodyEad = xp_bodyEad + "DeliveryPlaceTrader/Traderid";
                             }
                             else
                             {
-                                exists = (bool)taxXpath.evaluate("NewConsigneeTrader/Traderid", bodyEad, XPathConstants.BOOLEAN);
-                                place = (string)taxXpath.evaluate("NewConsigneeTrader/Traderid", bodyEad, XPathConstants.STRING);
+                                exists = (bool)taxXpath.evaluate("NewConsigneeTrader/Traderid", splitDetailsEadNode, XPathConstants.BOOLEAN);
+                                place = (string)taxXpath.evaluate("NewConsigneeTrader/Traderid", splitDetailsEadNode, XPathConstants.STRING);
                                 xp_bodyEad = xp_bodyEad + "NewConsigneeTrader/Traderid";
                             }
 
-                            if (exists)
+                            if (exists && j == 0)
                             {
                                 if (!placesList.Contains(place))
                                 {
@@ -365,10 +365,10 @@ namespace EMCS.BusinessValidator
                     decimal? additQty_ = TypeConverter.ParseDecimalNullable(additionalQuantity);
                     decimal additQty = additQty_ ?? 0;
                     ExciseProductParameters parameters = new ExciseProductParameters(exciseProductCodeVolume, cnCode,
-                            TypeConverter.ParseDecimalNullable(alcoholicStrengthVolume).ToString("F2"),
-                            TypeConverter.ParseDecimalNullable(degreePlato).ToString("F2"),
+                            TypeConverter.ParseDecimalNullable(alcoholicStrengthVolume)?.ToString("F2"),
+                            TypeConverter.ParseDecimalNullable(degreePlato)?.ToString("F2"),
                             fuelType, notColouredAndMarkedFuelOils, fiscalMark, fiscalMarkUsedFlag, sizeOfProducer,
-                            TypeConverter.ParseDecimalNullable(density).ToString("F2"));
+                            TypeConverter.ParseDecimalNullable(density)?.ToString("F2"));
                     ExciseProductQuantities productQuantities = new ExciseProductQuantities(parameters);
                     productQuantities.Quantity = qty;
                     productQuantities.AdditionalQuantity = additQty;
