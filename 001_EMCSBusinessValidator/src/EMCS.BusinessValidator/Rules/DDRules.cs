@@ -37,7 +37,7 @@ namespace EMCS.BusinessValidator
 			var traderNode = (Node)xpath.Evaluate(Paths.DD818Paths.DeliveryPlaceTrader, message, XPathConstants.NODE);
 			if (traderNode != null)
 			{
-				var traderId = ((Node)xpath.Evaluate(Paths.DD818Paths.DeliveryPlaceTraderTraderid, message, XPathConstants.NODE)).GetTextContent();
+				var traderId = (string)xpath.Evaluate(Paths.DD818Paths.DeliveryPlaceTraderTraderid, message, XPathConstants.STRING);
 				var deliveryTraderType = traderNode.XPathNavigator.GetAttribute(Paths.CommonPaths.DeliveryTraderType, string.Empty);
 
 				if (Context.DeliveryDocument != null && Context.DeliveryDocument.DeliveryClosingFlag == "2")
@@ -566,7 +566,7 @@ namespace EMCS.BusinessValidator
 			}
 
 			var dispatch2_5 = dispatch.Substring(0, 4);
-			var lrn16_21 = lrn.Substring(19, 4);
+			var lrn16_21 = lrn.Substring(lrn.Length - 4, 4);
 			if (!dispatch2_5.Equals(lrn16_21))
 			{
 				var error = new SemanticError();
