@@ -191,6 +191,12 @@ namespace EMCS.BusinessValidator
                     Node reference = references.item(i);
                     RuleR030Item(reference, preparationDate, xpathString2 + @"[" + i + @"]");
                 }
+                NodeList diagnosisReferences = (NodeList)xpath.evaluate(xpathString, message, XPathConstants.NODESET);
+                for (int i = 0; i < diagnosisReferences.getLength(); i++)
+                {
+                    RuleR030Item(diagnosisReferences.item(i), preparationDate, xpathString + @"[" + i + @"]");
+                }
+                return;
             }
             else if (messageType.Equals(MessageType.IE871))
             {
