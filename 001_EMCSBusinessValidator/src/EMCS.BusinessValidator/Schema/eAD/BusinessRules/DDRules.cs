@@ -222,7 +222,7 @@ namespace EMCS.BusinessValidator
             switch (datOwy)
             {
                 case "1": // RETOURE
-                    var rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    var rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
                     if (rd != "1")
                     {
                         SemanticError se = new SemanticError();
@@ -236,7 +236,7 @@ namespace EMCS.BusinessValidator
                     }
                     break;
                 case "3": // DEL Z ZBIORNIKA WYROBÓW AKCYZOWYCH
-                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
                     if (rd != "1")
                     {
                         SemanticError se = new SemanticError();
@@ -250,7 +250,7 @@ namespace EMCS.BusinessValidator
                     }
                     break;
                 case "5": // DOSTAWA WYROBÓW WĘGLOWYCH  
-                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
                     if (rd != "1")
                     {
                         SemanticError se = new SemanticError();
@@ -264,7 +264,7 @@ namespace EMCS.BusinessValidator
                     }
                     break;
                 case "6": // DOROREJESTROWANIE ZWROTU 
-                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
                     if (rd != "1")
                     {
                         SemanticError se = new SemanticError();
@@ -278,7 +278,7 @@ namespace EMCS.BusinessValidator
                     }
                     break;
                 case "7": // DEL NA LOTNISKO 
-                    rd = (string)path.Evaluate(exciseDutyRatePath, this.Context.Message, XPathConstants.STRING);
+                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
                     if (rd != "1")
                     {
                         SemanticError se = new SemanticError();
