@@ -673,7 +673,7 @@ namespace EMCS.BusinessValidator
                 bool indicatorOfShortageOrExcess = (bool)xPath.Evaluate(CommonPaths.IndicatorOfShortageOrExcess, body, XPathConstants.BOOLEAN);
 
                 if ((bool)xPath.Evaluate(CommonPaths.RefusedQuantity, body, XPathConstants.BOOLEAN) 
-                    && ((!globalConclusion.Equals("4")) || indicatorOfShortageOrExcess))
+                    && (!globalConclusion.Equals("4")) && !indicatorOfShortageOrExcess)
                 {
                     SemanticError semanticError = new SemanticError
                     {
