@@ -493,6 +493,7 @@ namespace EMCS.BusinessValidator
                     }
                     return;
                 }
+                return;
             }
             else if (messageType.Equals(MessageType.PL825))
             {
@@ -614,7 +615,7 @@ namespace EMCS.BusinessValidator
                 for (int i = 0; i < nodeLists.getLength(); i++)
                 {
                     Node node = nodeLists.item(i);
-                    string customXPath = sPath + "[" + i + "]/";
+                    string customXPath = sPath + "[" + (i + 1) + "]/";
 
                     valueLocation = "BodyEad";
                     destinationTypeCodePath = "DestinationChanged/DestinationTypeCode";
@@ -678,7 +679,7 @@ namespace EMCS.BusinessValidator
                     string exciseProductCode = (string)xPath.evaluate("ExciseProductCode", node,
                             XPathConstants.STRING);
 
-                    if (!exciseProductCode.StartsWith("E") || (!exciseProductCode.StartsWith("N") && !exciseProductCode.StartsWith("O") || !destinationCountryCode.StartsWith("PL")))
+                    if (!exciseProductCode.StartsWith("E") && !((exciseProductCode.StartsWith("N") || exciseProductCode.StartsWith("O")) && destinationCountryCode.StartsWith("PL")))
                     {
                         SemanticError err = new SemanticError();
                         err.setRuleName("PL_ExciseProductCode");
