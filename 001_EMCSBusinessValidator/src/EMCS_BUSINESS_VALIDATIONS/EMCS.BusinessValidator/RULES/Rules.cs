@@ -127,6 +127,8 @@ namespace EMCS.BusinessValidator
                         key = "PL814_PL_ValueNotEqualsZero_INCORRECT_CODE_VALUE";
                     else if (type == MessageType.PL815)
                         key = "PL815_PL_ValueNotEqualsZero_INCORRECT_CODE_VALUE";
+                    else if (type == MessageType.PL825)
+                        key = "PL825_PL_ValueNotEqualsZero_INCORRECT_CODE_VALUE";
 
                     error.setRuleName("PL_ValueNotEqualsZero");
                     error.setErrorCode(SemanticErrorCode.INCORRECT_CODE_VALUE);
