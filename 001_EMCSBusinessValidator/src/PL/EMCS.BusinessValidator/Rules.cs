@@ -171,7 +171,7 @@ namespace EMCS.BusinessValidator
 
             if (messageType.Equals(MessageType.IE813))
             {
-                path = "/IE813/Header/MessageSender";
+                path = "/IE813/Body/ChangeOfDestination/DestinationChanged/DestinationTypeCode";
             }
 
             var forbiddenDestination = (string)xpath.evaluate(path, doc, XPathConstants.STRING);
