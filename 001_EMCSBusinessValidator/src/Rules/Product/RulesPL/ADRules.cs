@@ -194,7 +194,7 @@ namespace EMCS.BusinessValidator
             for (int i = 0; i < splitDetailsEadNodeCollection.GetLength(); i++)
             {
                 var splitDetailEadNode = splitDetailsEadNodeCollection.Item(i);
-                var privateProductBodyPath = $"{PL825Paths.SplitDetailsEad}[{i}]/";
+                var privateProductBodyPath = $"{PL825Paths.SplitDetailsEad}[{i + 1}]/";
                 var destinationChangedTypeCode = (string)xpath.Evaluate(PL825Paths.DestinationChangedDestinationTypeCode, splitDetailEadNode, XPathConstants.STRING);
                 var productNodes = (NodeCollection)xpath.Evaluate(PL825Paths.BodyEad, splitDetailEadNode, XPathConstants.NODESET);
 
@@ -282,7 +282,7 @@ namespace EMCS.BusinessValidator
             for (int i = 0; i < splitDetailsEadNodeCollection.GetLength(); i++)
             {
                 var splitDetailEadNode = splitDetailsEadNodeCollection.Item(i);
-                var privateProductBodyPath = $"{PL825Paths.SplitDetailsEad}[{i}]/";
+                var privateProductBodyPath = $"{PL825Paths.SplitDetailsEad}[{i + 1}]/";
                 if (IsPlaceOfDeliveryDomestic(xpath, splitDetailEadNode) == false)
                 {
                     RulePL_ExciseProductCode_PolishDictionary_ItemCheck(ad, xpath, $"{privateProductBodyPath}{PL825Paths.BodyEad}", dateOfPreparation);
