@@ -257,7 +257,7 @@ namespace EMCS.BusinessValidator
                     break;
                 case MessageType.PL816:
                 case MessageType.PL817:
-                    break;
+                    return;
                 default:
                     break;
             }
@@ -384,7 +384,7 @@ namespace EMCS.BusinessValidator
                     break;
                 case MessageType.PL816:
                 case MessageType.PL817:
-                    break;
+                    return;
                 default:
                     break;
             }
@@ -483,7 +483,7 @@ namespace EMCS.BusinessValidator
                     break;
                 case MessageType.PL816:
                 case MessageType.PL817:
-                    break;
+                    return;
                 default:
                     break;
             }
