@@ -15,7 +15,7 @@ namespace java.util
             }
         internal void put(T key, C value)
             {
-                Add(key, value);
+                this[key] = value;
             }
     }
 }
