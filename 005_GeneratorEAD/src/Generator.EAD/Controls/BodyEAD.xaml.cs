@@ -25,17 +25,41 @@ namespace Generator.EAD.Controls
             set { SetValue(BodyEADInfoProperty, value); }
         }
 
-        public ObservableCollection<DictionaryItem<IExciseProductType>> ExciseProductCollection { get; set; }
+        public ObservableCollection<DictionaryItem<IExciseProductType>> ExciseProductCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<IExciseProductType>>)GetValue(ExciseProductCollectionDependencyProperty); }
+            set { SetValue(ExciseProductCollectionDependencyProperty, value); }
+        }
 
-        public ObservableCollection<DictionaryItem<string>> CnCodeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> CnCodeCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(CnCodeCollectionDependencyProperty); }
+            set { SetValue(CnCodeCollectionDependencyProperty, value); }
+        }
 
-        public ObservableCollection<DictionaryItem<string>> FuelTypeTypeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> FuelTypeTypeCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(FuelTypeTypeCollectionDependencyProperty); }
+            set { SetValue(FuelTypeTypeCollectionDependencyProperty, value); }
+        }
 
-        public ObservableCollection<DictionaryItem<string>> OptionalFlagValuesCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> OptionalFlagValuesCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(OptionalFlagValuesCollectionDependencyProperty); }
+            set { SetValue(OptionalFlagValuesCollectionDependencyProperty, value); }
+        }
 
-        public ObservableCollection<DictionaryItem<string>> CorrespondenceCnCodeExciseProductCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> CorrespondenceCnCodeExciseProductCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(CorrespondenceCnCodeExciseProductCollectionDependencyProperty); }
+            set { SetValue(CorrespondenceCnCodeExciseProductCollectionDependencyProperty, value); }
+        }
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(LanguageCodeCollectionDependencyProperty); }
+            set { SetValue(LanguageCodeCollectionDependencyProperty, value); }
+        }
 
         public static readonly DependencyProperty ExciseProductCollectionDependencyProperty
          = DependencyProperty.Register("ExciseProductCollection", typeof(ObservableCollection<DictionaryItem<IExciseProductType>>), typeof(BodyEAD));

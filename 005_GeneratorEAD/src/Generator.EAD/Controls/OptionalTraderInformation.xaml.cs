@@ -23,7 +23,11 @@ namespace Generator.EAD.Controls
         public static readonly DependencyProperty LanguageCodeCollectionDependencyProperty
          = DependencyProperty.Register("LanguageCodeCollection", typeof(ObservableCollection<DictionaryItem<string>>), typeof(OptionalTraderInformation));
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+        {
+            get { return (ObservableCollection<DictionaryItem<string>>)GetValue(LanguageCodeCollectionDependencyProperty); }
+            set { SetValue(LanguageCodeCollectionDependencyProperty, value); }
+        }
 
         public static readonly DependencyProperty TraderIdLabelProperty = DependencyProperty.Register("TraderIdLabel",typeof(string),typeof(OptionalTraderInformation));
 

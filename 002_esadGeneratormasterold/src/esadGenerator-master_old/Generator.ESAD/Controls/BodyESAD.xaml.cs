@@ -10,15 +10,39 @@ namespace Generator.ESAD.Controls
 {
     public partial class BodyESAD : UserControl
     {
-        public ObservableCollection<DictionaryItem<string>> CnCodeCollection { get; set; }
-        public ObservableCollection<DictionaryItem<string>> CorrespondenceCnCodeExciseProductCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> CnCodeCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>) GetValue(CnCodeCollectionDependencyProperty);
+            set => SetValue(CnCodeCollectionDependencyProperty, value);
+        }
+        public ObservableCollection<DictionaryItem<string>> CorrespondenceCnCodeExciseProductCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>) GetValue(CorrespondenceCnCodeExciseProductCollectionDependencyProperty);
+            set => SetValue(CorrespondenceCnCodeExciseProductCollectionDependencyProperty, value);
+        }
 
-        public ObservableCollection<DictionaryItem<IExciseProductType>> ExciseProductCollection { get; set; }
+        public ObservableCollection<DictionaryItem<IExciseProductType>> ExciseProductCollection
+        {
+            get => (ObservableCollection<DictionaryItem<IExciseProductType>>) GetValue(ExciseProductCollectionDependencyProperty);
+            set => SetValue(ExciseProductCollectionDependencyProperty, value);
+        }
 
-        public ObservableCollection<DictionaryItem<string>> FuelTypeTypeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> FuelTypeTypeCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>) GetValue(FuelTypeTypeCollectionDependencyProperty);
+            set => SetValue(FuelTypeTypeCollectionDependencyProperty, value);
+        }
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
-        public ObservableCollection<DictionaryItem<string>> OptionalFlagValuesCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>) GetValue(LanguageCodeCollectionDependencyProperty);
+            set => SetValue(LanguageCodeCollectionDependencyProperty, value);
+        }
+        public ObservableCollection<DictionaryItem<string>> OptionalFlagValuesCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>) GetValue(OptionalFlagValuesCollectionDependencyProperty);
+            set => SetValue(OptionalFlagValuesCollectionDependencyProperty, value);
+        }
 
         public BodyESAD()
         {

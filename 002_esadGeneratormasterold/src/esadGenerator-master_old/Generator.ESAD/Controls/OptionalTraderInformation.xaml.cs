@@ -38,7 +38,11 @@ namespace Generator.ESAD.Controls
             InitializeComponent();
         }
 
-        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+        public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+        {
+            get => (ObservableCollection<DictionaryItem<string>>)GetValue(LanguageCodeCollectionDependencyProperty);
+            set => SetValue(LanguageCodeCollectionDependencyProperty, value);
+        }
 
         /// <summary>
         /// Czy identyfikator podmiotu można wpisać (np. tylko dla zarejestrowanego odbiorcy).

@@ -13,7 +13,11 @@ namespace Generator.EAD.Controls
 	public partial class TraderInformation : UserControl
 	{
 		public static readonly DependencyProperty TraderInfoDependencyProperty = DependencyProperty.Register(nameof(TraderInfo), typeof(ITraderType), typeof(TraderInformation), new PropertyMetadata(default(ITraderType)));
-		public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+		public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+		{
+			get => (ObservableCollection<DictionaryItem<string>>)GetValue(LanguageCodeCollectionDependencyProperty);
+			set => SetValue(LanguageCodeCollectionDependencyProperty, value);
+		}
 
 		public string TraderIdLabel
 		{
