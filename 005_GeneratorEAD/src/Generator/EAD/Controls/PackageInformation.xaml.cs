@@ -14,9 +14,17 @@ namespace Generator.EAD.Controls
 	{
 		public static readonly DependencyProperty PackageErrorsProperty = DependencyProperty.Register(nameof(PackageErrors), typeof(int), typeof(PackageInformation), new PropertyMetadata(default(int)));
 		public static readonly DependencyProperty PackageCollectionProperty = DependencyProperty.Register(nameof(PackageCollection), typeof(ObservableCollection<object>), typeof(PackageInformation), new PropertyMetadata(default(ObservableCollection<object>)));
-		public ObservableCollection<DictionaryItem<IPackagingCodeType>> KindOfPackagesCollection { get; set; }
+		public ObservableCollection<DictionaryItem<IPackagingCodeType>> KindOfPackagesCollection
+		{
+			get => (ObservableCollection<DictionaryItem<IPackagingCodeType>>)GetValue(KindOfPackagesCollectionDependencyProperty);
+			set => SetValue(KindOfPackagesCollectionDependencyProperty, value);
+		}
 
-		public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection { get; set; }
+		public ObservableCollection<DictionaryItem<string>> LanguageCodeCollection
+		{
+			get => (ObservableCollection<DictionaryItem<string>>)GetValue(LanguageCodeCollectionDependencyProperty);
+			set => SetValue(LanguageCodeCollectionDependencyProperty, value);
+		}
 
 		public static readonly DependencyProperty KindOfPackagesCollectionDependencyProperty = DependencyProperty.Register(nameof(KindOfPackagesCollection), typeof(ObservableCollection<DictionaryItem<IPackagingCodeType>>), typeof(PackageInformation));
 		public static readonly DependencyProperty LanguageCodeCollectionDependencyProperty = DependencyProperty.Register(nameof(LanguageCodeCollection), typeof(ObservableCollection<DictionaryItem<string>>), typeof(PackageInformation));
