@@ -22,6 +22,7 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.PL825 {
                             added.DestinationChanged = added.DestinationChanged ?? new DestinationChangedType();
                             added.NewConsigneeTrader = added.NewConsigneeTrader ?? new Gallatro.Emcs.Common.MessagesModel.Business.PlTypes.ConsigneeTraderType();
                         }
+                        this.SubmittedDraftOfSplittingOperation ??= new();
                         this.SubmittedDraftOfSplittingOperation.SplitDetailsEad = this.splitDetailsEadObservableCollectionField.Cast<SplitDetailsEadType>().ToArray();
                     };
                 }
