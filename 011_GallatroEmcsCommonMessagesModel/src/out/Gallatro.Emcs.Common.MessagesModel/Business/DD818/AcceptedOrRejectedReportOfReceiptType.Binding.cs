@@ -19,6 +19,16 @@ namespace Gallatro.Emcs.Common.MessagesModel.Business.DD818
             {
                 bodyReportOfReceiptObservableCollection = value;
                 BodyReportOfReceipt = value?.Cast<BodyReportOfReceiptType>().ToArray();
+                if (value != null)
+                {
+                    value.CollectionChanged += (sender, e) =>
+                    {
+                        if (ReferenceEquals(bodyReportOfReceiptObservableCollection, value))
+                        {
+                            BodyReportOfReceipt = value.Cast<BodyReportOfReceiptType>().ToArray();
+                        }
+                    };
+                }
             }
         }
 
