@@ -111,15 +111,15 @@ namespace Gallatro.Emcs.Common.MessagesSchema
                             schemaSet.Add(null, importReader);
                         }
                     }
-                }
 
-                var importedDoc = new XmlDocument();
-                using (var buffer = new MemoryStream(SchemaContentCache[fileName]))
-                {
-                    importedDoc.Load(buffer);
-                }
+                    var importedDoc = new XmlDocument();
+                    using (var buffer = new MemoryStream(SchemaContentCache[fileName]))
+                    {
+                        importedDoc.Load(buffer);
+                    }
 
-                LoadSchemaSetImport(dir, importedDoc, schemaSet, schemaResourceNames);
+                    LoadSchemaSetImport(dir, importedDoc, schemaSet, schemaResourceNames);
+                }
             }
         }
 
@@ -215,6 +215,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
 
         public static XmlSchema GetSchema(string schemaName)
         {
+            InitilizeCache();
             var name = $"{schemaName}.xsd";
             using (var buffer = new MemoryStream(SchemaContentCache[name]))
             {
@@ -303,10 +304,9 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         /// <param name="schemaSet">Schema set to use instead of schemaLocation attribute.</param>
         public SyntacticValidationResult Validate(Stream input, XmlSchemaSet schemaSet = null)
         {
+            exceptions = new List<XsdValidatorException>();
             var currculture = Thread.CurrentThread.CurrentCulture;
             var curruiculture = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("pl-PL");
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("pl-PL");
 
             var set = new XmlReaderSettings
             {
@@ -325,6 +325,8 @@ namespace Gallatro.Emcs.Common.MessagesSchema
 
             set.Schemas = schemaSet ?? GetSchemaSetByRootElement(input);
 
+            Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("pl-PL");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("pl-PL");
             try
             {
                 var reader = XmlReader.Create(input, set);
@@ -344,9 +346,12 @@ namespace Gallatro.Emcs.Common.MessagesSchema
             {
                 exceptions.Add(new XsdValidatorException(ex));
             }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = currculture;
+                Thread.CurrentThread.CurrentUICulture = curruiculture;
+            }
 
-            Thread.CurrentThread.CurrentCulture = currculture;
-            Thread.CurrentThread.CurrentUICulture = curruiculture;
             return new SyntacticValidationResult(exceptions);
         }
         private static XmlSchemaSet GetSchemaSetByRootElement(Stream input)
