@@ -18,6 +18,8 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         /// <param name="schemaName">Name of the schema.</param>
         public static XmlSchema GetXmlSchemaFromResources(string schemaName)
         {
+            lock (SchemaBuffer)
+            {
             if (!SchemaBuffer.ContainsKey(schemaName))
             {
                 var assembly = Assembly.GetExecutingAssembly();
@@ -36,6 +38,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
             }
 
             return SchemaBuffer[schemaName];
+            }
         }
 
         /// <summary>
