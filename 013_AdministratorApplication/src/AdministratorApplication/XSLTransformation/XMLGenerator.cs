@@ -17,6 +17,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 			XmlWriter tempWriter = new XmlTextWriter(stringWriter);
 			try
 			{
+				lock (myXslTransform)
 				foreach (var transformation in transformationList)
 				{
 					var fullResourceName = $"{typeof(XMLGenerator).Namespace}.Resources.Xslt.{(xslt.ToString().StartsWith("DD") ? "eDD" : "eAD")}.{transformation}";
@@ -60,9 +61,12 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 		{
 			try
 			{
-				LoadConvertTransform(xslt);
+				lock (myXslTransform)
+				{
+					LoadConvertTransform(xslt);
 
-				return Convert(input);
+					return Convert(input);
+				}
 			}
 			catch (System.Exception ex)
 			{
@@ -74,9 +78,12 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 		{
 			try
 			{
-				LoadConvertTransform(xslt);
+				lock (myXslTransform)
+				{
+					LoadConvertTransform(xslt);
 
-				return Convert(input);
+					return Convert(input);
+				}
 			}
 			catch (System.Exception ex)
 			{
