@@ -26,6 +26,8 @@ namespace Emcs.Tests.BusinessValidator
             Add(DictionaryName.PackagingCodes, "VR", (DictionaryValueType.CountableFlag, 0));
             Add(DictionaryName.ExciseProducts, "W200", (DictionaryValueType.AlcoholicStrengthApplicabilityFlag, 1));
             Add(DictionaryName.ExciseProducts, "E430", (DictionaryValueType.DensityApplicabilityFlag, 1));
+            Add(DictionaryName.ExciseProducts, "B000", (DictionaryValueType.DegreePlatoApplicabilityFlag, 1));
+            Add(DictionaryName.NationalAdministrationDegreePlato, "DE");
             Add(DictionaryName.CorrespondencesCnCodeExciseProduct, "22042109", (DictionaryValueType.ExciseProductsCode, "W200"));
             Add(DictionaryName.CorrespondencesCnCodeExciseProduct, "27101943", (DictionaryValueType.ExciseProductsCode, "E430"));
             Add(DictionaryName.ProductPurposeMapping, "E430", (DictionaryValueType.ExciseProductsCode, "E430"), (DictionaryValueType.ProductPurposeMapping, "2710*:1,2"));

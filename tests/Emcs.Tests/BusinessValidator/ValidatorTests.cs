@@ -267,6 +267,85 @@ namespace Emcs.Tests.BusinessValidator
             AssertReported(receiptErrors, "RuleDD_DD818_ProductPurpose", SemanticErrorCode.INCORRECT_CODE_VALUE, "Niewłaściwy kod zwolnienia dla kodu CN");
         }
 
+        private static readonly string IE829 = "<IE829>" + Header("NDEA.PL", "2025-03-02") + "<Body><NotificationOfAcceptedExport>" + Trader("ConsigneeTrader", "PL00000000002") +
+            $"<ExciseMovementEad><AdministrativeReferenceCode>{Arc}</AdministrativeReferenceCode><SequenceNumber>1</SequenceNumber></ExciseMovementEad><ExportPlaceCustomsOffice><ReferenceNumber>PL000000</ReferenceNumber></ExportPlaceCustomsOffice>" +
+            "<ExportDeclarationAcceptanceRelease><ReferenceNumberOfSenderCustomsOffice>PL000000</ReferenceNumberOfSenderCustomsOffice><DateOfRelease>2025-03-02</DateOfRelease></ExportDeclarationAcceptanceRelease>" +
+            "</NotificationOfAcceptedExport></Body></IE829>";
+
+        [Fact]
+        public void MessagesWithoutAMovementOrAnOptionalId_AreValidatedWithoutAnException()
+        {
+            Assert.Empty(Validate(new ValidationContext { MessageType = MessageType.IE829, RelatedMessage = Xml(IE801), RelatedMessageType = MessageType.IE801 }, IE829));
+
+            var acquisition = PL818Context();
+            acquisition.Movement = null;
+            Assert.Empty(Validate(acquisition, PL818(null).Replace("<DestinationOffice>", "<IntraCommunityAcquisitionOfGoods/><DestinationOffice>")));
+
+            Assert.Empty(Validate(DD818Context(), DD818("1").Replace("<DocumentReference>", "<DeliveryPlaceTrader deliveryTraderType=\"7\" language=\"pl\"><TraderName>Miejsce</TraderName></DeliveryPlaceTrader><DocumentReference>")));
+
+            Assert.Empty(Validate(new ValidationContext { MessageType = MessageType.DD815 }, DD815("5").Replace("00000000001000000012025", "0000000000100000012025")));
+        }
+
+        private static string Split(string destinationTypeCode, string traderId, params string[] products) =>
+            $"<SplitDetailsEad><LocalReferenceNumber>{traderId}{string.Concat(products)}</LocalReferenceNumber><JourneyTime>D01</JourneyTime><DestinationChanged><DestinationTypeCode>{destinationTypeCode}</DestinationTypeCode></DestinationChanged>" +
+            Trader("NewConsigneeTrader", traderId) + Trader("DeliveryPlaceTrader", traderId) + string.Concat(products.Select((product, i) =>
+            $"<BodyEad><BodyRecordUniqueReference>{i + 1}</BodyRecordUniqueReference><ExciseProductCode>{product}</ExciseProductCode><Quantity>10</Quantity><GrossMass>12</GrossMass><NetMass>10</NetMass></BodyEad>")) + "</SplitDetailsEad>";
+
+        private static string PL825(params string[] splits) =>
+            "<PL825>" + Header("PL00000000001", "2025-03-02") + "<Body><SubmittedDraftOfSplittingOperation>" +
+            $"<SplittingEad><UpstreamArc>{Arc}</UpstreamArc></SplittingEad><MsaOfSplitting><MemberStateCode>PL</MemberStateCode></MsaOfSplitting>" +
+            string.Concat(splits) + "</SubmittedDraftOfSplittingOperation></Body></PL825>";
+
+        [Fact]
+        public void SplittingPL825_WithARepeatedDeliveryPlaceOrAMissingDegreePlatoInASplitIsReported()
+        {
+            var errors = Validate(new ValidationContext { MessageType = MessageType.PL825, ValidateWithRelatedMessageAndMovement = false },
+                PL825(Split("8", "PL00000000003", "E430", "N100"), Split("1", "PL00000000004", "W200"), Split("1", "PL00000000004", "E430"), Split("1", "DE00000000005", "B000")));
+
+            Assert.DoesNotContain(errors, e => e.RuleName == "PL_ExciseProductCode");
+            AssertReported(errors, "RulePL_UniqueDeliveryDestination", SemanticErrorCode.INCORRECT_CODE_VALUE, "Reguła PL: miejsca dostawy muszą być unikalne.");
+            AssertReported(errors, "C048", SemanticErrorCode.MISSING, "Pole 'Stopień Plato' musi być wypełnione dla wyrobu 'B000'");
+        }
+
+        private const string IE839 = "<IE839><Header><MessageSender>NDEA.PL</MessageSender><DateOfPreparation>2025-03-02</DateOfPreparation></Header><Body><RefusalByCustoms>" +
+            $"<Rejection><RejectionReasonCode>1</RejectionReasonCode></Rejection><CEadVal><AdministrativeReferenceCode>{Arc}</AdministrativeReferenceCode><SequenceNumber>1</SequenceNumber></CEadVal>" +
+            "</RefusalByCustoms></Body></IE839>";
+
+        private const string DD839 = "<DD839><Header><MessageSender>NDEA.PL</MessageSender><DateOfPreparation>2025-03-02</DateOfPreparation></Header><Body><RefusalByCustoms>" +
+            "<Rejection><RejectionReasonCode>1</RejectionReasonCode></Rejection><CEddVal><DeliveryDocumentAdministrativeReferenceCode>25PLD0000000000000012</DeliveryDocumentAdministrativeReferenceCode></CEddVal>" +
+            "</RefusalByCustoms></Body></DD839>";
+
+        [Fact]
+        public void RefusalByCustomsIE839AndDD839_WithAValidArcOrWithoutDiagnosesAreNotReported()
+        {
+            Assert.DoesNotContain(Validate(new ValidationContext { MessageType = MessageType.IE839, ValidateWithRelatedMessageAndMovement = false }, IE839), e => e.RuleName == "R030");
+            Assert.DoesNotContain(Validate(new ValidationContext { MessageType = MessageType.DD839 }, DD839), e => e.RuleName == "C117");
+        }
+
+        [Fact]
+        public void ReportOfReceiptPL818_WithARefusedQuantityOfAShortageIsNotReported()
+        {
+            var errors = Validate(new ValidationContext { MessageType = MessageType.PL818, ValidateWithRelatedMessageAndMovement = false },
+                PL818("<BodyReportOfReceiptExport><BodyRecordUniqueReference>1</BodyRecordUniqueReference><ExciseProductCode>W200</ExciseProductCode>" +
+                "<IndicatorOfShortageOrExcess>S</IndicatorOfShortageOrExcess><ObservedShortageOrExcess>1</ObservedShortageOrExcess><RefusedQuantity>1</RefusedQuantity></BodyReportOfReceiptExport>"));
+            Assert.DoesNotContain(errors, e => e.RuleName == "C095");
+        }
+
+        private static string DD813B(string journeyTime) =>
+            "<DD813B>" + Header("PL00000000001", "2025-03-02") + "<Body><ChangeOfDestination>" +
+            $"<UpdateEDD><DocumentReference><DeliveryDocumentAdministrativeReferenceCode>25PLD0000000000000012</DeliveryDocumentAdministrativeReferenceCode></DocumentReference><JourneyTime>{journeyTime}</JourneyTime>" +
+            "<TransportMode><TransportModeCode>3</TransportModeCode></TransportMode></UpdateEDD>" +
+            "<DestinationChanged><ConsigneeTrader deliveryTraderType=\"7\" language=\"pl\"><Traderid>1234567890</Traderid><TraderName>Zużywający</TraderName></ConsigneeTrader></DestinationChanged>" +
+            "</ChangeOfDestination></Body></DD813B>";
+
+        [Fact]
+        public void ChangeOfDestinationDD813B_JourneyTimeOverTheMaximumIsReported()
+        {
+            var errors = Validate(new ValidationContext { MessageType = MessageType.DD813B, ValidateWithRelatedMessageAndMovement = false }, DD813B("D99"));
+            AssertReported(errors, "R054", SemanticErrorCode.INCORRECT_CODE_VALUE,
+                "Wartość pola 'Czas przewozu' jest nie poprawna. Wskazana wartość dla „H” powinna być mniejsza lub równa 24. Wskazana wartość dla „D” powinna być mniejsza lub równa 30.");
+        }
+
         [Fact]
         public void UnsupportedTypeDD801_Throws()
         {

@@ -12,6 +12,7 @@ using Gallatro.Emcs.Common.MessagesModel.Business.TCL;
 using Gallatro.Emcs.Common.MessagesModel.Business.TraderToEDD;
 using Gallatro.Emcs.Common.MessagesModel.Business.Types;
 using Xunit;
+using PL825 = Gallatro.Emcs.Common.MessagesModel.Business.PL825;
 using DDHeader = Gallatro.Emcs.Common.MessagesModel.Business.DDHeaderType.HeaderType;
 using TmsHeader = Gallatro.Emcs.Common.MessagesModel.Business.TMS.HeaderType;
 
@@ -165,6 +166,17 @@ namespace Emcs.Tests.MessagesModel
             var inner = Assert.IsType<DD815Type>(((IEMCSEnvelope)read).Message);
             Assert.Equal("LRN-1", inner.Body.SubmittedDraftOfEDD.DDDraft.LocalReferenceNumber);
             Assert.Equal(Serialize(NewDD815()), Serialize(inner));
+        }
+
+        [Fact]
+        public void PL825_SplitAddedToTheFormsListWithoutADraft_IsStoredInTheMessage()
+        {
+            var body = new PL825.BodyType();
+            var split = new PL825.SplitDetailsEadType();
+
+            body.SplitDetailsEadObservableCollection.Add(split);
+
+            Assert.Same(split, Assert.Single(body.SubmittedDraftOfSplittingOperation.SplitDetailsEad));
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -27,11 +29,11 @@ namespace Emcs.Tests.MessagesSchema
   </Body>
 </DD810>";
 
-        private static SyntacticValidationResult Validate(string xml)
+        private static SyntacticValidationResult Validate(string xml, XsdValidator validator = null)
         {
             using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(xml)))
             {
-                return new XsdValidator().Validate(stream);
+                return (validator ?? new XsdValidator()).Validate(stream);
             }
         }
 
@@ -47,6 +49,18 @@ namespace Emcs.Tests.MessagesSchema
             var error = Assert.Single(invalid.Errors);
             Assert.Equal(6, error.LineNumber);
             Assert.Contains("DateOfPreparation", error.Message);
+        }
+
+        [Fact]
+        public void OneValidator_ReportsEachDocumentOnItsOwn_AndKeepsTheThreadCultureWhenItThrows()
+        {
+            var validator = new XsdValidator();
+            Assert.False(Validate(string.Format(DD810, "2025-13-45"), validator).IsValid);
+            Assert.True(Validate(string.Format(DD810, "2025-06-30"), validator).IsValid);
+
+            var culture = CultureInfo.CurrentCulture;
+            Assert.ThrowsAny<Exception>(() => Validate("<Unknown/>", validator));
+            Assert.Equal(culture, CultureInfo.CurrentCulture);
         }
     }
 }
