@@ -235,20 +235,20 @@ namespace EMCS.BusinessValidator
             XmlDocument msg = Context.Message;
             MessageType messageType = Context.MessageType;
             XPath xpath = taxPathFactory.NewXpath();
-            List<string> tradertIdCodesTruDocPolishPaths = new List<string>();
+            List<string> presentTraderPaths = new List<string>();
             string path;
 
             switch (messageType)
             {
                 case MessageType.IE801:
                     path = IE801Paths.PlaceOfDispatchTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     
                     path = IE801Paths.DeliveryPlaceTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
 
                     path = IE801Paths.GuarantorTrader + "/";
-                    if ((bool)xpath.Evaluate(path.Substring(0, path.Length - 1), msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path.Substring(0, path.Length - 1), msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     break;
 
                 case MessageType.IE810:
@@ -264,39 +264,39 @@ namespace EMCS.BusinessValidator
                     }
 
                     path = IE813Paths.DeliveryPlaceTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     break;
 
                 case MessageType.PL814:
                     path = PL814Paths.PlaceOfDispatchTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
 
                     path = PL814Paths.DeliveryPlaceTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
 
                     path = PL814Paths.MovementGuaranteeGuarantorTrader + "/";
-                    if ((bool)xpath.Evaluate(path.Substring(0, path.Length - 1), msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path.Substring(0, path.Length - 1), msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     break;
 
                 case MessageType.PL815:
                     path = PL815Paths.PlaceOfDispatchTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
 
                     path = PL815Paths.DeliveryPlaceTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     
                     path = PL815Paths.MovementGuaranteeGuarantorTrader + "/";
-                    if ((bool)xpath.Evaluate(path.Substring(0, path.Length - 1), msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path.Substring(0, path.Length - 1), msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     break;
 
                 case MessageType.IE818:
                     path = IE818Paths.DeliveryPlaceTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     break;
 
                 case MessageType.PL818:
                     path = PL818Paths.DeliveryPlaceTrader;
-                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) tradertIdCodesTruDocPolishPaths.Add(path);
+                    if ((bool)xpath.Evaluate(path, msg, XPathConstants.BOOLEAN)) presentTraderPaths.Add(path);
                     break;
 
                 case MessageType.IE819:
@@ -316,7 +316,7 @@ namespace EMCS.BusinessValidator
                         string splitDetailsEadItemXpath = string.Format("{0}[{1}]/", splitDetailsEadXpath, i + 1);
                         if ((bool)xpath.Evaluate(PL825Paths.DeliveryPlaceTrader, splitDetailsEadNode, XPathConstants.BOOLEAN))
                         {
-                            tradertIdCodesTruDocPolishPaths.Add(splitDetailsEadItemXpath + PL825Paths.DeliveryPlaceTrader);
+                            presentTraderPaths.Add(splitDetailsEadItemXpath + PL825Paths.DeliveryPlaceTrader);
                         }
 
                         string transportDetailsXpath = splitDetailsEadItemXpath + "/" + PL825Paths.TransportDetails;
@@ -343,7 +343,7 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            Rule_C002_TradersCheck(msg, xpath, tradertIdCodesTruDocPolishPaths);
+            Rule_C002_TradersCheck(msg, xpath, presentTraderPaths);
         }
 
         /// <summary>

@@ -139,12 +139,12 @@ namespace EMCS.BusinessValidator
             XmlDocument message = Context.Message;
             XPath xpath = taxPathFactory.NewXpath();
 
-            string destinationTypeCode = (string)xpath.Evaluate(IE801Paths.OriginTypeCode, message, XPathConstants.STRING);
-            bool cps = (bool)xpath.Evaluate(IE801Paths.ImportSad, message, XPathConstants.BOOLEAN);
+            string originTypeCode = (string)xpath.Evaluate(IE801Paths.OriginTypeCode, message, XPathConstants.STRING);
+            bool importSadExists = (bool)xpath.Evaluate(IE801Paths.ImportSad, message, XPathConstants.BOOLEAN);
 
-            if (destinationTypeCode.Equals("2"))
+            if (originTypeCode.Equals("2"))
             {
-                if (!cps)
+                if (!importSadExists)
                 {
                     SemanticError badMessage = new SemanticError
                     {
@@ -157,7 +157,7 @@ namespace EMCS.BusinessValidator
             }
             else
             {
-                if (cps)
+                if (importSadExists)
                 {
                     SemanticError badMessage = new SemanticError
                     {
@@ -175,12 +175,12 @@ namespace EMCS.BusinessValidator
             XmlDocument message = Context.Message;
             XPath xpath = taxPathFactory.NewXpath();
 
-            string destinationTypeCode = (string)xpath.Evaluate(EMCS.BusinessValidator.XPaths.PL815Paths.OriginTypeCode, message, XPathConstants.STRING);
-            bool cps = (bool)xpath.Evaluate(EMCS.BusinessValidator.XPaths.PL815Paths.ImportSad, message, XPathConstants.BOOLEAN);
+            string originTypeCode = (string)xpath.Evaluate(EMCS.BusinessValidator.XPaths.PL815Paths.OriginTypeCode, message, XPathConstants.STRING);
+            bool importSadExists = (bool)xpath.Evaluate(EMCS.BusinessValidator.XPaths.PL815Paths.ImportSad, message, XPathConstants.BOOLEAN);
 
-            if (!destinationTypeCode.Equals("2"))
+            if (!originTypeCode.Equals("2"))
             {
-                if (cps)
+                if (importSadExists)
                 {
                     SemanticError badMessage = new SemanticError
                     {

@@ -405,16 +405,16 @@ namespace EMCS.BusinessValidator
                 return;
             }
 
-            var cad = Context.Message;
+            var message = Context.Message;
             var xpath = taxPathFactory.NewXpath();
             var products = ((PL818Movement)Context.Movement).Products;
             
-            var dateOfPreparationString = (string)xpath.Evaluate(CommonPaths.DateOfPreparation, cad, XPathConstants.STRING);
+            var dateOfPreparationString = (string)xpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             var dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
 
-            if ((bool)xpath.Evaluate(PL818Paths.ReportOfReceiptSupplement, cad, XPathConstants.BOOLEAN))
+            if ((bool)xpath.Evaluate(PL818Paths.ReportOfReceiptSupplement, message, XPathConstants.BOOLEAN))
             {
-                var nodeCollection = (NodeCollection)xpath.Evaluate(PL818Paths.BodyReportOfReceiptSupplement, cad, XPathConstants.NODESET);
+                var nodeCollection = (NodeCollection)xpath.Evaluate(PL818Paths.BodyReportOfReceiptSupplement, message, XPathConstants.NODESET);
                 for (int i = 0; i < nodeCollection.GetLength(); i++)
                 {
                     var currentNode = nodeCollection.Item(i);

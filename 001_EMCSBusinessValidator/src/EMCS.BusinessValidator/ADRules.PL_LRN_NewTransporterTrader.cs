@@ -21,9 +21,9 @@ namespace EMCS.BusinessValidator
         internal bool RulePL_PL818_IsReportOfReceiptSupplementIsRequired()
         {
             var message = Context.Message;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
-            var reportOfReceiptSupplement = (bool) taxpathfactoryXpath.Evaluate(PL818Paths.ReportOfReceiptSupplement, message, XPathConstants.BOOLEAN);
-            var administrativeReferenceCode = (string) taxpathfactoryXpath.Evaluate(PL818Paths.AdministrativeReferenceCode, message, XPathConstants.STRING);
+            var xPath = taxPathFactory.NewXpath();
+            var reportOfReceiptSupplement = (bool) xPath.Evaluate(PL818Paths.ReportOfReceiptSupplement, message, XPathConstants.BOOLEAN);
+            var administrativeReferenceCode = (string) xPath.Evaluate(PL818Paths.AdministrativeReferenceCode, message, XPathConstants.STRING);
             //jeżeli dokument jest ESAD (23PL lub 24PL), to wynik jest false - pole nie występuje w ESAD
             if (IsArcForESAD(administrativeReferenceCode))
             {
@@ -50,7 +50,7 @@ namespace EMCS.BusinessValidator
                 return false;
             }
 
-            var globalConclusionOfReceipt = (string)taxpathfactoryXpath.Evaluate(PL818Paths.GlobalConclusionOfReceipt, message, XPathConstants.STRING);
+            var globalConclusionOfReceipt = (string)xPath.Evaluate(PL818Paths.GlobalConclusionOfReceipt, message, XPathConstants.STRING);
 
             // Jeżeli globalConclusion = 3 to nie można wysłać report of receipt supplement, appropriate only on dispatch.
             if (globalConclusionOfReceipt.Equals("3") && reportOfReceiptSupplement)
@@ -132,7 +132,7 @@ namespace EMCS.BusinessValidator
         {
             var message = Context.Message;
             var messageType = Context.MessageType;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
             var localReferenceNumberXpath = string.Empty;
             var dateofpreparationXpath = string.Empty;
             switch (messageType)
@@ -146,11 +146,11 @@ namespace EMCS.BusinessValidator
                     dateofpreparationXpath = PL815Paths.DateOfDispatch;
                     break;
             }
-            var messageSender = (string)taxpathfactoryXpath.Evaluate(CommonPaths.MessageSender, message, XPathConstants.STRING);
+            var messageSender = (string)xPath.Evaluate(CommonPaths.MessageSender, message, XPathConstants.STRING);
             //poprzednia dokumentacja implementacyjna: Data (rok) wypełnienia/utworzenia dokumentu + LRN
             //obecnie:  Rok z DateOfDispatch, pole DateOfPreparation zastąpione przez DateOfDispatch
-            var localReferenceNumber = (string)taxpathfactoryXpath.Evaluate(localReferenceNumberXpath, message, XPathConstants.STRING);
-            var dateOfdispatchYear = ((string)taxpathfactoryXpath.Evaluate(dateofpreparationXpath, message, XPathConstants.STRING)).Substring(0, 4);
+            var localReferenceNumber = (string)xPath.Evaluate(localReferenceNumberXpath, message, XPathConstants.STRING);
+            var dateOfdispatchYear = ((string)xPath.Evaluate(dateofpreparationXpath, message, XPathConstants.STRING)).Substring(0, 4);
             RulePL_LRN_ItemCheck(messageSender, dateOfdispatchYear, localReferenceNumber, localReferenceNumberXpath);
 
         }
@@ -162,16 +162,16 @@ namespace EMCS.BusinessValidator
                 return;
             }
             var message = Context.Message;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
-            var messageSender = (string)taxpathfactoryXpath.Evaluate(CommonPaths.MessageSender, message, XPathConstants.STRING);
-            var dateOfdispatchYear = ((string)taxpathfactoryXpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING)).Substring(0, 4);
+            var xPath = taxPathFactory.NewXpath();
+            var messageSender = (string)xPath.Evaluate(CommonPaths.MessageSender, message, XPathConstants.STRING);
+            var dateOfdispatchYear = ((string)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING)).Substring(0, 4);
 
             //sekcja 11 - pakieciki
-            var splitdetailseadXpath = (NodeList)taxpathfactoryXpath.Evaluate(PL825Paths.SplitDetailsEad, message, XPathConstants.NODESET);
+            var splitdetailseadXpath = (NodeList)xPath.Evaluate(PL825Paths.SplitDetailsEad, message, XPathConstants.NODESET);
             for (int i = 0; i < splitdetailseadXpath.Count; i++)
             {
                 Node splitdetailsead = splitdetailseadXpath.Item(i);
-                var localreferencenumber = (string)taxpathfactoryXpath.Evaluate(CommonPaths.LocalReferenceNumber, splitdetailsead, XPathConstants.STRING);
+                var localreferencenumber = (string)xPath.Evaluate(CommonPaths.LocalReferenceNumber, splitdetailsead, XPathConstants.STRING);
                 RulePL_LRN_ItemCheck(messageSender, dateOfdispatchYear, localreferencenumber, $"{PL825Paths.SplitDetailsEad}[{i + 1}]/{CommonPaths.LocalReferenceNumber}");
             }
         }
@@ -180,7 +180,7 @@ namespace EMCS.BusinessValidator
         {
             var message = Context.Message;
             var messageType = Context.MessageType;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
             var bodyEad = string.Empty;
             switch (messageType)
             {
@@ -192,20 +192,20 @@ namespace EMCS.BusinessValidator
                     break;
 
             }
-            var dateString = (string) taxpathfactoryXpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            var dateString = (string) xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             var date = new SimpleDateFormat("yyyy-MM-dd").Parse(dateString);
             // sekcja 3
-            var bodyeadNodelist = (NodeList)taxpathfactoryXpath.Evaluate(bodyEad, message, XPathConstants.NODESET);
+            var bodyeadNodelist = (NodeList)xPath.Evaluate(bodyEad, message, XPathConstants.NODESET);
             for (var i = 0; i < bodyeadNodelist.GetLength(); i++)
             {
                 var bodyEadNode = bodyeadNodelist.Item(i);
-                var excisprodcode = (string)taxpathfactoryXpath.Evaluate(CommonPaths.ExciseProductCode, bodyEadNode, XPathConstants.STRING);
-                var fiscalmarkusedflag = (string)taxpathfactoryXpath.Evaluate(CommonPaths.FiscalMarkUsedFlag, bodyEadNode, XPathConstants.STRING);
+                var excisprodcode = (string)xPath.Evaluate(CommonPaths.ExciseProductCode, bodyEadNode, XPathConstants.STRING);
+                var fiscalmarkusedflag = (string)xPath.Evaluate(CommonPaths.FiscalMarkUsedFlag, bodyEadNode, XPathConstants.STRING);
 
                 var refeProd = refDataHelper.GetRefeProd(excisprodcode, date);
                 //sprawdzenie czy trzeba w ogóle wykonywać sprawdzenie
 
-                RulePL_MaxRetailPrice_ItemCheck(taxpathfactoryXpath, bodyEadNode, refeProd, $"{bodyEad}[{i + 1}]/", excisprodcode, fiscalmarkusedflag, "0");
+                RulePL_MaxRetailPrice_ItemCheck(xPath, bodyEadNode, refeProd, $"{bodyEad}[{i + 1}]/", excisprodcode, fiscalmarkusedflag, "0");
             }
         }
 
@@ -216,19 +216,19 @@ namespace EMCS.BusinessValidator
                 return;
             }
             var message = Context.Message;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
             var products = (Context.Movement as PL818Movement).Products;
-            var dateString = (string)taxpathfactoryXpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            var dateString = (string)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             var date = new SimpleDateFormat("yyyy-MM-dd").Parse(dateString);
             //sekcja 9
-            if ((bool)taxpathfactoryXpath.Evaluate(PL818Paths.ReportOfReceiptSupplement, message, XPathConstants.BOOLEAN))
+            if ((bool)xPath.Evaluate(PL818Paths.ReportOfReceiptSupplement, message, XPathConstants.BOOLEAN))
             {
-                var bodyreportofreceiptsupplementXpath = (NodeList)taxpathfactoryXpath.Evaluate(PL818Paths.BodyReportOfReceiptSupplement, message, XPathConstants.NODESET);
+                var bodyreportofreceiptsupplementXpath = (NodeList)xPath.Evaluate(PL818Paths.BodyReportOfReceiptSupplement, message, XPathConstants.NODESET);
                 for (var i = 0; i < bodyreportofreceiptsupplementXpath.GetLength(); i++)
                 {
                     var bodyreportofreceiptsupplement = bodyreportofreceiptsupplementXpath.Item(i);
                     var xpathBase = $"{PL818Paths.BodyReportOfReceiptSupplement}[{i + 1}]/";
-                    var unieqref = (string)taxpathfactoryXpath.Evaluate(CommonPaths.BodyRecordUniqueReference, bodyreportofreceiptsupplement, XPathConstants.STRING);
+                    var unieqref = (string)xPath.Evaluate(CommonPaths.BodyRecordUniqueReference, bodyreportofreceiptsupplement, XPathConstants.STRING);
                     var product = products.FirstOrDefault(item => item.BodyUniqueReferenceNumber == unieqref);
                     // if unieqref ref doesn't match product from ead
                     if (product == null)
@@ -237,12 +237,12 @@ namespace EMCS.BusinessValidator
                         return;
                     }
                     var excisprodcode = product.ExciseProductCode;
-                    var fiscalmarkusedflag = (string)taxpathfactoryXpath.Evaluate(CommonPaths.FiscalMarkUsedFlag, bodyreportofreceiptsupplement, XPathConstants.STRING);
-                    var zeroratedExciseTax = (bool)taxpathfactoryXpath.Evaluate(CommonPaths.ZeroRatedExciseTax, bodyreportofreceiptsupplement, XPathConstants.BOOLEAN) ? (string)taxpathfactoryXpath.Evaluate(CommonPaths.ZeroRatedExciseTax, bodyreportofreceiptsupplement, XPathConstants.STRING) : "0";
+                    var fiscalmarkusedflag = (string)xPath.Evaluate(CommonPaths.FiscalMarkUsedFlag, bodyreportofreceiptsupplement, XPathConstants.STRING);
+                    var zeroratedExciseTax = (bool)xPath.Evaluate(CommonPaths.ZeroRatedExciseTax, bodyreportofreceiptsupplement, XPathConstants.BOOLEAN) ? (string)xPath.Evaluate(CommonPaths.ZeroRatedExciseTax, bodyreportofreceiptsupplement, XPathConstants.STRING) : "0";
 
                     var refeProd = refDataHelper.GetRefeProd(excisprodcode, date);
                     //sprawdzenie czy trzeba w ogóle wykonywać sprawdzenie
-                    RulePL_MaxRetailPrice_ItemCheck(taxpathfactoryXpath, bodyreportofreceiptsupplement, refeProd, xpathBase, excisprodcode, fiscalmarkusedflag, zeroratedExciseTax);
+                    RulePL_MaxRetailPrice_ItemCheck(xPath, bodyreportofreceiptsupplement, refeProd, xpathBase, excisprodcode, fiscalmarkusedflag, zeroratedExciseTax);
 
                 }
 
@@ -254,7 +254,7 @@ namespace EMCS.BusinessValidator
         {
             var message = Context.Message;
             var messageType = Context.MessageType;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
             //Sekcja 1j - MovementCode
             var movementcodeXpath = string.Empty;
             var destinationtypecode = string.Empty;
@@ -278,11 +278,11 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            var movementcode = (string)taxpathfactoryXpath.Evaluate(movementcodeXpath, message, XPathConstants.STRING);
-            var destypecode = (string)taxpathfactoryXpath.Evaluate(destinationtypecode, message, XPathConstants.STRING);
-            var ortypecode = (string)taxpathfactoryXpath.Evaluate(origintypecode, message, XPathConstants.STRING);
-            var isdelivereydomestic = IsPlaceOfDeliveryDomestic(message, messageType, taxpathfactoryXpath);
-            var bodyeadXpath = (NodeList)taxpathfactoryXpath.Evaluate(bodyEad, message, XPathConstants.NODESET);
+            var movementcode = (string)xPath.Evaluate(movementcodeXpath, message, XPathConstants.STRING);
+            var destypecode = (string)xPath.Evaluate(destinationtypecode, message, XPathConstants.STRING);
+            var ortypecode = (string)xPath.Evaluate(origintypecode, message, XPathConstants.STRING);
+            var isdelivereydomestic = IsPlaceOfDeliveryDomestic(message, messageType, xPath);
+            var bodyeadXpath = (NodeList)xPath.Evaluate(bodyEad, message, XPathConstants.NODESET);
             if (movementcode.Equals("A"))
             {
                 //1. DSTTC = 1, ORTTC = 1
@@ -292,8 +292,8 @@ namespace EMCS.BusinessValidator
                     for (var i = 0; i < bodyeadXpath.GetLength(); i++)
                     {
                         var bodyeadNode = bodyeadXpath.Item(i);
-                        var excisproductcode = (string)taxpathfactoryXpath.Evaluate(CommonPaths.ExciseProductCode, bodyeadNode, XPathConstants.STRING);
-                        var cncode = (string)taxpathfactoryXpath.Evaluate(CommonPaths.CnCode, bodyeadNode, XPathConstants.STRING);
+                        var excisproductcode = (string)xPath.Evaluate(CommonPaths.ExciseProductCode, bodyeadNode, XPathConstants.STRING);
+                        var cncode = (string)xPath.Evaluate(CommonPaths.CnCode, bodyeadNode, XPathConstants.STRING);
                         if ((!"S300".Equals(excisproductcode) || (!cncode.StartsWith("2207") && !cncode.StartsWith("2208"))) && !"S400".Equals(excisproductcode) && !"S500".Equals(excisproductcode))
                         {
                             var se = new SemanticError
@@ -332,7 +332,7 @@ namespace EMCS.BusinessValidator
                     for (var i = 0; i < bodyeadXpath.GetLength(); i++)
                     {
                         var bodyeadNode = bodyeadXpath.Item(i);
-                        var excisproductcode = (string)taxpathfactoryXpath.Evaluate(CommonPaths.ExciseProductCode, bodyeadNode, XPathConstants.STRING);
+                        var excisproductcode = (string)xPath.Evaluate(CommonPaths.ExciseProductCode, bodyeadNode, XPathConstants.STRING);
                         //jeżeli sekcja 3 (11) ma swój ExciseProductCode: S001, S002, S003, S004, S005, S006, S007, S008 , S009
                         if (!RulesConstants.PipelineExciseProducts.Contains(excisproductcode))
                         {
@@ -408,20 +408,20 @@ namespace EMCS.BusinessValidator
             }
 
             var message = Context.Message;
-            var taxpathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
             var movementcode = Context.Movement.MovementCode;
             //Sekcja 1j
             if (movementcode == "K")
             {
                 //Dla wszystkich wystąpień pozycji EadESADOutputGroup.SplitDetailsEadGroup:
-                var splitdetailseadXpath = (NodeList)taxpathfactoryXpath.Evaluate(PL825Paths.SplitDetailsEad, message, XPathConstants.NODESET);
+                var splitdetailseadXpath = (NodeList)xPath.Evaluate(PL825Paths.SplitDetailsEad, message, XPathConstants.NODESET);
                 for (var i = 0; i < splitdetailseadXpath.GetLength(); i++)
                 {
                     var splitdetailseadNode = splitdetailseadXpath.Item(i);
-                    var destinationchangeddestinationtypecode = (string)taxpathfactoryXpath.Evaluate(PL825Paths.DestinationChangedDestinationTypeCode, splitdetailseadNode, XPathConstants.STRING);
+                    var destinationchangeddestinationtypecode = (string)xPath.Evaluate(PL825Paths.DestinationChangedDestinationTypeCode, splitdetailseadNode, XPathConstants.STRING);
                     //  Element ADD.Consignee.DeliveryPlace.Domestic nie istnieje lub istnieje jako true oraz EadESADOutputGroup::SplitDetailsEad=>DestinationChangedDestinationTypeCode ma jedna z następujących wartości: 1, 2, 3, 5, 6
-                    var isplaceofdelivery = IsPlaceOfDeliveryDomestic(taxpathfactoryXpath, splitdetailseadNode);
-                    if (!(isplaceofdelivery == true && (destinationchangeddestinationtypecode.Equals("1") || destinationchangeddestinationtypecode.Equals("2") || destinationchangeddestinationtypecode.Equals("3") || destinationchangeddestinationtypecode.Equals("5") || destinationchangeddestinationtypecode.Equals("6"))))
+                    var isDeliveryDomestic = IsPlaceOfDeliveryDomestic(xPath, splitdetailseadNode);
+                    if (!(isDeliveryDomestic == true && (destinationchangeddestinationtypecode.Equals("1") || destinationchangeddestinationtypecode.Equals("2") || destinationchangeddestinationtypecode.Equals("3") || destinationchangeddestinationtypecode.Equals("5") || destinationchangeddestinationtypecode.Equals("6"))))
                     {
                         //Jeżeli wartość wyrażeń XPath: Jeżęli nie jest spełniony któryś/ wszystkie powyższe warunki jest błędna to reaguj
                         var se = new SemanticError
@@ -458,10 +458,10 @@ namespace EMCS.BusinessValidator
         internal void RulePL_PL815_MovementCode_ESAD()
         {
             var message = Context.Message;
-            var taxPathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
 
-            var originTypeCode = (string)taxPathfactoryXpath.Evaluate(PL815Paths.OriginTypeCode, message, XPathConstants.STRING);
-            var movementCode = (string)taxPathfactoryXpath.Evaluate(PL815Paths.MovementCode, message, XPathConstants.STRING);
+            var originTypeCode = (string)xPath.Evaluate(PL815Paths.OriginTypeCode, message, XPathConstants.STRING);
+            var movementCode = (string)xPath.Evaluate(PL815Paths.MovementCode, message, XPathConstants.STRING);
             if (originTypeCode.Equals("3") && !movementCode.Equals("U"))
             {
                 var se = new SemanticError
@@ -481,14 +481,14 @@ namespace EMCS.BusinessValidator
         internal void RulePL_IE813_MovementGuarantee()
         {
             var message = Context.Message;
-            var taxPathfactoryXpath = taxPathFactory.NewXpath();
-            var movementsenderID = (string)taxPathfactoryXpath.Evaluate(CommonPaths.MessageSender, message, XPathConstants.STRING);
+            var xPath = taxPathFactory.NewXpath();
+            var movementsenderID = (string)xPath.Evaluate(CommonPaths.MessageSender, message, XPathConstants.STRING);
             if (!movementsenderID.StartsWith("PL"))
             {
                 return;
             }
 
-            if ((bool)taxPathfactoryXpath.Evaluate(IE813Paths.MovementGuarantee, message, XPathConstants.BOOLEAN))
+            if ((bool)xPath.Evaluate(IE813Paths.MovementGuarantee, message, XPathConstants.BOOLEAN))
             {
                 var se = new SemanticError
                 {
@@ -505,12 +505,12 @@ namespace EMCS.BusinessValidator
         internal void RulePL_PL825_MSAOfSplitting()
         {
             var message = Context.Message;
-            var taxPathfactoryXpath = taxPathFactory.NewXpath();
+            var xPath = taxPathFactory.NewXpath();
 
-            var dateString = (string)taxPathfactoryXpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            var dateString = (string)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             var date = new SimpleDateFormat("yyyy-MM-dd").Parse(dateString);
 
-            var xsdMemberStateCode = (string)taxPathfactoryXpath.Evaluate(PL825Paths.MsaOfSplittingMemberStateCode, message, XPathConstants.STRING);
+            var xsdMemberStateCode = (string)xPath.Evaluate(PL825Paths.MsaOfSplittingMemberStateCode, message, XPathConstants.STRING);
 
             //Jeżeli wartość elementu MemberStateCode nie jest zgodna z zestawem wartości dopuszczalnych to zasygnalizuj komunikatem błędu
             if (!refDataHelper.IsMsaOfSplittingValid(xsdMemberStateCode, date))
@@ -529,12 +529,12 @@ namespace EMCS.BusinessValidator
         internal void RulePL_IE813_NewTransportArrangerTrader()
         {
             var message = Context.Message;
-            var taxPathfactoryXpath = taxPathFactory.NewXpath();
-            var newtransportarrangertrader = (bool)taxPathfactoryXpath.Evaluate(IE813Paths.NewTransportArrangerTrader, message, XPathConstants.BOOLEAN);
+            var xPath = taxPathFactory.NewXpath();
+            var newtransportarrangertrader = (bool)xPath.Evaluate(IE813Paths.NewTransportArrangerTrader, message, XPathConstants.BOOLEAN);
             //Jeżeli nie istnieje MessageHeader::MessageSender:NCTSApplication i istnieje MessageBody::ChangeDestination->NewTransportArrangerTrader to:
             if (!IsSenderNDEA() && newtransportarrangertrader)
             {
-                var newtransportarrangertradervatnumber = (bool)taxPathfactoryXpath.Evaluate(IE813Paths.NewTransportArrangerTraderVatNumber, message, XPathConstants.BOOLEAN);
+                var newtransportarrangertradervatnumber = (bool)xPath.Evaluate(IE813Paths.NewTransportArrangerTraderVatNumber, message, XPathConstants.BOOLEAN);
                 //Jesli jest element VatNumber to ok, jesli nie to blad
                 if (!newtransportarrangertradervatnumber)
                 {
@@ -551,20 +551,20 @@ namespace EMCS.BusinessValidator
         internal void RulePL_IE813_NewTransporterTrader()
         {
             var message = Context.Message;
-            var taxPathfactoryXpath = taxPathFactory.NewXpath();
-            RulePL_NewTransporterTrader_ItemCheck(message, taxPathfactoryXpath, IE813Paths.NewTransportArrangerTrader, IE813Paths.NewTransportArrangerTraderVatNumber);
+            var xPath = taxPathFactory.NewXpath();
+            RulePL_NewTransporterTrader_ItemCheck(message, xPath, IE813Paths.NewTransportArrangerTrader, IE813Paths.NewTransportArrangerTraderVatNumber);
 
         }
 
         internal void RulePL_PL825_NewTransporterTrader()
         {
             var message = Context.Message;
-            var taxPathfactoryXpath = taxPathFactory.NewXpath();
-            var splitdetailseadXpath = (NodeList)taxPathfactoryXpath.Evaluate(PL825Paths.SplitDetailsEad, message, XPathConstants.NODESET);
+            var xPath = taxPathFactory.NewXpath();
+            var splitdetailseadXpath = (NodeList)xPath.Evaluate(PL825Paths.SplitDetailsEad, message, XPathConstants.NODESET);
             for (var i = 1; i <= splitdetailseadXpath.GetLength(); i++)
             {
                 var xpathlocationbase = $"{PL825Paths.SplitDetailsEad}[{i}]/";
-                RulePL_NewTransporterTrader_ItemCheck(message, taxPathfactoryXpath, xpathlocationbase + PL825Paths.NewTransporterTrader, xpathlocationbase + PL825Paths.NewTransporterTraderVatNumber);
+                RulePL_NewTransporterTrader_ItemCheck(message, xPath, xpathlocationbase + PL825Paths.NewTransporterTrader, xpathlocationbase + PL825Paths.NewTransporterTraderVatNumber);
 
             }
 

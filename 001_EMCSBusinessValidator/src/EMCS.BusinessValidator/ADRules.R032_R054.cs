@@ -474,10 +474,10 @@ namespace EMCS.BusinessValidator
                     // are listed in either isEUCountry or isGEOCountry in the dictionary.
                     bool isValidGRorGB = refDataHelper.IsCountryCodeValid(wineProductThirdCountryOfOriginValue, referenceDate) &&
                                          !string.Equals(wineProductThirdCountryOfOriginValue, "GR", StringComparison.OrdinalIgnoreCase);
-                    bool isMSIGR = refDataHelper.IsCountryCodeMemberState(wineProductThirdCountryOfOriginValue, referenceDate) &&
+                    bool isMemberStateOtherThanGB = refDataHelper.IsCountryCodeMemberState(wineProductThirdCountryOfOriginValue, referenceDate) &&
                                    !string.Equals(wineProductThirdCountryOfOriginValue, "GB", StringComparison.OrdinalIgnoreCase);
 
-                    if ((isValidGRorGB && isMSIGR) || !isValidGRorGB)
+                    if ((isValidGRorGB && isMemberStateOtherThanGB) || !isValidGRorGB)
                     {
                         SemanticError error = new SemanticError();
                         error.RuleName = "R051";

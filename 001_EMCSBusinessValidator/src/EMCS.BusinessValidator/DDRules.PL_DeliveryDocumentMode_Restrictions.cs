@@ -332,8 +332,8 @@ namespace EMCS.BusinessValidator
             }
 
            
-            var datOwy = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-            var deliveryDocumentType = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
+            var exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+            var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
                 (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
 
             var pomWys = (bool)path.Evaluate(placeOfDispatchTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
@@ -371,7 +371,7 @@ namespace EMCS.BusinessValidator
 
                 odbierający = GetTraderType(evaluableMessage, path, deliveryPlaceTraderPath);
             }
-            RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, odbierający, pomWys ? placeOfDispatchTraderPath : consignorPath);
+            RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, odbierający, pomWys ? placeOfDispatchTraderPath : consignorPath);
         }
 
         internal void RulePL_DD813B_DeliveryDocumentMode_TraderTypesRestriction()
@@ -383,8 +383,8 @@ namespace EMCS.BusinessValidator
 
             var path = taxPathFactory.NewXpath();
             var relatedMessage = this.Context.RelatedMessage;
-            var datOwy = (string)path.Evaluate(DD801BPaths.ExciseDutyRate, relatedMessage, XPathConstants.STRING);
-            var deliveryDocumentType = ((bool)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.STRING) : "0";
+            var exciseDutyRate = (string)path.Evaluate(DD801BPaths.ExciseDutyRate, relatedMessage, XPathConstants.STRING);
+            var deliveryDocumentMode = ((bool)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.STRING) : "0";
             var pomWys = (bool)path.Evaluate(DD801BPaths.PlaceOfDispatchTrader, relatedMessage, XPathConstants.BOOLEAN);
             var wystawca = GetTraderType(relatedMessage, path, DD801BPaths.ConsignorTrader);
 
@@ -421,7 +421,7 @@ namespace EMCS.BusinessValidator
                     odbierający = GetTraderType(odbierajacyPOmNode);
                 }
 
-                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, odbierający);
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, odbierający);
             }
 
         }
@@ -447,8 +447,8 @@ namespace EMCS.BusinessValidator
             var evaluableMessage = this.Context.Message;
 
             var path = taxPathFactory.NewXpath();
-            var datOwy = (string)path.Evaluate(DD815BPaths.ExciseDutyRate, evaluableMessage, XPathConstants.STRING);
-            var deliveryDocumentType = ((bool)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.STRING) : "0";
+            var exciseDutyRate = (string)path.Evaluate(DD815BPaths.ExciseDutyRate, evaluableMessage, XPathConstants.STRING);
+            var deliveryDocumentMode = ((bool)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.STRING) : "0";
 
             var pomWys = (bool)path.Evaluate(DD815BPaths.PlaceOfDispatchTrader, evaluableMessage, XPathConstants.BOOLEAN);
             var wystawca = GetTraderType(evaluableMessage, path, DD815BPaths.ConsignorTrader);
@@ -475,14 +475,14 @@ namespace EMCS.BusinessValidator
 
             if (!(bool)path.Evaluate(DD815BPaths.ConsigneeTraders, evaluableMessage, XPathConstants.BOOLEAN))
             {
-                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, null, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader, true);
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, null, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader, true);
                 return;
             }
 
-            var destChanged = (NodeList)path.Evaluate(DD815BPaths.ConsigneeTraders, evaluableMessage, XPathConstants.NODESET);
-            for (var i = 0; i < destChanged.GetLength(); i++)
+            var consigneeTraders = (NodeList)path.Evaluate(DD815BPaths.ConsigneeTraders, evaluableMessage, XPathConstants.NODESET);
+            for (var i = 0; i < consigneeTraders.GetLength(); i++)
             {
-                var consignee = destChanged.Item(i);
+                var consignee = consigneeTraders.Item(i);
                 var pomOdb = (bool)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.BOOLEAN);
                 var odbierajacyNode = (Node)path.Evaluate(DD815BPaths.ConsigneeTrader, consignee, XPathConstants.NODE);
                 var odbierający = GetTraderType(odbierajacyNode);
@@ -499,7 +499,7 @@ namespace EMCS.BusinessValidator
                     odbierający = GetTraderType(odbierajacyPOmNode);
                 }
 
-                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentType, datOwy, wystawca, odbierający, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader);
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, odbierający, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader);
             }
 
         }

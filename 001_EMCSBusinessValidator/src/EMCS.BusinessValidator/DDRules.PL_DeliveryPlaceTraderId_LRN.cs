@@ -545,16 +545,16 @@ namespace EMCS.BusinessValidator
 					break;
 			}
 
-			var itinirary = (string)xpath.Evaluate(Paths.CommonPaths.MessageSender, message, XPathConstants.STRING);
+			var messageSender = (string)xpath.Evaluate(Paths.CommonPaths.MessageSender, message, XPathConstants.STRING);
 			var lrn = (string)xpath.Evaluate(lrnPath, message, XPathConstants.STRING);
 			var dispatch = (string)xpath.Evaluate(datePath, message, XPathConstants.STRING);
 
-			var itin12 = (itinirary.Length == 13);
+			var senderHasCountryCode = (messageSender.Length == 13);
 
-			var itin = itin12 ? itinirary.Substring(2) : itinirary;
-			var lrn5_15 = itin12 ? lrn.Substring(0, 11) : lrn.Substring(1, 10);
+			var senderWithoutCountryCode = senderHasCountryCode ? messageSender.Substring(2) : messageSender;
+			var lrnSenderPart = senderHasCountryCode ? lrn.Substring(0, 11) : lrn.Substring(1, 10);
 
-			if (!itin.Equals(lrn5_15))
+			if (!senderWithoutCountryCode.Equals(lrnSenderPart))
 			{
 				var error = new SemanticError();
 				error.RuleName = "DD_LRN";
@@ -565,9 +565,9 @@ namespace EMCS.BusinessValidator
 				MessageWrapper.AddResult(error);
 			}
 
-			var dispatch2_5 = dispatch.Substring(0, 4);
-			var lrn16_21 = lrn.Substring(lrn.Length - 4, 4);
-			if (!dispatch2_5.Equals(lrn16_21))
+			var dispatchYear = dispatch.Substring(0, 4);
+			var lrnYearPart = lrn.Substring(lrn.Length - 4, 4);
+			if (!dispatchYear.Equals(lrnYearPart))
 			{
 				var error = new SemanticError();
 				error.RuleName = "DD_LRN";

@@ -50,12 +50,12 @@ namespace EMCS.BusinessValidator
             string bodyEDDCnCodePath = DD815BPaths.BodyEDDCnCode;
             string bodyEDDExciseProductCodePath = DD815BPaths.BodyEDDExciseProductCode;
 
-            string isAviationDeclareted = (string)xpath.Evaluate(DD815BPaths.ExciseDutyRate, document, XPathConstants.STRING);
+            string exciseDutyRate = (string)xpath.Evaluate(DD815BPaths.ExciseDutyRate, document, XPathConstants.STRING);
             string bodyEDDCnCode = (string)xpath.Evaluate(bodyEDDCnCodePath, document, XPathConstants.STRING);
             string bodyEDDExciseProductCode = (string)xpath.Evaluate(bodyEDDExciseProductCodePath, document, XPathConstants.STRING);
 
             //czy aviation, czy marine, czy lpg
-            if (isAviationDeclareted == "1")
+            if (exciseDutyRate == "1")
             {
                 if (
                     (!RulesConstants.AviationCodes.ContainsKey(bodyEDDExciseProductCode) || !RulesConstants.AviationCodes[bodyEDDExciseProductCode].Contains(bodyEDDCnCode))

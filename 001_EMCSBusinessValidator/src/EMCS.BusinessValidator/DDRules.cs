@@ -105,7 +105,7 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
             // Checking of presence of mandatory values for DELIVERY_DOCUMENT_DATA
             // for the messages: DD815, DD815B
@@ -121,11 +121,11 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            String dateOfPreparationString = (String)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            String dateOfPreparationString = (String)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
-            NodeList documentDataNodeList = (NodeList)taxpath.Evaluate(path, message, XPathConstants.NODESET);
+            NodeList documentDataNodeList = (NodeList)xPath.Evaluate(path, message, XPathConstants.NODESET);
 
-            Rule_BC17_ItemsCheck(taxpath, dateOfPreparation, documentDataNodeList, path);
+            Rule_BC17_ItemsCheck(xPath, dateOfPreparation, documentDataNodeList, path);
             return;
         }
         //Rule_DD733_BC17
@@ -145,7 +145,7 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
             // Checking of presence of mandatory values for TRANSPORT_DETAILS_DATA
             // for the messages: DD812, DD813, DD813B, DD815, DD815B
@@ -170,14 +170,14 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            if ((bool)taxpath.Evaluate(path, message, XPathConstants.BOOLEAN))
+            if ((bool)xPath.Evaluate(path, message, XPathConstants.BOOLEAN))
             {
 
-                String dateOfPreparationString = (String)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+                String dateOfPreparationString = (String)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
                 Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
-                NodeList transportDetailsNodeList = (NodeList)taxpath.Evaluate(path, message, XPathConstants.NODESET);
+                NodeList transportDetailsNodeList = (NodeList)xPath.Evaluate(path, message, XPathConstants.NODESET);
 
-                Rule_BC35_ItemsCheck(taxpath, dateOfPreparation, transportDetailsNodeList, path);
+                Rule_BC35_ItemsCheck(xPath, dateOfPreparation, transportDetailsNodeList, path);
             }
             return;
         }
@@ -198,7 +198,7 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
             // Checking of presence of mandatory values for EXCISE_PRODUCT_CATEGORY_DATA
             // for the messages: DD815, DD815B, DD815C
@@ -217,11 +217,11 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            String dateOfPreparationString = (String)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            String dateOfPreparationString = (String)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
-            NodeList excisemovementsNodeList = (NodeList)taxpath.Evaluate(path, message, XPathConstants.NODESET);
+            NodeList excisemovementsNodeList = (NodeList)xPath.Evaluate(path, message, XPathConstants.NODESET);
 
-            Rule_BC36_ItemsCheck(taxpath, dateOfPreparation, excisemovementsNodeList, path);
+            Rule_BC36_ItemsCheck(xPath, dateOfPreparation, excisemovementsNodeList, path);
             return;
         }
         //Rule_DD733_BC36
@@ -256,8 +256,8 @@ namespace EMCS.BusinessValidator
         internal void Rule_DD810_BC43()
         {
             XmlDocument message = Context.Message;
-            XPath taxpath = taxPathFactory.NewXpath();
-            Rule_BC43_ItemCheck(message, taxpath, DD810Paths.CancellationReasonCode);
+            XPath xPath = taxPathFactory.NewXpath();
+            Rule_BC43_ItemCheck(message, xPath, DD810Paths.CancellationReasonCode);
             return;
         }
         //Rule_DD733_BC43
@@ -277,12 +277,12 @@ namespace EMCS.BusinessValidator
         internal void Rule_DD818_BC46()
         {
             XmlDocument message = Context.Message;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
-            String dateOfPreparationString = (String)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            String dateOfPreparationString = (String)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
 
-            Rule_BC46_ItemsCheck(message, taxpath, dateOfPreparation, DD818Paths.BodyReportOfReceipt, DD818Paths.UnsatisfactoryReason, DD818Paths.UnsatisfactoryReasonCode);
+            Rule_BC46_ItemsCheck(message, xPath, dateOfPreparation, DD818Paths.BodyReportOfReceipt, DD818Paths.UnsatisfactoryReason, DD818Paths.UnsatisfactoryReasonCode);
             return;
         }
         //Rule_DD733_BC52
@@ -315,7 +315,7 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
             // Checking of presence of mandatory values for TRANSPORT_MODE_CODE
             // for the messages: DD812, DD813, DD813B, DD815, DD815B, DD815C
@@ -344,10 +344,10 @@ namespace EMCS.BusinessValidator
 
             }
 
-            String dateOfPreparationString = (String)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            String dateOfPreparationString = (String)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
 
-            Rule_BC67_ItemCheck(message, taxpath, dateOfPreparation, path);
+            Rule_BC67_ItemCheck(message, xPath, dateOfPreparation, path);
             return;
         }
         //Rule_DD733_BC67
@@ -373,22 +373,22 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
             List<string> traderPaths = new List<string>();
             switch (type)
             {
                 case MessageType.DD810:
-                    Rule_C002_ItemsCheck(message, taxpath, DD810Paths.Cancellation, CommonPaths.ComplementaryInformation);
+                    Rule_C002_ItemsCheck(message, xPath, DD810Paths.Cancellation, CommonPaths.ComplementaryInformation);
                     return;
                 case MessageType.DD813:
                     {
                         // first scenario
                         string path = DD813Paths.TransportModeComplementaryInformation;
-                        if ((bool)taxpath.Evaluate(path, message, XPathConstants.BOOLEAN))
+                        if ((bool)xPath.Evaluate(path, message, XPathConstants.BOOLEAN))
                         {
                             Rule_C002_ItemsCheck(
                                 message,
-                                taxpath,
+                                xPath,
                                 DD813Paths.TransportMode,
                                 CommonPaths.ComplementaryInformation
                             );
@@ -396,7 +396,7 @@ namespace EMCS.BusinessValidator
 
                         // second scenario
                         path = DD813Paths.DeliveryPlaceTrader;
-                        if ((bool)taxpath.Evaluate(path, message, XPathConstants.BOOLEAN))
+                        if ((bool)xPath.Evaluate(path, message, XPathConstants.BOOLEAN))
                         {
                             traderPaths.Add(path);
                         }
@@ -407,11 +407,11 @@ namespace EMCS.BusinessValidator
                     {
                         // first scenario
                         string path = DD813BPaths.TransportModeComplementaryInformation;
-                        if ((bool)taxpath.Evaluate(path, message, XPathConstants.BOOLEAN))
+                        if ((bool)xPath.Evaluate(path, message, XPathConstants.BOOLEAN))
                         {
                             Rule_C002_ItemsCheck(
                                 message,
-                                taxpath,
+                                xPath,
                                 DD813BPaths.TransportMode,
                                 CommonPaths.ComplementaryInformation
                             );
@@ -419,7 +419,7 @@ namespace EMCS.BusinessValidator
 
                         // second scenario
                         NodeList changedDestNodeList
-                            = (NodeList)taxpath.Evaluate(
+                            = (NodeList)xPath.Evaluate(
                                 DD813BPaths.DestinationChanged,
                                 message,
                                 XPathConstants.NODESET
@@ -434,7 +434,7 @@ namespace EMCS.BusinessValidator
                                 DD813BPaths.DeliveryPlaceTrader
                             );
 
-                            if ((bool)taxpath.Evaluate(_path, message, XPathConstants.BOOLEAN))
+                            if ((bool)xPath.Evaluate(_path, message, XPathConstants.BOOLEAN))
                             {
                                 traderPaths.Add(_path);
                             }
@@ -443,7 +443,7 @@ namespace EMCS.BusinessValidator
                     break;
                 case MessageType.DD815:
                     // Field: PLACE_OF_DISPATCH_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815Paths.PlaceOfDispatchTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -453,7 +453,7 @@ namespace EMCS.BusinessValidator
                     }
 
                     // Field: DELIVERY_PLACE_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815Paths.DeliveryPlaceTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -463,7 +463,7 @@ namespace EMCS.BusinessValidator
                     }
 
                     // Field: GUARANTOR_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815Paths.GuarantorTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -475,7 +475,7 @@ namespace EMCS.BusinessValidator
                     break;
                 case MessageType.DD815B:
                     // Field: PLACE_OF_DISPATCH_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815BPaths.PlaceOfDispatchTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -485,7 +485,7 @@ namespace EMCS.BusinessValidator
                     }
 
                     // Field: DELIVERY_PLACE_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815BPaths.DeliveryPlaceTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -495,7 +495,7 @@ namespace EMCS.BusinessValidator
                     }
 
                     // Field: GUARANTOR_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815BPaths.GuarantorTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -507,7 +507,7 @@ namespace EMCS.BusinessValidator
                     break;
                 case MessageType.DD815C:
                     // Field: PLACE_OF_DISPATCH_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815CPaths.PlaceOfDispatchTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -517,7 +517,7 @@ namespace EMCS.BusinessValidator
                     }
 
                     // Field: DELIVERY_PLACE_TRADER
-                    if ((bool)taxpath.Evaluate(
+                    if ((bool)xPath.Evaluate(
                         DD815CPaths.DeliveryPlaceTrader,
                         message,
                         XPathConstants.BOOLEAN
@@ -532,14 +532,14 @@ namespace EMCS.BusinessValidator
                         // first scenario
                         Rule_C002_ItemsCheck(
                             message,
-                            taxpath,
+                            xPath,
                             DD818Paths.ReportOfReceipt,
                             CommonPaths.ComplementaryInformation
                         );
 
                         // second scenario
                         string path = DD818Paths.DeliveryPlaceTrader;
-                        if ((bool)taxpath.Evaluate(path, message, XPathConstants.BOOLEAN))
+                        if ((bool)xPath.Evaluate(path, message, XPathConstants.BOOLEAN))
                         {
                             traderPaths.Add(path);
                         }
@@ -549,7 +549,7 @@ namespace EMCS.BusinessValidator
                     {
                         // second scenario
                         NodeList consigneeNodeList
-                            = (NodeList)taxpath.Evaluate(
+                            = (NodeList)xPath.Evaluate(
                                 DD818BPaths.ConsigneeTraders,
                                 message,
                                 XPathConstants.NODESET
@@ -564,7 +564,7 @@ namespace EMCS.BusinessValidator
                                 DD818BPaths.DeliveryPlaceTrader
                             );
 
-                            if ((bool)taxpath.Evaluate(_path, message, XPathConstants.BOOLEAN))
+                            if ((bool)xPath.Evaluate(_path, message, XPathConstants.BOOLEAN))
                             {
                                 traderPaths.Add(_path);
                             }
@@ -572,14 +572,14 @@ namespace EMCS.BusinessValidator
                     }
                     break;
             }
-            Rule_C002_TradersCheck(message, taxpath, traderPaths);
+            Rule_C002_TradersCheck(message, xPath, traderPaths);
             return;
         }
         internal void Rule_C017()
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
             string documentModePath = string.Empty;
             string tradersPath = string.Empty;
             string key = string.Empty;
@@ -598,8 +598,8 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            string typeCodes = ((Node)taxpath.Evaluate(documentModePath, message, XPathConstants.NODE)).GetTextContent();
-            int n = ((NodeList)taxpath.Evaluate(tradersPath, message, XPathConstants.NODESET)).GetLength();
+            string typeCodes = ((Node)xPath.Evaluate(documentModePath, message, XPathConstants.NODE)).GetTextContent();
+            int n = ((NodeList)xPath.Evaluate(tradersPath, message, XPathConstants.NODESET)).GetLength();
 
             switch (typeCodes)
             {
@@ -661,7 +661,7 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
             string path = string.Empty;
             switch (type)
@@ -674,14 +674,14 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            NodeList documentDataNodeList = (NodeList)taxpath.Evaluate(path, message, XPathConstants.NODESET);
-            string dateOfPreparationString = (string)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            NodeList documentDataNodeList = (NodeList)xPath.Evaluate(path, message, XPathConstants.NODESET);
+            string dateOfPreparationString = (string)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
 
             for (int j = 0; j < documentDataNodeList.GetLength(); j++)
             {
                 Node productNode = documentDataNodeList.Item(j);
-                string productCode = (string)taxpath.Evaluate(
+                string productCode = (string)xPath.Evaluate(
                     CommonPaths.ExciseProductCode,
                     productNode,
                     XPathConstants.STRING
@@ -697,7 +697,7 @@ namespace EMCS.BusinessValidator
                     MessageWrapper.AddResult(e);
                     continue;
                 }
-                bool exists = (bool)taxpath.Evaluate(CommonPaths.AlcoholicStrength, productNode, XPathConstants.BOOLEAN);
+                bool exists = (bool)xPath.Evaluate(CommonPaths.AlcoholicStrength, productNode, XPathConstants.BOOLEAN);
 
                 if (!refeProd.GetAlcoholicStrengthApplicability())
                 {
@@ -728,7 +728,7 @@ namespace EMCS.BusinessValidator
         {
             XmlDocument message = Context.Message;
             MessageType type = Context.MessageType;
-            XPath taxpath = taxPathFactory.NewXpath();
+            XPath xPath = taxPathFactory.NewXpath();
 
             string path = string.Empty;
             switch (type)
@@ -744,12 +744,12 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            NodeList documentDataNodeList = (NodeList)taxpath.Evaluate(path, message, XPathConstants.NODESET);
-            string dateOfPreparationString = (string)taxpath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
+            NodeList documentDataNodeList = (NodeList)xPath.Evaluate(path, message, XPathConstants.NODESET);
+            string dateOfPreparationString = (string)xPath.Evaluate(CommonPaths.DateOfPreparation, message, XPathConstants.STRING);
             Date dateOfPreparation = new SimpleDateFormat("yyyy-MM-dd").Parse(dateOfPreparationString);
 
             Rule_C048_ItemsCheck(
-                taxpath,
+                xPath,
                 dateOfPreparation,
                 documentDataNodeList,
                 path,
