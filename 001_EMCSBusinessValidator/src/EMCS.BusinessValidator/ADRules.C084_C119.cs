@@ -23,27 +23,27 @@ namespace EMCS.BusinessValidator
             MessageType currentMessageType = Context.MessageType;
             XPath xpath = taxPathFactory.NewXpath();
 
-            string tmpDestinatinType = string.Empty;
+            string destinationTypeCodePath = string.Empty;
             string tmpPath = string.Empty;
 
             switch (currentMessageType)
             {
                 case MessageType.IE801:
-                    tmpDestinatinType = IE801Paths.DestinationTypeCode;
+                    destinationTypeCodePath = IE801Paths.DestinationTypeCode;
                     tmpPath = IE801Paths.ComplementConsigneeTrader;
                     break;
                 case MessageType.PL814:
-                    tmpDestinatinType = PL814Paths.DestinationTypeCode;
+                    destinationTypeCodePath = PL814Paths.DestinationTypeCode;
                     tmpPath = PL814Paths.ComplementConsigneeTrader;
                     break;
                 case MessageType.PL815:
-                    tmpDestinatinType = PL815Paths.DestinationTypeCode;
+                    destinationTypeCodePath = PL815Paths.DestinationTypeCode;
                     tmpPath = PL815Paths.ComplementConsigneeTrader;
                     break;
                 default:
                     break;
             }
-            Node destinationTypeCode = (Node)xpath.Evaluate(tmpDestinatinType, message, XPathConstants.NODE);
+            Node destinationTypeCode = (Node)xpath.Evaluate(destinationTypeCodePath, message, XPathConstants.NODE);
             string typeValue = destinationTypeCode.GetTextContent();
             bool declarationOfficeNode = (bool)xpath.Evaluate(tmpPath, message, XPathConstants.BOOLEAN);
 
@@ -280,29 +280,29 @@ namespace EMCS.BusinessValidator
             XPath xpath = taxPathFactory.NewXpath();
 
             string tmpPath = string.Empty;
-            string tmparrangerTrader = string.Empty;
+            string transportArrangerTraderPath = string.Empty;
 
             switch (currentMessageType)
             {
                 case MessageType.IE801:
                     tmpPath = IE801Paths.TransportArrangement;
-                    tmparrangerTrader = IE801Paths.TransportArrangerTrader;
+                    transportArrangerTraderPath = IE801Paths.TransportArrangerTrader;
                     break;
                 case MessageType.PL814:
                     tmpPath = PL814Paths.TransportArrangement;
-                    tmparrangerTrader = PL814Paths.TransportArrangerTrader;
+                    transportArrangerTraderPath = PL814Paths.TransportArrangerTrader;
                     break;
                 case MessageType.PL815:
                     tmpPath = PL815Paths.TransportArrangement;
-                    tmparrangerTrader = PL815Paths.TransportArrangerTrader;
+                    transportArrangerTraderPath = PL815Paths.TransportArrangerTrader;
                     break;
                 default:
                     break;
             }
             string transportArrangement = (string)xpath.Evaluate(tmpPath, message, XPathConstants.STRING);
-            bool arrangerTrader = (bool)xpath.Evaluate(tmparrangerTrader, message, XPathConstants.BOOLEAN);
+            bool arrangerTrader = (bool)xpath.Evaluate(transportArrangerTraderPath, message, XPathConstants.BOOLEAN);
 
-            Rule_C102_ItemCheck(transportArrangement, arrangerTrader, tmparrangerTrader);
+            Rule_C102_ItemCheck(transportArrangement, arrangerTrader, transportArrangerTraderPath);
         }
 
         internal void Rule_IE821_C102()
@@ -333,26 +333,26 @@ namespace EMCS.BusinessValidator
             XPath xpath = taxPathFactory.NewXpath();
 
             string tmpPath = string.Empty;
-            string tmpMewTransportArrangement = string.Empty;
+            string newTransportArrangerTraderPath = string.Empty;
 
             switch (currentMessageType)
             {
                 case MessageType.PL812:
                     tmpPath = PL812Paths.ChangedTransportArrangement;
-                    tmpMewTransportArrangement = PL812Paths.NewTransportArrangerTrader;
+                    newTransportArrangerTraderPath = PL812Paths.NewTransportArrangerTrader;
                     break;
                 case MessageType.IE813:
                     tmpPath = IE813Paths.ChangedTransportArrangement;
-                    tmpMewTransportArrangement = IE813Paths.NewTransportArrangerTrader;
+                    newTransportArrangerTraderPath = IE813Paths.NewTransportArrangerTrader;
                     break;
                 default:
                     break;
             }
             bool changedTransportArrangement = (bool)xpath.Evaluate(tmpPath, message, XPathConstants.BOOLEAN);
-            bool newTransportArrangerTrader = (bool)xpath.Evaluate(tmpMewTransportArrangement, message, XPathConstants.BOOLEAN);
+            bool newTransportArrangerTrader = (bool)xpath.Evaluate(newTransportArrangerTraderPath, message, XPathConstants.BOOLEAN);
             string transportArrangement = (string)xpath.Evaluate(tmpPath, message, XPathConstants.STRING);
 
-            Rule_C103_C104_ItemCheck(changedTransportArrangement, newTransportArrangerTrader, transportArrangement, tmpMewTransportArrangement, "C103");
+            Rule_C103_C104_ItemCheck(changedTransportArrangement, newTransportArrangerTrader, transportArrangement, newTransportArrangerTraderPath, "C103");
         }
 
         internal void Rule_PL825_C104()

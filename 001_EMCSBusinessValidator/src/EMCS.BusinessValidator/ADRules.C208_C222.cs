@@ -256,20 +256,20 @@ namespace EMCS.BusinessValidator
 
             if (exportDeclarationInformation)
             {
-                NodeList nodeListNCValRes = (NodeList)xPathEngine.Evaluate(IE839Paths.NegativeCrosscheckValidationResults, message, XPathConstants.NODESET);
-                int countNCValRes = nodeListNCValRes.GetLength();
-                for (int indexNCValRes = 1; indexNCValRes <= countNCValRes; ++indexNCValRes)
+                NodeList negativeCrosscheckValidationResults = (NodeList)xPathEngine.Evaluate(IE839Paths.NegativeCrosscheckValidationResults, message, XPathConstants.NODESET);
+                int negativeCrosscheckValidationResultsCount = negativeCrosscheckValidationResults.GetLength();
+                for (int negativeCrosscheckValidationResultIndex = 1; negativeCrosscheckValidationResultIndex <= negativeCrosscheckValidationResultsCount; ++negativeCrosscheckValidationResultIndex)
                 {
-                    NodeList nodeListUbrCrRes = (NodeList)xPathEngine.Evaluate($"{IE839Paths.NegativeCrosscheckValidationResults}[{indexNCValRes}]/{IE839Paths.UbrCrosscheckResult}", message, XPathConstants.NODESET);
-                    int countUbrCrRes = nodeListUbrCrRes.GetLength();
-                    for (int indexUbrCrRes = 1; indexUbrCrRes <= countUbrCrRes; ++indexUbrCrRes)
+                    NodeList ubrCrosscheckResults = (NodeList)xPathEngine.Evaluate($"{IE839Paths.NegativeCrosscheckValidationResults}[{negativeCrosscheckValidationResultIndex}]/{IE839Paths.UbrCrosscheckResult}", message, XPathConstants.NODESET);
+                    int ubrCrosscheckResultsCount = ubrCrosscheckResults.GetLength();
+                    for (int ubrCrosscheckResultIndex = 1; ubrCrosscheckResultIndex <= ubrCrosscheckResultsCount; ++ubrCrosscheckResultIndex)
                     {
-                        string path = $"{IE839Paths.NegativeCrosscheckValidationResults}[{indexNCValRes}]/{IE839Paths.UbrCrosscheckResult}[{indexUbrCrRes}]";
-                        Node ubrCrRes = (Node)xPathEngine.Evaluate(path, message, XPathConstants.NODE);
+                        string path = $"{IE839Paths.NegativeCrosscheckValidationResults}[{negativeCrosscheckValidationResultIndex}]/{IE839Paths.UbrCrosscheckResult}[{ubrCrosscheckResultIndex}]";
+                        Node ubrCrosscheckResult = (Node)xPathEngine.Evaluate(path, message, XPathConstants.NODE);
 
-                        string validationResult = (string)xPathEngine.Evaluate(IE839Paths.ValidationResult, ubrCrRes, XPathConstants.STRING);
-                        bool combinedNomenclatureCodeCrosscheckResult = (bool)xPathEngine.Evaluate(IE839Paths.CombinedNomenclatureCodeCrosscheckResult, ubrCrRes, XPathConstants.BOOLEAN);
-                        bool netMassCrosscheckResult = (bool)xPathEngine.Evaluate(IE839Paths.NetMassCrosscheckResult, ubrCrRes, XPathConstants.BOOLEAN);
+                        string validationResult = (string)xPathEngine.Evaluate(IE839Paths.ValidationResult, ubrCrosscheckResult, XPathConstants.STRING);
+                        bool combinedNomenclatureCodeCrosscheckResult = (bool)xPathEngine.Evaluate(IE839Paths.CombinedNomenclatureCodeCrosscheckResult, ubrCrosscheckResult, XPathConstants.BOOLEAN);
+                        bool netMassCrosscheckResult = (bool)xPathEngine.Evaluate(IE839Paths.NetMassCrosscheckResult, ubrCrosscheckResult, XPathConstants.BOOLEAN);
                         if (validationResult == "0")
                         {
                             if (!combinedNomenclatureCodeCrosscheckResult)
@@ -283,7 +283,7 @@ namespace EMCS.BusinessValidator
                         }
                         else
                         {
-                            string diagnosisCode = (string)xPathEngine.Evaluate(IE839Paths.DiagnosisCode, ubrCrRes, XPathConstants.STRING);
+                            string diagnosisCode = (string)xPathEngine.Evaluate(IE839Paths.DiagnosisCode, ubrCrosscheckResult, XPathConstants.STRING);
                             Rule_C213_PositiveValidationResult_ItemCheck(diagnosisCode, combinedNomenclatureCodeCrosscheckResult, netMassCrosscheckResult, path);
                         }
                     }
@@ -571,21 +571,21 @@ namespace EMCS.BusinessValidator
                     {
                         break;
                     }
-                    var svalueMissing = new SemanticError();
-                    svalueMissing.RuleName = "C074";
-                    svalueMissing.SemanticErrorCode = SemanticErrorCode.MISSING;
-                    svalueMissing.Path = targetIdPath;
-                    MessageWrapper.AddResult(svalueMissing);
+                    var missingError = new SemanticError();
+                    missingError.RuleName = "C074";
+                    missingError.SemanticErrorCode = SemanticErrorCode.MISSING;
+                    missingError.Path = targetIdPath;
+                    MessageWrapper.AddResult(missingError);
                     break;
                 case "4":
                 case "11":
                     if (targetIdExists)
                     {
-                        var svalueNotSupported = new SemanticError();
-                        svalueNotSupported.RuleName = "C074";
-                        svalueNotSupported.SemanticErrorCode = SemanticErrorCode.NOT_SUPPORTED_HERE;
-                        svalueNotSupported.Path = targetIdPath;
-                        MessageWrapper.AddResult(svalueNotSupported);
+                        var notSupportedError = new SemanticError();
+                        notSupportedError.RuleName = "C074";
+                        notSupportedError.SemanticErrorCode = SemanticErrorCode.NOT_SUPPORTED_HERE;
+                        notSupportedError.Path = targetIdPath;
+                        MessageWrapper.AddResult(notSupportedError);
                     }
                     break;
             }

@@ -228,12 +228,12 @@ namespace EMCS.BusinessValidator
                 {
                     var bodyreportofreceiptsupplement = bodyreportofreceiptsupplementXpath.Item(i);
                     var xpathBase = $"{PL818Paths.BodyReportOfReceiptSupplement}[{i + 1}]/";
-                    var unieqref = (string)xPath.Evaluate(CommonPaths.BodyRecordUniqueReference, bodyreportofreceiptsupplement, XPathConstants.STRING);
-                    var product = products.FirstOrDefault(item => item.BodyUniqueReferenceNumber == unieqref);
-                    // if unieqref ref doesn't match product from ead
+                    var bodyRecordUniqueReference = (string)xPath.Evaluate(CommonPaths.BodyRecordUniqueReference, bodyreportofreceiptsupplement, XPathConstants.STRING);
+                    var product = products.FirstOrDefault(item => item.BodyUniqueReferenceNumber == bodyRecordUniqueReference);
+                    // if bodyRecordUniqueReference ref doesn't match product from ead
                     if (product == null)
                     {
-                        AddError_PL818_BodyUniqueReferenceNumberSemanticError(unieqref, xpathBase);
+                        AddError_PL818_BodyUniqueReferenceNumberSemanticError(bodyRecordUniqueReference, xpathBase);
                         return;
                     }
                     var excisprodcode = product.ExciseProductCode;
@@ -257,8 +257,8 @@ namespace EMCS.BusinessValidator
             var xPath = taxPathFactory.NewXpath();
             //Sekcja 1j - MovementCode
             var movementcodeXpath = string.Empty;
-            var destinationtypecode = string.Empty;
-            var origintypecode = string.Empty;
+            var destinationTypeCodePath = string.Empty;
+            var originTypeCodePath = string.Empty;
 
             var bodyEad = string.Empty;
             //sekcja 3
@@ -267,26 +267,26 @@ namespace EMCS.BusinessValidator
                 case MessageType.PL814:
                     bodyEad = PL814Paths.BodyEad;
                     movementcodeXpath = PL814Paths.MovementCode;
-                    destinationtypecode = PL814Paths.DestinationTypeCode;
-                    origintypecode = PL814Paths.OriginTypeCode;
+                    destinationTypeCodePath = PL814Paths.DestinationTypeCode;
+                    originTypeCodePath = PL814Paths.OriginTypeCode;
                     break;
                 case MessageType.PL815:
                     bodyEad = PL815Paths.BodyEadEsad;
                     movementcodeXpath = PL815Paths.MovementCode;
-                    destinationtypecode = PL815Paths.DestinationTypeCode;
-                    origintypecode = PL815Paths.OriginTypeCode;
+                    destinationTypeCodePath = PL815Paths.DestinationTypeCode;
+                    originTypeCodePath = PL815Paths.OriginTypeCode;
                     break;
             }
 
             var movementcode = (string)xPath.Evaluate(movementcodeXpath, message, XPathConstants.STRING);
-            var destypecode = (string)xPath.Evaluate(destinationtypecode, message, XPathConstants.STRING);
-            var ortypecode = (string)xPath.Evaluate(origintypecode, message, XPathConstants.STRING);
-            var isdelivereydomestic = IsPlaceOfDeliveryDomestic(message, messageType, xPath);
+            var destinationTypeCode = (string)xPath.Evaluate(destinationTypeCodePath, message, XPathConstants.STRING);
+            var originTypeCode = (string)xPath.Evaluate(originTypeCodePath, message, XPathConstants.STRING);
+            var isDeliveryDomestic = IsPlaceOfDeliveryDomestic(message, messageType, xPath);
             var bodyeadXpath = (NodeList)xPath.Evaluate(bodyEad, message, XPathConstants.NODESET);
             if (movementcode.Equals("A"))
             {
                 //1. DSTTC = 1, ORTTC = 1
-                if (isdelivereydomestic == true && destypecode.Equals("1") && ortypecode.Equals("1"))
+                if (isDeliveryDomestic == true && destinationTypeCode.Equals("1") && originTypeCode.Equals("1"))
                 {
                     //jeżeli sekcja 3 (11) ma wyłącznie wyroby o Excise Product Code: S300, S400 lub S500, nie można wykorzystać kodu przemieszczenia 'A'
                     for (var i = 0; i < bodyeadXpath.GetLength(); i++)
@@ -327,7 +327,7 @@ namespace EMCS.BusinessValidator
             else if (movementcode.Equals("R"))
             {
                 //jeżeli DestinationTypeCode = 1 i OriginTypeCode = 1  i
-                if (destypecode.Equals("1") && ortypecode.Equals("1"))
+                if (destinationTypeCode.Equals("1") && originTypeCode.Equals("1"))
                 {
                     for (var i = 0; i < bodyeadXpath.GetLength(); i++)
                     {
@@ -367,7 +367,7 @@ namespace EMCS.BusinessValidator
             }
             else if (movementcode.Equals("K"))
             {
-                if (!(isdelivereydomestic == true && (destypecode.Equals("1") || destypecode.Equals("2") || destypecode.Equals("3") || destypecode.Equals("5") || destypecode.Equals("6"))))
+                if (!(isDeliveryDomestic == true && (destinationTypeCode.Equals("1") || destinationTypeCode.Equals("2") || destinationTypeCode.Equals("3") || destinationTypeCode.Equals("5") || destinationTypeCode.Equals("6"))))
                 {
                     var se = new SemanticError
                     {
@@ -383,7 +383,7 @@ namespace EMCS.BusinessValidator
             else if (movementcode.Equals("U"))
             {
                 // Jeżeli istnieje Delivery Place Domestic = 1 to:DestinationTypeCode = 8, czyli nie jest dostawa
-                if (isdelivereydomestic != null && Equals(isdelivereydomestic, true) && !"8".Equals(destypecode))
+                if (isDeliveryDomestic != null && Equals(isDeliveryDomestic, true) && !"8".Equals(destinationTypeCode))
                 {
                     var se = new SemanticError
                     {
