@@ -47,16 +47,16 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            var datOwy = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
+            var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
                 (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
 
-            var pozDok = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
+            var deliveryClosingFlag = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
 
-            switch (datOwy)
+            switch (deliveryDocumentMode)
             {
                 case "0":
                     if (
-                        (relatedType != MessageType.DD815B) && !(new[] { "1", "2" }.Contains(pozDok))
+                        (relatedType != MessageType.DD815B) && !(new[] { "1", "2" }.Contains(deliveryClosingFlag))
                         )
                     {
                         SemanticError se = new SemanticError();
@@ -65,10 +65,10 @@ namespace EMCS.BusinessValidator
                         se.Path = deliveryClosingFlagPath;
                         se.FoundValue = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
                         se.ExpectedValue = "1 lub 2";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Normalnej dostawy";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Normalnej dostawy";
                         MessageWrapper.AddResult(se);
                     }
-                    if ((relatedType == MessageType.DD815B) && !(new[] { "2" }.Contains(pozDok)))
+                    if ((relatedType == MessageType.DD815B) && !(new[] { "2" }.Contains(deliveryClosingFlag)))
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -76,107 +76,107 @@ namespace EMCS.BusinessValidator
                         se.Path = deliveryClosingFlagPath;
                         se.FoundValue = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
                         se.ExpectedValue = "2";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku dostawy zbiorczej";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku dostawy zbiorczej";
                         MessageWrapper.AddResult(se);
                     }
                     break;
                 case "1":
-                    if (pozDok != "1")
+                    if (deliveryClosingFlag != "1")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = "1";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Zwrotu";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Zwrotu";
                         MessageWrapper.AddResult(se);
                     }
                     break;
                 case "2":
                     if (
-                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(pozDok))
-                        || (!relatedType.Equals(MessageType.DD813) && pozDok != "2"))
+                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(deliveryClosingFlag))
+                        || (!relatedType.Equals(MessageType.DD813) && deliveryClosingFlag != "2"))
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = relatedType.Equals(MessageType.DD813) ? "1 lub 2" : "2";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Importu";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Importu";
                         MessageWrapper.AddResult(se);
                     }
                     break;
 
                 case "3":
-                    if (pozDok != "3")
+                    if (deliveryClosingFlag != "3")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = "3";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Dostawy ze zbiornika";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Dostawy ze zbiornika";
                         MessageWrapper.AddResult(se);
                     }
                     break;
 
                 case "4":
                     if (
-                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(pozDok))
-                        || (!relatedType.Equals(MessageType.DD813) && pozDok != "4"))
+                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(deliveryClosingFlag))
+                        || (!relatedType.Equals(MessageType.DD813) && deliveryClosingFlag != "4"))
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = relatedType.Equals(MessageType.DD813) ? "1 lub 2" : "4";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Eksportu";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Eksportu";
                         MessageWrapper.AddResult(se);
                     }
                     break;
 
                 case "5":
-                    if (pozDok != "3")
+                    if (deliveryClosingFlag != "3")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = "3";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Dostawy wyrobów węglowych";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Dostawy wyrobów węglowych";
                         MessageWrapper.AddResult(se);
                     }
                     break;
 
                 case "6":
-                    if (pozDok != "3")
+                    if (deliveryClosingFlag != "3")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = "3";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Zwrotu w dorejestrowaniu";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Zwrotu w dorejestrowaniu";
                         MessageWrapper.AddResult(se);
                     }
                     break;
 
                 case "7":
-                    if (pozDok != "3")
+                    if (deliveryClosingFlag != "3")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = deliveryClosingFlagPath;
-                        se.FoundValue = pozDok;
+                        se.FoundValue = deliveryClosingFlag;
                         se.ExpectedValue = "3";
-                        se.Message = "Podany tryb zakończenia dostawy '" + pozDok + "' jest nieprawidłowy w przypadku Dostawy na terenie lotniska";
+                        se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Dostawy na terenie lotniska";
                         MessageWrapper.AddResult(se);
                     }
                     break;
@@ -217,75 +217,75 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            var datOwy = ((bool)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.STRING) : "0";
+            var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.STRING) : "0";
 
-            switch (datOwy)
+            switch (deliveryDocumentMode)
             {
                 case "1": // RETOURE
-                    var rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (rd != "1")
+                    var exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+                    if (exciseDutyRate != "1")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = exciseDutyRatePath;
-                        se.FoundValue = rd;
+                        se.FoundValue = exciseDutyRate;
                         se.ExpectedValue = "1";
                         se.Message = "Zwrotowi podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
                         MessageWrapper.AddResult(se);
                     }
                     break;
                 case "3": // DEL Z ZBIORNIKA WYROBÓW AKCYZOWYCH
-                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (rd != "1")
+                    exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+                    if (exciseDutyRate != "1")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = exciseDutyRatePath;
-                        se.FoundValue = rd;
+                        se.FoundValue = exciseDutyRate;
                         se.ExpectedValue = "1";
                         se.Message = "Dostawie ze zbiornika podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
                         MessageWrapper.AddResult(se);
                     }
                     break;
                 case "5": // DOSTAWA WYROBÓW WĘGLOWYCH  
-                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (rd != "1")
+                    exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+                    if (exciseDutyRate != "1")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = exciseDutyRatePath;
-                        se.FoundValue = rd;
+                        se.FoundValue = exciseDutyRate;
                         se.ExpectedValue = "1";
                         se.Message = "Dostawie wyrobów węglowych podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
                         MessageWrapper.AddResult(se);
                     }
                     break;
                 case "6": // DOROREJESTROWANIE ZWROTU 
-                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (rd != "1")
+                    exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+                    if (exciseDutyRate != "1")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = exciseDutyRatePath;
-                        se.FoundValue = rd;
+                        se.FoundValue = exciseDutyRate;
                         se.ExpectedValue = "1";
                         se.Message = "W zwrocie w dorejestrowaniu podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
                         MessageWrapper.AddResult(se);
                     }
                     break;
                 case "7": // DEL NA LOTNISKO 
-                    rd = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (rd != "1")
+                    exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
+                    if (exciseDutyRate != "1")
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
                         se.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         se.Path = exciseDutyRatePath;
-                        se.FoundValue = rd;
+                        se.FoundValue = exciseDutyRate;
                         se.ExpectedValue = "1";
                         se.Message = "Dostawie na lotnisku podlegają jedynie wyroby zwolnione ze względu na przeznaczenie.";
                         MessageWrapper.AddResult(se);
@@ -336,11 +336,11 @@ namespace EMCS.BusinessValidator
             var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
                 (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
 
-            var pomWys = (bool)path.Evaluate(placeOfDispatchTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
-            var pomOdb = (bool)path.Evaluate(deliveryPlaceTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
+            var placeOfDispatchTraderExists = (bool)path.Evaluate(placeOfDispatchTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
+            var deliveryPlaceTraderExists = (bool)path.Evaluate(deliveryPlaceTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
 
-            var wystawca = GetTraderType(evaluableMessage, path, consignorPath);
-            var odbierający = (!string.IsNullOrWhiteSpace(consigneeTraderPath)) ? GetTraderType(evaluableMessage, path, consigneeTraderPath) : string.Empty;
+            var consignorType = GetTraderType(evaluableMessage, path, consignorPath);
+            var consigneeType = (!string.IsNullOrWhiteSpace(consigneeTraderPath)) ? GetTraderType(evaluableMessage, path, consigneeTraderPath) : string.Empty;
        
             Func<string, string, SemanticError> logError = (string errorPlace, string traderKind) => new SemanticError()
             {
@@ -350,28 +350,28 @@ namespace EMCS.BusinessValidator
                 Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
             };
 
-            if (wystawca == "5")
+            if (consignorType == "5")
             {
-                if (!pomWys)
+                if (!placeOfDispatchTraderExists)
                 {
                     MessageWrapper.AddResult(logError(placeOfDispatchTraderPath, "wysyłający"));
                     return;
                 }
 
-                wystawca = GetTraderType(evaluableMessage, path, placeOfDispatchTraderPath);
+                consignorType = GetTraderType(evaluableMessage, path, placeOfDispatchTraderPath);
             }
 
-            if (odbierający == "5")
+            if (consigneeType == "5")
             {
-                if (!pomOdb)
+                if (!deliveryPlaceTraderExists)
                 {
                     MessageWrapper.AddResult(logError(deliveryPlaceTraderPath, "odbierający"));
                     return;
                 }
 
-                odbierający = GetTraderType(evaluableMessage, path, deliveryPlaceTraderPath);
+                consigneeType = GetTraderType(evaluableMessage, path, deliveryPlaceTraderPath);
             }
-            RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, odbierający, pomWys ? placeOfDispatchTraderPath : consignorPath);
+            RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, consignorType, consigneeType, placeOfDispatchTraderExists ? placeOfDispatchTraderPath : consignorPath);
         }
 
         internal void RulePL_DD813B_DeliveryDocumentMode_TraderTypesRestriction()
@@ -385,8 +385,8 @@ namespace EMCS.BusinessValidator
             var relatedMessage = this.Context.RelatedMessage;
             var exciseDutyRate = (string)path.Evaluate(DD801BPaths.ExciseDutyRate, relatedMessage, XPathConstants.STRING);
             var deliveryDocumentMode = ((bool)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.STRING) : "0";
-            var pomWys = (bool)path.Evaluate(DD801BPaths.PlaceOfDispatchTrader, relatedMessage, XPathConstants.BOOLEAN);
-            var wystawca = GetTraderType(relatedMessage, path, DD801BPaths.ConsignorTrader);
+            var placeOfDispatchTraderExists = (bool)path.Evaluate(DD801BPaths.PlaceOfDispatchTrader, relatedMessage, XPathConstants.BOOLEAN);
+            var consignorType = GetTraderType(relatedMessage, path, DD801BPaths.ConsignorTrader);
 
             Func<string, string, SemanticError> logError = (string errorPlace, string traderKind) => new SemanticError()
             {
@@ -396,32 +396,32 @@ namespace EMCS.BusinessValidator
                 Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
             };
 
-            if (wystawca == "5")
-                if (pomWys)
-                    wystawca = GetTraderType(relatedMessage, path, DD801BPaths.PlaceOfDispatchTrader);
+            if (consignorType == "5")
+                if (placeOfDispatchTraderExists)
+                    consignorType = GetTraderType(relatedMessage, path, DD801BPaths.PlaceOfDispatchTrader);
 
             var destChanged = (NodeList)path.Evaluate(DD813BPaths.DestinationChanged, evaluableMessage, XPathConstants.NODESET);
 
             for (var i = 0; i < destChanged.GetLength(); i++)
             {
                 var change = destChanged.Item(i);
-                var pomOdb = (bool)path.Evaluate(DD813BPaths.DeliveryPlaceTrader, change, XPathConstants.BOOLEAN);
-                var odbierajacyNode = (Node)path.Evaluate(DD813BPaths.ConsigneeTrader, change, XPathConstants.NODE);
-                var odbierający = GetTraderType(odbierajacyNode);
+                var deliveryPlaceTraderExists = (bool)path.Evaluate(DD813BPaths.DeliveryPlaceTrader, change, XPathConstants.BOOLEAN);
+                var consigneeTraderNode = (Node)path.Evaluate(DD813BPaths.ConsigneeTrader, change, XPathConstants.NODE);
+                var consigneeType = GetTraderType(consigneeTraderNode);
 
-                if (odbierający == "5")
+                if (consigneeType == "5")
                 {
-                    if (!pomOdb)
+                    if (!deliveryPlaceTraderExists)
                     {
                         MessageWrapper.AddResult(logError(DD813BPaths.DeliveryPlaceTrader, "odbierający"));
                         return;
                     }
 
-                    var odbierajacyPOmNode = (Node)path.Evaluate(DD813BPaths.DeliveryPlaceTrader, change, XPathConstants.NODE);
-                    odbierający = GetTraderType(odbierajacyPOmNode);
+                    var deliveryPlaceTraderNode = (Node)path.Evaluate(DD813BPaths.DeliveryPlaceTrader, change, XPathConstants.NODE);
+                    consigneeType = GetTraderType(deliveryPlaceTraderNode);
                 }
 
-                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, odbierający);
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, consignorType, consigneeType);
             }
 
         }
@@ -430,8 +430,8 @@ namespace EMCS.BusinessValidator
             var evaluableMessage = this.Context.Message;
            var path = taxPathFactory.NewXpath();
 
-            var pomTranzytu = (bool)path.Evaluate(DD815CPaths.DeliveryPlaceCustomsOffice, evaluableMessage, XPathConstants.BOOLEAN);
-            if (GetTraderType(evaluableMessage, path, DD815CPaths.ConsigneeTrader) != "8" && !pomTranzytu)
+            var deliveryPlaceCustomsOfficeExists = (bool)path.Evaluate(DD815CPaths.DeliveryPlaceCustomsOffice, evaluableMessage, XPathConstants.BOOLEAN);
+            if (GetTraderType(evaluableMessage, path, DD815CPaths.ConsigneeTrader) != "8" && !deliveryPlaceCustomsOfficeExists)
             {
                 SemanticError se = new SemanticError();
                 se.RuleName = "RuleDD_DD815C_DeliveryPlaceCustomsOffice";
@@ -450,8 +450,8 @@ namespace EMCS.BusinessValidator
             var exciseDutyRate = (string)path.Evaluate(DD815BPaths.ExciseDutyRate, evaluableMessage, XPathConstants.STRING);
             var deliveryDocumentMode = ((bool)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.STRING) : "0";
 
-            var pomWys = (bool)path.Evaluate(DD815BPaths.PlaceOfDispatchTrader, evaluableMessage, XPathConstants.BOOLEAN);
-            var wystawca = GetTraderType(evaluableMessage, path, DD815BPaths.ConsignorTrader);
+            var placeOfDispatchTraderExists = (bool)path.Evaluate(DD815BPaths.PlaceOfDispatchTrader, evaluableMessage, XPathConstants.BOOLEAN);
+            var consignorType = GetTraderType(evaluableMessage, path, DD815BPaths.ConsignorTrader);
 
             Func<string, string, SemanticError> logError = (string errorPlace, string traderKind) => new SemanticError()
             {
@@ -461,21 +461,21 @@ namespace EMCS.BusinessValidator
                 Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
             };
 
-            if (wystawca == "5")
+            if (consignorType == "5")
             {
-                if (!pomWys)
+                if (!placeOfDispatchTraderExists)
                 {
                     MessageWrapper.AddResult(logError(DD815BPaths.PlaceOfDispatchTrader, "wysyłający"));
                     return;
                 }
 
-                wystawca = GetTraderType(evaluableMessage, path, DD815BPaths.PlaceOfDispatchTrader);
+                consignorType = GetTraderType(evaluableMessage, path, DD815BPaths.PlaceOfDispatchTrader);
             }
                 
 
             if (!(bool)path.Evaluate(DD815BPaths.ConsigneeTraders, evaluableMessage, XPathConstants.BOOLEAN))
             {
-                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, null, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader, true);
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, consignorType, null, placeOfDispatchTraderExists ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader, true);
                 return;
             }
 
@@ -483,23 +483,23 @@ namespace EMCS.BusinessValidator
             for (var i = 0; i < consigneeTraders.GetLength(); i++)
             {
                 var consignee = consigneeTraders.Item(i);
-                var pomOdb = (bool)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.BOOLEAN);
-                var odbierajacyNode = (Node)path.Evaluate(DD815BPaths.ConsigneeTrader, consignee, XPathConstants.NODE);
-                var odbierający = GetTraderType(odbierajacyNode);
+                var deliveryPlaceTraderExists = (bool)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.BOOLEAN);
+                var consigneeTraderNode = (Node)path.Evaluate(DD815BPaths.ConsigneeTrader, consignee, XPathConstants.NODE);
+                var consigneeType = GetTraderType(consigneeTraderNode);
 
-                if (odbierający == "5")
+                if (consigneeType == "5")
                 {
-                    if (!pomOdb)
+                    if (!deliveryPlaceTraderExists)
                     {
                         MessageWrapper.AddResult(logError(DD815BPaths.DeliveryPlaceTrader, "odbierający"));
                         return;
                     }
 
-                    var odbierajacyPOmNode = (Node)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.NODE);
-                    odbierający = GetTraderType(odbierajacyPOmNode);
+                    var deliveryPlaceTraderNode = (Node)path.Evaluate(DD815BPaths.DeliveryPlaceTrader, consignee, XPathConstants.NODE);
+                    consigneeType = GetTraderType(deliveryPlaceTraderNode);
                 }
 
-                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, wystawca, odbierający, pomWys ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader);
+                RulePL_DeliveryDocumentMode_TraderTypesRestriction_ItemCheck(deliveryDocumentMode, exciseDutyRate, consignorType, consigneeType, placeOfDispatchTraderExists ? DD815BPaths.PlaceOfDispatchTrader : DD815BPaths.ConsignorTrader);
             }
 
         }

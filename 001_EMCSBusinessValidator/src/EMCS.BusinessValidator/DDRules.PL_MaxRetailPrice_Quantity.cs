@@ -40,12 +40,12 @@ namespace EMCS.BusinessValidator
 				var fiscalMarkUsedFlag = (string) xpath.Evaluate(CommonPaths.FiscalMarkUsedFlag, itemOccurrenceNode,
 					XPathConstants.STRING);
 
-				var phrapRefeProd = refDataHelper.GetRefeProd(exciseProductCode, date);
+				var refeProd = refDataHelper.GetRefeProd(exciseProductCode, date);
 
 				RulePL_MaxRetailPrice_ItemCheck(
 					xpath,
 					itemOccurrenceNode,
-					phrapRefeProd,
+					refeProd,
 					$"{productXPath}[{itemOccurrence+1}]/",
 					exciseProductCode,
 					fiscalMarkUsedFlag,
@@ -291,12 +291,12 @@ namespace EMCS.BusinessValidator
 				var cn = (string) xpath.Evaluate(CommonPaths.CnCode, itemOccurrenceNode, XPathConstants.STRING);
 				var density = (string) xpath.Evaluate(CommonPaths.Density, itemOccurrenceNode, XPathConstants.STRING);
 
-				var phrapRefeProd = refDataHelper.GetRefeProd(exciseProductCode, date);
+				var refeProd = refDataHelper.GetRefeProd(exciseProductCode, date);
 
 				RulePL_NotColouredAndMarkedFuelOils_ItemCheck(
 					xpath, 
 					itemOccurrenceNode, 
-					phrapRefeProd,
+					refeProd,
 					$"{productXPath}[{itemOccurrence+1}]/", 
 					exciseProductCode, 
 					cn, 
