@@ -88,11 +88,11 @@ namespace EMCS.BusinessValidator.Types
             {
                 return false;
             }
-            var cond2d2dg = TypeConverter.ParseDecimalNullable(density) >= maxDensity;
-            var cond2d2dh = string.IsNullOrEmpty(fuelType);
+            var densityAtLeastMax = TypeConverter.ParseDecimalNullable(density) >= maxDensity;
+            var fuelTypeMissing = string.IsNullOrEmpty(fuelType);
             if (AdditionalQuantityRequiredExciseProductCodes.Contains(_prodCode) 
-                && cond2d2dg
-                && cond2d2dh)
+                && densityAtLeastMax
+                && fuelTypeMissing)
             {
                 return true;
             }
@@ -112,7 +112,7 @@ namespace EMCS.BusinessValidator.Types
             {
                 return true;
             }
-            if (_prodCode.Equals("N200") && cond2d2dg)
+            if (_prodCode.Equals("N200") && densityAtLeastMax)
             {
                 return true;
             }
