@@ -127,11 +127,11 @@ namespace EMCS.BusinessValidator
             for (int i = 0; i < bodies.GetLength(); i++)
             {
                 var body = bodies.Item(i);
-                var winoeOperations = (NodeList)xPath.Evaluate(CommonPaths.WineOperation, body, XPathConstants.NODESET);
-                for (int j = 0; j < winoeOperations.GetLength(); j++)
+                var wineOperations = (NodeList)xPath.Evaluate(CommonPaths.WineOperation, body, XPathConstants.NODESET);
+                for (int j = 0; j < wineOperations.GetLength(); j++)
                 {
-                    var winoeOperationCode = (string)xPath.Evaluate(CommonPaths.WineOperationCode, winoeOperations.Item(j), XPathConstants.STRING);
-                    var valid = refDataHelper.IsWineOperationCodeValid(winoeOperationCode, date);
+                    var wineOperationCode = (string)xPath.Evaluate(CommonPaths.WineOperationCode, wineOperations.Item(j), XPathConstants.STRING);
+                    var valid = refDataHelper.IsWineOperationCodeValid(wineOperationCode, date);
                     if (!valid)
                     {
                         // add error result
@@ -139,7 +139,7 @@ namespace EMCS.BusinessValidator
                         e.RuleName = "BC41";
                         e.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                         e.Path = $"{bodyPath}[{i}]/{CommonPaths.WineOperation}[{j}]/{CommonPaths.WineOperationCode}";
-                        e.FoundValue = winoeOperationCode;
+                        e.FoundValue = wineOperationCode;
 
                         MessageWrapper.AddResult(e);
                     }
@@ -591,16 +591,16 @@ namespace EMCS.BusinessValidator
                         var refusedQuantityAsString = refusedQuantityNode.GetTextContent();
                         var quantityAsString = recordQuantity[manualClosureBodyUniqueRef];
 
-                        var reqfusedQuantity = TypeConverter.ParseDecimal(refusedQuantityAsString);
+                        var refusedQuantity = TypeConverter.ParseDecimal(refusedQuantityAsString);
                         var quantity = TypeConverter.ParseDecimal(quantityAsString);
 
-                        if (reqfusedQuantity > quantity)
+                        if (refusedQuantity > quantity)
                         {
                             MessageWrapper.AddResult(new SemanticError()
                             {
                                 RuleName = "BR025",
                                 SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-                                FoundValue = reqfusedQuantity.ToString(),
+                                FoundValue = refusedQuantity.ToString(),
                                 Path = $"{IE881Paths.BodyManualClosure}[{i}]/{CommonPaths.RefusedQuantity}",
                                 Message = "Ilość odrzucona nie może być większa od ilości ogółem."
                             });

@@ -601,11 +601,11 @@ namespace EMCS.BusinessValidator
             for (int e = 0; e < excises.Count; e++)
             {
                 Node excise = excises.Item(e);
-                bool isUnsatifactoryReasonPresent = (bool)xpath.Evaluate(unsatisfactoryReasonPath, excise, XPathConstants.BOOLEAN);
+                bool isUnsatisfactoryReasonPresent = (bool)xpath.Evaluate(unsatisfactoryReasonPath, excise, XPathConstants.BOOLEAN);
 
                 if (globalConclusionOfReceipt.Equals("1") || globalConclusionOfReceipt.Equals("21"))
                 {
-                    if (isUnsatifactoryReasonPresent)
+                    if (isUnsatisfactoryReasonPresent)
                     {
                         SemanticError error = new SemanticError();
                         error.RuleName = "Rule_UnsatifactoryReasonRequired";
@@ -616,7 +616,7 @@ namespace EMCS.BusinessValidator
                 }
                 else
                 {
-                    if (!isUnsatifactoryReasonPresent)
+                    if (!isUnsatisfactoryReasonPresent)
                     {
                         SemanticError error = new SemanticError();
                         error.RuleName = "Rule_UnsatifactoryReasonRequired";

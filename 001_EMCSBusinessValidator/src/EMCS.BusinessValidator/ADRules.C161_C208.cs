@@ -441,9 +441,9 @@ namespace EMCS.BusinessValidator
 
             XPath xpath = taxPathFactory.NewXpath();
 
-            String manalClosureReasonCode = (string)xpath.Evaluate(IE881Paths.ManualClosureRejectionReasonCode, document, XPathConstants.STRING);
+            String manualClosureRejectionReasonCode = (string)xpath.Evaluate(IE881Paths.ManualClosureRejectionReasonCode, document, XPathConstants.STRING);
 
-            if (manalClosureReasonCode.Equals("0"))
+            if (manualClosureRejectionReasonCode.Equals("0"))
             {
                 bool complementNodeFilled = (bool)xpath.Evaluate(IE881Paths.ManualClosureRejectionComplement, document, XPathConstants.BOOLEAN);
                 string complementFilled = complementNodeFilled ? (string)xpath.Evaluate(IE881Paths.ManualClosureRejectionComplement, document, XPathConstants.STRING) : string.Empty;
@@ -468,7 +468,7 @@ namespace EMCS.BusinessValidator
 
             XPath xpath = taxPathFactory.NewXpath();
 
-            string placeOfDispatchTraderStretNamePath = string.Empty;
+            string placeOfDispatchTraderStreetNamePath = string.Empty;
             string placeOfDispatchTraderPostcodePath = string.Empty;
             string placeOfDispatchTraderCityPath = string.Empty;
             string placeOfDispatchTraderNamePath = string.Empty;
@@ -477,14 +477,14 @@ namespace EMCS.BusinessValidator
             switch (messageType)
             {
                 case MessageType.IE801:
-                    placeOfDispatchTraderStretNamePath = IE801Paths.PlaceOfDispatchTraderStreetName;
+                    placeOfDispatchTraderStreetNamePath = IE801Paths.PlaceOfDispatchTraderStreetName;
                     placeOfDispatchTraderPostcodePath = IE801Paths.PlaceOfDispatchTraderPostcode;
                     placeOfDispatchTraderCityPath = IE801Paths.PlaceOfDispatchTraderCity;
                     placeOfDispatchTraderNamePath = IE801Paths.PlaceOfDispatchTraderTraderName;
                     isESAD = IsArcForESAD((string)xpath.Evaluate(IE801Paths.ExciseMovementAdministrativeReferenceCode, document, XPathConstants.STRING));
                     break;
                 case MessageType.PL815:
-                    placeOfDispatchTraderStretNamePath = PL815Paths.PlaceOfDispatchTraderStreetName;
+                    placeOfDispatchTraderStreetNamePath = PL815Paths.PlaceOfDispatchTraderStreetName;
                     placeOfDispatchTraderPostcodePath = PL815Paths.PlaceOfDispatchTraderPostcode;
                     placeOfDispatchTraderCityPath = PL815Paths.PlaceOfDispatchTraderCity;
                     placeOfDispatchTraderNamePath = PL815Paths.PlaceOfDispatchTraderTraderName;
@@ -494,17 +494,17 @@ namespace EMCS.BusinessValidator
 
             if (isESAD)
             {
-                bool stretNameFilled = (bool)xpath.Evaluate(placeOfDispatchTraderStretNamePath, document, XPathConstants.BOOLEAN);
+                bool streetNameFilled = (bool)xpath.Evaluate(placeOfDispatchTraderStreetNamePath, document, XPathConstants.BOOLEAN);
                 bool postcodeFilled = (bool)xpath.Evaluate(placeOfDispatchTraderPostcodePath, document, XPathConstants.BOOLEAN);
                 bool cityFilled = (bool)xpath.Evaluate(placeOfDispatchTraderCityPath, document, XPathConstants.BOOLEAN);
                 bool nameFilled = (bool)xpath.Evaluate(placeOfDispatchTraderNamePath, document, XPathConstants.BOOLEAN);
 
-                if (!stretNameFilled)
+                if (!streetNameFilled)
                 {
                     SemanticError semanticError = new SemanticError();
                     semanticError.RuleName = "C207";
                     semanticError.SemanticErrorCode = SemanticErrorCode.MISSING;
-                    semanticError.Path = placeOfDispatchTraderStretNamePath;
+                    semanticError.Path = placeOfDispatchTraderStreetNamePath;
                     MessageWrapper.AddResult(semanticError);
                 }
 

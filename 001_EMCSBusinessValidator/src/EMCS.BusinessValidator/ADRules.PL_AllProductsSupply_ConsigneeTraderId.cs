@@ -269,13 +269,13 @@ namespace EMCS.BusinessValidator
 
         internal void RulePL_IE813_ChangedDestinationTypeCode()
         {
-            var valuesForbidenInIE813 = new[] {"5", "7", "8"};
+            var valuesForbiddenInIE813 = new[] {"5", "7", "8"};
 
             var message = Context.Message;
             var xPath = taxPathFactory.NewXpath();
 
             var destinationTypeCode = (string)xPath.Evaluate(IE813Paths.DestinationTypeCode, message, XPathConstants.STRING);
-            if (valuesForbidenInIE813.Contains(destinationTypeCode))
+            if (valuesForbiddenInIE813.Contains(destinationTypeCode))
             {
                 var error = new SemanticError
                 {

@@ -145,14 +145,14 @@ namespace EMCS.BusinessValidator
                     var template = "{0} 2.8d Ilość: {1}, 2.8u Ilość wyrobu w dodatkowej jednostce miary: {2}";
 
                     var actualValue = string.Format(template, item.Key.ToString(), movementProductsDictionary[item.Key].Quantity, movementProductsDictionary[item.Key].AdditionalQuantity);
-                    var decalredValue = string.Format(template, item.Key.ToString(), item.Value.Quantity, item.Value.AdditionalQuantity);
+                    var declaredValue = string.Format(template, item.Key.ToString(), item.Value.Quantity, item.Value.AdditionalQuantity);
 
                     SemanticError er = new SemanticError
                     {
                         RuleName = "RulePL_ExciseProductParameters",
                         SemanticErrorCode = SemanticErrorCode.OTHER,
                         FoundValue = item.Value.ToString(),
-                        Message = new WebMessage().GetWebMessage("RulePL_ExciseProductParameters_OTHER_2", actualValue, decalredValue, null)
+                        Message = new WebMessage().GetWebMessage("RulePL_ExciseProductParameters_OTHER_2", actualValue, declaredValue, null)
                     };
 
                     MessageWrapper.AddResult(er);

@@ -144,7 +144,7 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            var conlusionCode = (string)xPath.Evaluate(path, message, XPathConstants.STRING);
+            var conclusionCode = (string)xPath.Evaluate(path, message, XPathConstants.STRING);
 
             var relatedDestinationTypeCode = (string)xPath.Evaluate(
                     IE801Paths.DestinationTypeCode,
@@ -153,30 +153,30 @@ namespace EMCS.BusinessValidator
 
             if (relatedDestinationTypeCode.Equals("6"))
             {
-                if (!conlusionCode.Equals("21") &&
-                    !conlusionCode.Equals("22") &&
-                    !conlusionCode.Equals("23"))
+                if (!conclusionCode.Equals("21") &&
+                    !conclusionCode.Equals("22") &&
+                    !conclusionCode.Equals("23"))
                 {
                     SemanticError error = new SemanticError();
                     error.RuleName = "PL_GlobalConclusionOfReceipt";
                     error.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                     error.Path = path;
-                    error.FoundValue = conlusionCode;
+                    error.FoundValue = conclusionCode;
                     MessageWrapper.AddResult(error);
                 }
             }
             else
             {
-                if (!conlusionCode.Equals("1") &&
-                    !conlusionCode.Equals("2") &&
-                    !conlusionCode.Equals("3") &&
-                    !conlusionCode.Equals("4"))
+                if (!conclusionCode.Equals("1") &&
+                    !conclusionCode.Equals("2") &&
+                    !conclusionCode.Equals("3") &&
+                    !conclusionCode.Equals("4"))
                 {
                     SemanticError error = new SemanticError();
                     error.RuleName = "PL_GlobalConclusionOfReceipt";
                     error.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
                     error.Path = path;
-                    error.FoundValue = conlusionCode;
+                    error.FoundValue = conclusionCode;
                     MessageWrapper.AddResult(error);
                 }
             }

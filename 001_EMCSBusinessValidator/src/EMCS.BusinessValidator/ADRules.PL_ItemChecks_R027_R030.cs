@@ -255,7 +255,7 @@ namespace EMCS.BusinessValidator
             }
         }
 
-        private void RulePL_Sender_SubmmiterTypeCheck(string senderPath, string submitterTypePath)
+        private void RulePL_Sender_SubmitterTypeCheck(string senderPath, string submitterTypePath)
         {
             if (Context.Movement != null && Context.ValidateWithRelatedMessageAndMovement)
             {

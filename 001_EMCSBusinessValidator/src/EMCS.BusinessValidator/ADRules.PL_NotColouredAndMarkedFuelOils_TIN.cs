@@ -329,11 +329,11 @@ namespace EMCS.BusinessValidator
                     break;
 
                 case MessageType.IE837:
-                    RulePL_Sender_SubmmiterTypeCheck(CommonPaths.MessageSender, IE837Paths.AttributesSubmitterType);
+                    RulePL_Sender_SubmitterTypeCheck(CommonPaths.MessageSender, IE837Paths.AttributesSubmitterType);
                     break;
 
                 case MessageType.IE871:
-                    RulePL_Sender_SubmmiterTypeCheck(CommonPaths.MessageSender, IE871Paths.SubmitterType);
+                    RulePL_Sender_SubmitterTypeCheck(CommonPaths.MessageSender, IE871Paths.SubmitterType);
                     break;
             }
         }

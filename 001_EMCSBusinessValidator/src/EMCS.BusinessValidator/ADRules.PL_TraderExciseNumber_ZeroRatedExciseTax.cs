@@ -530,17 +530,17 @@ namespace EMCS.BusinessValidator
 
         private void RulePL_ConsigneeTraderIsForeign_ItemCheck(String traderIdPath, String destinationTypeCode, string traderId)
         {
-            bool forrein = true;
+            bool isForeign = true;
             String prefix = (String.IsNullOrEmpty(traderId) || traderId.Length == 1) ? String.Empty : traderId.Substring(0, 2);
             if ("PL".Equals(prefix))
             {
-                forrein = false;
+                isForeign = false;
             }
 
             if ("2".Equals(destinationTypeCode) || "3".Equals(destinationTypeCode))
             {
                 //Traders e.g. exciseWarehouseReferenceNumber for DestinationTypeCode=2 (WDWE) or 3 (ZWE)
-                if (!forrein)
+                if (!isForeign)
                 {
                     SemanticError error = new SemanticError();
                     error.RuleName = "PL_ConsigneeTraderIsForeign";

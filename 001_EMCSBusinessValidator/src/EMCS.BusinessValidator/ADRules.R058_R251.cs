@@ -112,17 +112,17 @@ namespace EMCS.BusinessValidator
 						var observedShortageOrExcess = (Node)xPath.Evaluate(CommonPaths.ObservedShortageOrExcess, bodyEadEsadNode, XPathConstants.NODE);
 						if (indicatorOfShortageOrExcess != null && observedShortageOrExcess != null && indicatorOfShortageOrExcess.GetTextContent().Equals("S"))
 						{
-							var ovservedShortageOrExcessValue = observedShortageOrExcess.GetTextContent();
+							var observedShortageOrExcessValue = observedShortageOrExcess.GetTextContent();
 							var quantity_Value_In = (string)xPath.Evaluate(CommonPaths.Quantity, bodyEadEsadNode_In, XPathConstants.STRING);
-							var ovservedShortageOrExcessDecimalValue = TypeConverter.ParseDecimal(ovservedShortageOrExcessValue);
+							var observedShortageOrExcessDecimalValue = TypeConverter.ParseDecimal(observedShortageOrExcessValue);
 							var quantity_Value_InDecimalValue = TypeConverter.ParseDecimal(quantity_Value_In);
 
-							if (ovservedShortageOrExcessDecimalValue > quantity_Value_InDecimalValue)
+							if (observedShortageOrExcessDecimalValue > quantity_Value_InDecimalValue)
 							{
 								var err = new SemanticError();
 								err.RuleName = "R058";
 								err.SemanticErrorCode = SemanticErrorCode.NOT_SUPPORTED_HERE;
-								err.FoundValue = ovservedShortageOrExcessDecimalValue.ToString();
+								err.FoundValue = observedShortageOrExcessDecimalValue.ToString();
 								err.Path = $"{reportPath}[{i}]/{CommonPaths.ObservedShortageOrExcess}";
 								err.Message = $"Przy stwierdzeniu niedoboru ilość niedoboru nie może być większa niż ilość ogółem";
 								MessageWrapper.AddResult(err);
@@ -369,25 +369,25 @@ namespace EMCS.BusinessValidator
 			var message = Context.Message;
 			var messageType = Context.MessageType;
 			var xPath = taxPathFactory.NewXpath();
-			var guarantroTypeCodePath = string.Empty;
+			var guarantorTypeCodePath = string.Empty;
 			var movementRpath = string.Empty;
 			switch (messageType)
 			{
 				case MessageType.IE801:
-					guarantroTypeCodePath = IE801Paths.GuarantorTypeCode;
+					guarantorTypeCodePath = IE801Paths.GuarantorTypeCode;
 					movementRpath = IE801Paths.BodyEadEsad;
 					break;
 				case MessageType.PL814:
-					guarantroTypeCodePath = PL814Paths.MovementGuaranteeGuarantorTypeCode;
+					guarantorTypeCodePath = PL814Paths.MovementGuaranteeGuarantorTypeCode;
 					movementRpath = PL814Paths.BodyEad;
 					break;
 				case MessageType.PL815:
-					guarantroTypeCodePath = PL815Paths.MovementGuaranteeGuarantorTypeCode;
+					guarantorTypeCodePath = PL815Paths.MovementGuaranteeGuarantorTypeCode;
 					movementRpath = PL815Paths.BodyEadEsad;
 					break;
 			}
 
-			var guarantorTypeCode = (string)xPath.Evaluate(guarantroTypeCodePath, message, XPathConstants.STRING);
+			var guarantorTypeCode = (string)xPath.Evaluate(guarantorTypeCodePath, message, XPathConstants.STRING);
 			var nodeList = (NodeList)xPath.Evaluate(movementRpath, message, XPathConstants.NODESET);
 			Rule_R215_ItemCheck(xPath, guarantorTypeCode, nodeList, movementRpath);
 		}
@@ -401,21 +401,21 @@ namespace EMCS.BusinessValidator
 			var message = Context.Message;
 			var messageType = Context.MessageType;
 			var xPath = taxPathFactory.NewXpath();
-			var guarantroTypeCodePath = string.Empty;
+			var guarantorTypeCodePath = string.Empty;
 			var movementRpath = string.Empty;
 			switch (messageType)
 			{
 				case MessageType.IE801:
-					guarantroTypeCodePath = IE801Paths.GuarantorTypeCode;
+					guarantorTypeCodePath = IE801Paths.GuarantorTypeCode;
 					movementRpath = IE801Paths.TransportModeTransportModeCode;
 					break;
 				case MessageType.PL815:
-					guarantroTypeCodePath = PL815Paths.MovementGuaranteeGuarantorTypeCode;
+					guarantorTypeCodePath = PL815Paths.MovementGuaranteeGuarantorTypeCode;
 					movementRpath = PL815Paths.TransportModeTransportModeCode;
 					break;
 			}
 
-			var guarantorTypeCode = (string)xPath.Evaluate(guarantroTypeCodePath, message, XPathConstants.STRING);
+			var guarantorTypeCode = (string)xPath.Evaluate(guarantorTypeCodePath, message, XPathConstants.STRING);
 			Rule_R216_ItemCheck(message, xPath, movementRpath, guarantorTypeCode);
 		}
 
@@ -426,9 +426,9 @@ namespace EMCS.BusinessValidator
 		{
 			var message = Context.Message;
 			var xPath = taxPathFactory.NewXpath();
-			var guarantroTypeCodePath = IE813Paths.GuarantorTypeCode;
+			var guarantorTypeCodePath = IE813Paths.GuarantorTypeCode;
 			var movementRpath = IE813Paths.TransportModeCode;
-			var guarantorTypeCode = (string)xPath.Evaluate(guarantroTypeCodePath, message, XPathConstants.STRING);
+			var guarantorTypeCode = (string)xPath.Evaluate(guarantorTypeCodePath, message, XPathConstants.STRING);
 			if (string.IsNullOrWhiteSpace(guarantorTypeCode) && Context.RelatedMessage != null)
 			{
 				guarantorTypeCode = (string)xPath.Evaluate(IE801Paths.GuarantorTypeCode, Context.RelatedMessage, XPathConstants.STRING);

@@ -146,7 +146,7 @@ namespace EMCS.BusinessValidator
             XmlDocument relMsg = Context.RelatedMessage;
             XPath xpath = taxPathFactory.NewXpath();
 
-            string pathToChildAtributte;
+            string pathToChildAttribute;
             string dateOfDispatch = xpath.Evaluate(DD801BPaths.DateOfDispatch,
                 relMsg,
                 XPathConstants.STRING) as string;
@@ -156,7 +156,7 @@ namespace EMCS.BusinessValidator
             {                
                 Node item = consigneeTraders.Item(i);
 
-                pathToChildAtributte = string.Format("{0}[{1}]/@{2}",
+                pathToChildAttribute = string.Format("{0}[{1}]/@{2}",
                     DD818BPaths.ConsigneeTraders,
                     i + 1,
                     DD818BPaths.DateOfArrivalOfExciseProducts);
@@ -164,7 +164,7 @@ namespace EMCS.BusinessValidator
                 string dateOfArrivalOfExciseProducts = item.XPathNavigator.GetAttribute(DD818BPaths.DateOfArrivalOfExciseProducts, string.Empty);
 
                 RulePL_818_DateOfArrivalOfExciseProducts(dateOfArrivalOfExciseProducts,
-                        pathToChildAtributte,
+                        pathToChildAttribute,
                         dateOfDispatch,
                         MessageType.DD818B);
             }
@@ -336,11 +336,11 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            string deliveryDocunentMode = (bool)xpath.Evaluate(deliveryDocumentModePath, relatedMessage, XPathConstants.BOOLEAN)
+            string deliveryDocumentMode = (bool)xpath.Evaluate(deliveryDocumentModePath, relatedMessage, XPathConstants.BOOLEAN)
                 ? (string)xpath.Evaluate(deliveryDocumentModePath, relatedMessage, XPathConstants.STRING)
                 : "0";
 
-            switch (deliveryDocunentMode)
+            switch (deliveryDocumentMode)
             {
                 case "0":
                     string consigneeTraderType = GetTraderType(doc, xpath, consigneePath);
@@ -411,7 +411,7 @@ namespace EMCS.BusinessValidator
          * Validations purpose is to check the delivery document mode restrictions for DeffredSubmission flag.
          */
 
-        internal void RulePL_DeliveryDocumentMode_DefferedSubmissionFlagRestriction()
+        internal void RulePL_DeliveryDocumentMode_DeferredSubmissionFlagRestriction()
         {
             XmlDocument doc = Context.Message;
             MessageType msgType = Context.MessageType;

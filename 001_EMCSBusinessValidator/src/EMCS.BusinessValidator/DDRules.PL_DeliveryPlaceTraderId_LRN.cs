@@ -70,7 +70,7 @@ namespace EMCS.BusinessValidator
 				else if (Context.RelatedMessage != null && (bool)xpath.Evaluate(relatedMessagePath, Context.RelatedMessage, XPathConstants.BOOLEAN))
                 {
 					var relatedMessageTraderId = (string)xpath.Evaluate(relatedMessagePath, Context.RelatedMessage, XPathConstants.STRING);
-					var releatedMessageTraderType = (string)xpath.Evaluate(relatedMessageTypePath, Context.RelatedMessage, XPathConstants.STRING);
+					var relatedMessageTraderType = (string)xpath.Evaluate(relatedMessageTypePath, Context.RelatedMessage, XPathConstants.STRING);
 
 					if (!traderId.Equals(relatedMessageTraderId))
 					{
@@ -84,15 +84,15 @@ namespace EMCS.BusinessValidator
 						MessageWrapper.AddResult(error);
 					}
 
-					if (!deliveryTraderType.Equals(releatedMessageTraderType))
+					if (!deliveryTraderType.Equals(relatedMessageTraderType))
 					{
 						var error = new SemanticError();
 						error.RuleName = "PL_DeliveryPlaceTraderId";
 						error.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
 						error.Path = Paths.DD818Paths.DeliveryPlaceTraderDeliveryTraderType;
 						error.FoundValue = deliveryTraderType;
-						error.ExpectedValue = releatedMessageTraderType;
-						error.Message = new WebMessage().GetWebMessage("DD818_PL_DeliveryPlaceTraderId_TraderType_INCORRECT_CODE_VALUE", releatedMessageTraderType, deliveryTraderType, Paths.DD818Paths.DeliveryPlaceTraderDeliveryTraderType);
+						error.ExpectedValue = relatedMessageTraderType;
+						error.Message = new WebMessage().GetWebMessage("DD818_PL_DeliveryPlaceTraderId_TraderType_INCORRECT_CODE_VALUE", relatedMessageTraderType, deliveryTraderType, Paths.DD818Paths.DeliveryPlaceTraderDeliveryTraderType);
 						MessageWrapper.AddResult(error);
 					}
 					
@@ -464,26 +464,26 @@ namespace EMCS.BusinessValidator
 
 			XPath xpath = taxPathFactory.NewXpath();
 
-			var movementGuaramtePath = string.Empty;
-			var storageGuaramtePath = string.Empty;
+			var movementGuaranteePath = string.Empty;
+			var storageGuaranteePath = string.Empty;
 			switch (messageType)
 			{
 				case MessageType.DD815:
-					movementGuaramtePath = Paths.DD815Paths.DDMovementGuarantee;
-					storageGuaramtePath = Paths.DD815Paths.DDStorageGuarantee;
+					movementGuaranteePath = Paths.DD815Paths.DDMovementGuarantee;
+					storageGuaranteePath = Paths.DD815Paths.DDStorageGuarantee;
 					break;
 				case MessageType.DD815B:
-					movementGuaramtePath = Paths.DD815BPaths.DDMovementGuarantee;
-					storageGuaramtePath = Paths.DD815BPaths.DDStorageGuarantee;
+					movementGuaranteePath = Paths.DD815BPaths.DDMovementGuarantee;
+					storageGuaranteePath = Paths.DD815BPaths.DDStorageGuarantee;
 					break;
 			}
 
-			var movementGuarantee = (bool)xpath.Evaluate(movementGuaramtePath, message, XPathConstants.BOOLEAN);
-			var storageGuarantee = (bool)xpath.Evaluate(storageGuaramtePath, message, XPathConstants.BOOLEAN);
+			var movementGuarantee = (bool)xpath.Evaluate(movementGuaranteePath, message, XPathConstants.BOOLEAN);
+			var storageGuarantee = (bool)xpath.Evaluate(storageGuaranteePath, message, XPathConstants.BOOLEAN);
 			if (movementGuarantee && storageGuarantee)
 			{
-				Node movementGuaranteeNode = (Node)xpath.Evaluate(movementGuaramtePath, message, XPathConstants.NODE);
-				Node storageGuaranteeNode = (Node)xpath.Evaluate(storageGuaramtePath, message, XPathConstants.NODE);
+				Node movementGuaranteeNode = (Node)xpath.Evaluate(movementGuaranteePath, message, XPathConstants.NODE);
+				Node storageGuaranteeNode = (Node)xpath.Evaluate(storageGuaranteePath, message, XPathConstants.NODE);
 				string movementGrn = (string)xpath.Evaluate(Paths.CommonPaths.GuaranteeReferenceNumber, movementGuaranteeNode, XPathConstants.STRING);
 				string storageGrn = (string)xpath.Evaluate(Paths.CommonPaths.GuaranteeReferenceNumber, storageGuaranteeNode, XPathConstants.STRING);
 
@@ -497,7 +497,7 @@ namespace EMCS.BusinessValidator
 						var error = new SemanticError();
 						error.RuleName = "RuleDD_Guarantees";
 						error.SemanticErrorCode = SemanticErrorCode.OTHER;
-						error.Path = storageGuaramtePath + "/" + Paths.CommonPaths.GuaranteeReferenceNumberAccessCode;
+						error.Path = storageGuaranteePath + "/" + Paths.CommonPaths.GuaranteeReferenceNumberAccessCode;
 						error.Message = "Wartość 'Kod dostępu do zabezpieczenia' musi być taka sama w przypadku podania tej samej gwarancji w sekcji 'Gwarancja na transport' i 'Gwarancja na magazynowanie'.";
 						MessageWrapper.AddResult(error);
 					}
@@ -510,7 +510,7 @@ namespace EMCS.BusinessValidator
 						var error = new SemanticError();
 						error.RuleName = "RuleDD_Guarantees";
 						error.SemanticErrorCode = SemanticErrorCode.OTHER;
-						error.Path = storageGuaramtePath + "/" + Paths.CommonPaths.ConsignorTIN;
+						error.Path = storageGuaranteePath + "/" + Paths.CommonPaths.ConsignorTIN;
 						error.Message = "Wartość 'TIN podmiotu Wysyłającego' musi być taka sama w przypadku podania tej samej gwarancji w sekcji 'Gwarancja na transport' i 'Gwarancja na magazynowanie'.";
 						MessageWrapper.AddResult(error);
 					}

@@ -298,17 +298,17 @@ namespace EMCS.BusinessValidator
 			for (int i = 0; i < lstBodyEDD.GetLength(); i++)
 			{
 				Node currentBodyEDD = lstBodyEDD.Item(i);
-				string strAlcoholicStrenght = (string)xPath.Evaluate(CommonPaths.AlcoholicStrength, currentBodyEDD, XPathConstants.STRING);
-				if (!string.IsNullOrEmpty(strAlcoholicStrenght))
+				string strAlcoholicStrength = (string)xPath.Evaluate(CommonPaths.AlcoholicStrength, currentBodyEDD, XPathConstants.STRING);
+				if (!string.IsNullOrEmpty(strAlcoholicStrength))
 				{
-					decimal alcoholicStrenght = decimal.Parse(strAlcoholicStrenght, CultureInfo.InvariantCulture);
-					if (alcoholicStrenght < 0.5m || alcoholicStrenght > 100m)
+					decimal alcoholicStrength = decimal.Parse(strAlcoholicStrength, CultureInfo.InvariantCulture);
+					if (alcoholicStrength < 0.5m || alcoholicStrength > 100m)
 					{
 						SemanticError semError = new SemanticError();
 						semError.RuleName = "R237";
 						semError.SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE;
 						semError.Path = String.Format("{0}[{1}]/{2}", bodyPath, i, CommonPaths.AlcoholicStrength);
-						semError.FoundValue = strAlcoholicStrenght;
+						semError.FoundValue = strAlcoholicStrength;
 						semError.Message = new WebMessage().GetWebMessage("R237_AlcoholicStrength_INCORRECT_CODE_VALUE", semError.ExpectedValue, semError.FoundValue, semError.Path);
 						MessageWrapper.AddResult(semError);
 					}

@@ -1369,7 +1369,7 @@ namespace EMCS.BusinessValidator
             rulesCollection.RulePL_ConsigneeTraderIdPattern();
             rulesCollection.RulePL_DeliveryDocumentMode_BodyEDDRestriction();
             rulesCollection.RulePL_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation();
-            rulesCollection.RulePL_DeliveryDocumentMode_DefferedSubmissionFlagRestriction();
+            rulesCollection.RulePL_DeliveryDocumentMode_DeferredSubmissionFlagRestriction();
             rulesCollection.RulePL_DeliveryDocumentMode_DeliveryClosingFlagRestriction();
             rulesCollection.RulePL_DeliveryDocumentMode_TraderTypesRestriction();
             rulesCollection.RulePL_DeliveryPlaceTraderIdPattern();
@@ -1495,7 +1495,7 @@ namespace EMCS.BusinessValidator
             {
                 rulesCollection.RulePL_DeliveryDocumentMode_BodyEDDRestriction();
                 rulesCollection.RulePL_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation();
-                rulesCollection.RulePL_DeliveryDocumentMode_DefferedSubmissionFlagRestriction();
+                rulesCollection.RulePL_DeliveryDocumentMode_DeferredSubmissionFlagRestriction();
                 rulesCollection.RulePL_DeliveryDocumentMode_DeliveryClosingFlagRestriction();
                 rulesCollection.RulePL_DeliveryDocumentMode_TraderTypesRestriction();
             }
