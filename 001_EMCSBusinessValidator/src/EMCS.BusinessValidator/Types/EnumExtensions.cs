@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using EMCS.BusinessValidator.Utils;
+using System.ComponentModel;
 
 namespace EMCS.BusinessValidator.Types
 {

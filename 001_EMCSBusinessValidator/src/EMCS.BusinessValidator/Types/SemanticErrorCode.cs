@@ -1,4 +1,4 @@
-using EMCS.BusinessValidator.Utils;
+using System.ComponentModel;
 
 namespace EMCS.BusinessValidator.Types
 {
