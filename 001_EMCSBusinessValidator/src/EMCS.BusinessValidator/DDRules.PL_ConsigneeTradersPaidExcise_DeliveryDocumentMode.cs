@@ -30,7 +30,7 @@ namespace EMCS.BusinessValidator
             var relatedCN = xpath.Evaluate(DD801BPaths.BodyEDDCnCode, rDoc, XPathConstants.STRING) as string;
             var productCode = xpath.Evaluate(DD801BPaths.BodyEDDExciseProductCode, rDoc, XPathConstants.STRING) as string;
 
-            var isAviationFuel = relatedContext == "1"
+            var isAviationFuel = relatedContext == EXCISE_DUTY_RATE_1
                 && RulesConstants.AviationCodes.ContainsKey(productCode)
                 && RulesConstants.AviationCodes[productCode].Contains(relatedCN);
 
@@ -60,7 +60,7 @@ namespace EMCS.BusinessValidator
                     XPathConstants.NODE);
                 var traderType = GetTraderType(consigneeTraderNode);
 
-                if (traderType != "8" && !string.IsNullOrWhiteSpace(consigneeTraderPaidExcise))
+                if (traderType != TRADER_TYPE_8 && !string.IsNullOrWhiteSpace(consigneeTraderPaidExcise))
                 {
                     var semanticError = new SemanticError();
                     semanticError.RuleName = "RuleDD_DD818B_ConsigneeTradersPaidExcise";
@@ -201,7 +201,7 @@ namespace EMCS.BusinessValidator
 
             switch (deliveryDocumentMode)
             {
-                case "3":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_ZE_ZBIORNIKA:
                     for (int i = 0; i < edd.GetLength(); i++)
                     {
                         Node bodyEDDItem = edd.Item(i);
@@ -218,7 +218,7 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(semanticError);
                     }
                     break;
-                case "5":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH:
                     for (int i = 0; i < edd.GetLength(); i++)
                     {
                         Node bodyEDDItem = edd.Item(i);
@@ -249,7 +249,7 @@ namespace EMCS.BusinessValidator
                         }
                     }
                     break;
-                case "6":
+                case DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU:
                     for (int i = 0; i < edd.GetLength(); i++)
                     {
                         Node bodyEDDItem = edd.Item(i);
@@ -267,7 +267,7 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(semanticError);
                     }
                     break;
-                case "7":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_NA_LOTNISKU:
                     for (int i = 0; i < edd.GetLength(); i++)
                     {
                         Node bodyEDDItem = edd.Item(i);
@@ -338,11 +338,11 @@ namespace EMCS.BusinessValidator
 
             string deliveryDocumentMode = (bool)xpath.Evaluate(deliveryDocumentModePath, relatedMessage, XPathConstants.BOOLEAN)
                 ? (string)xpath.Evaluate(deliveryDocumentModePath, relatedMessage, XPathConstants.STRING)
-                : "0";
+                : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
             switch (deliveryDocumentMode)
             {
-                case "0":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA:
                     string consigneeTraderType = GetTraderType(doc, xpath, consigneePath);
                     string deliveryClosingFlag = (string)xpath.Evaluate(deliveryClosingFlagPath, doc, XPathConstants.STRING);
                     RulePL_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation_ItemCheck(deliveryClosingFlag,
@@ -350,7 +350,7 @@ namespace EMCS.BusinessValidator
                         consigneePath);
 
                     break;
-                case "2":
+                case DELIVERY_DOCUMENT_MODE_IMPORT:
                     if (msgType.Equals(MessageType.DD815))
                     {
                         string consignorTraderId = GetTraderIdFromOptionalNodeOrNode(
@@ -383,7 +383,7 @@ namespace EMCS.BusinessValidator
                     }
 
                     break;
-                case "4":
+                case DELIVERY_DOCUMENT_MODE_EKSPORT:
                     if (!msgType.Equals(MessageType.DD813))
                     {
                         break;
@@ -396,11 +396,11 @@ namespace EMCS.BusinessValidator
                         consigneePath);
 
                     break;
-                case "1":
-                case "3":
-                case "5":
-                case "6":
-                case "7":
+                case DELIVERY_DOCUMENT_MODE_ZWROT:
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_ZE_ZBIORNIKA:
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH:
+                case DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU:
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_NA_LOTNISKU:
                     break;
                 default:
                     throw new Exception("Received invalid DeliveryDocumentType in business rule: RuleDD_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation");                    
@@ -439,9 +439,9 @@ namespace EMCS.BusinessValidator
 
             string deliveryDocumentModeValue = (bool)xpath.Evaluate(deliveryDocumentModePath, doc, XPathConstants.BOOLEAN)
                 ? (string)xpath.Evaluate(deliveryDocumentModePath, doc, XPathConstants.STRING)
-                : "0";
+                : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
-            if (deliveryDocumentModeValue == "2" && !new[] {"0"}.Contains(deferredSubmissionFlag))
+            if (deliveryDocumentModeValue == DELIVERY_DOCUMENT_MODE_IMPORT && !new[] {"0"}.Contains(deferredSubmissionFlag))
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_DefferedSubmissionFlagRestriction";
@@ -453,7 +453,7 @@ namespace EMCS.BusinessValidator
                 MessageWrapper.AddResult(semanticError);
             }
 
-            if (deliveryDocumentModeValue == "4" && !new[] { "0" }.Contains(deferredSubmissionFlag))
+            if (deliveryDocumentModeValue == DELIVERY_DOCUMENT_MODE_EKSPORT && !new[] { "0" }.Contains(deferredSubmissionFlag))
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_DefferedSubmissionFlagRestriction";
@@ -465,7 +465,7 @@ namespace EMCS.BusinessValidator
                 MessageWrapper.AddResult(semanticError);
             }
 
-            if (deliveryDocumentModeValue == "3" && deferredSubmissionFlag != "1")
+            if (deliveryDocumentModeValue == DELIVERY_DOCUMENT_MODE_DOSTAWA_ZE_ZBIORNIKA && deferredSubmissionFlag != "1")
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_DefferedSubmissionFlagRestriction";
@@ -477,7 +477,7 @@ namespace EMCS.BusinessValidator
                 MessageWrapper.AddResult(semanticError);
             }
 
-            if (deliveryDocumentModeValue == "5" && deferredSubmissionFlag != "1")
+            if (deliveryDocumentModeValue == DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH && deferredSubmissionFlag != "1")
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_DefferedSubmissionFlagRestriction";
@@ -489,7 +489,7 @@ namespace EMCS.BusinessValidator
                 MessageWrapper.AddResult(semanticError);
             }
 
-            if (deliveryDocumentModeValue == "6" && deferredSubmissionFlag != "1")
+            if (deliveryDocumentModeValue == DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU && deferredSubmissionFlag != "1")
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_DefferedSubmissionFlagRestriction";
@@ -501,7 +501,7 @@ namespace EMCS.BusinessValidator
                 MessageWrapper.AddResult(semanticError);
             }
 
-            if (deliveryDocumentModeValue == "7" && deferredSubmissionFlag != "1")
+            if (deliveryDocumentModeValue == DELIVERY_DOCUMENT_MODE_DOSTAWA_NA_LOTNISKU && deferredSubmissionFlag != "1")
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_DefferedSubmissionFlagRestriction";

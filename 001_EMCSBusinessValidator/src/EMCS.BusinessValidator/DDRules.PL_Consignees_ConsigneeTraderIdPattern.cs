@@ -21,8 +21,8 @@ namespace EMCS.BusinessValidator {
             var exciseProductCode = (string)xpath.Evaluate(DD818BPaths.BodyEDDInfoExciseProductCode, DD818B, XPathConstants.STRING);
             var exciseDuty = (string)xpath.Evaluate(DD801BPaths.ExciseDutyRate, DD801B, XPathConstants.STRING);
 
-            if (exciseDuty == "2" ||
-                exciseDuty == "1" && (RulesConstants.MarineCodes.ContainsKey(exciseProductCode) &&
+            if (exciseDuty == EXCISE_DUTY_RATE_2 ||
+                exciseDuty == EXCISE_DUTY_RATE_1 && (RulesConstants.MarineCodes.ContainsKey(exciseProductCode) &&
                          RulesConstants.MarineCodes[exciseProductCode].Contains(cnCode) ||
                      RulesConstants.LpgExciseCodes.Contains(exciseProductCode) && IsLpgCnCode(cnCode))) {
 
@@ -127,7 +127,7 @@ namespace EMCS.BusinessValidator {
             var cnCode = (string)xpath.Evaluate(DD801BPaths.BodyEDDCnCode, DD801B, XPathConstants.STRING);
             var exciseProductCode = (string)xpath.Evaluate(DD801BPaths.BodyEDDExciseProductCode, DD801B, XPathConstants.STRING);
 
-            if (!(exciseDuty == "1" && RulesConstants.AviationCodes.ContainsKey(exciseProductCode) && RulesConstants.AviationCodes[exciseProductCode].Contains(cnCode))) {
+            if (!(exciseDuty == EXCISE_DUTY_RATE_1 && RulesConstants.AviationCodes.ContainsKey(exciseProductCode) && RulesConstants.AviationCodes[exciseProductCode].Contains(cnCode))) {
                 return;
             }
 
@@ -341,7 +341,7 @@ namespace EMCS.BusinessValidator {
 
             var documentMode = (string)xpath.Evaluate(DD801Paths.DeliveryDocumentMode, Context.RelatedMessage, XPathConstants.STRING);
 
-            if (documentMode == "1") {
+            if (documentMode == DELIVERY_DOCUMENT_MODE_ZWROT) {
                 traderXPath = DD801Paths.ConsignorTraderTraderid;
                 traderTypeXPath = DD801Paths.ConsignorTraderDeliveryTraderType;
             }
@@ -352,7 +352,7 @@ namespace EMCS.BusinessValidator {
                 var traderId = traderIdNode.GetTextContent();
                 var traderType = (string)xpath.Evaluate(DD818Paths.ConsigneeTraderDeliveryTraderType, message, XPathConstants.STRING);
 
-                if (Context.DeliveryDocument != null && Context.DeliveryDocument.DeliveryClosingFlag == "2") {
+                if (Context.DeliveryDocument != null && Context.DeliveryDocument.DeliveryClosingFlag == DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO) {
                     if (!traderId.Equals(Context.DeliveryDocument.ConsigneeTraderId)) {
                         var semanticError = new SemanticError();
 

@@ -48,15 +48,15 @@ namespace EMCS.BusinessValidator
             }
 
             var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
-                (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
+                (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
             var deliveryClosingFlag = (string)path.Evaluate(deliveryClosingFlagPath, this.Context.Message, XPathConstants.STRING);
 
             switch (deliveryDocumentMode)
             {
-                case "0":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA:
                     if (
-                        (relatedType != MessageType.DD815B) && !(new[] { "1", "2" }.Contains(deliveryClosingFlag))
+                        (relatedType != MessageType.DD815B) && !(new[] { DELIVERY_CLOSING_FLAG_DOSTAWA, DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO }.Contains(deliveryClosingFlag))
                         )
                     {
                         SemanticError se = new SemanticError();
@@ -68,7 +68,7 @@ namespace EMCS.BusinessValidator
                         se.Message = "Podany tryb zakończenia dostawy '" + deliveryClosingFlag + "' jest nieprawidłowy w przypadku Normalnej dostawy";
                         MessageWrapper.AddResult(se);
                     }
-                    if ((relatedType == MessageType.DD815B) && !(new[] { "2" }.Contains(deliveryClosingFlag)))
+                    if ((relatedType == MessageType.DD815B) && !(new[] { DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO }.Contains(deliveryClosingFlag)))
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -80,8 +80,8 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "1":
-                    if (deliveryClosingFlag != "1")
+                case DELIVERY_DOCUMENT_MODE_ZWROT:
+                    if (deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOSTAWA)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -93,10 +93,10 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "2":
+                case DELIVERY_DOCUMENT_MODE_IMPORT:
                     if (
-                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(deliveryClosingFlag))
-                        || (!relatedType.Equals(MessageType.DD813) && deliveryClosingFlag != "2"))
+                        (relatedType.Equals(MessageType.DD813) && !new[] { DELIVERY_CLOSING_FLAG_DOSTAWA, DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO }.Contains(deliveryClosingFlag))
+                        || (!relatedType.Equals(MessageType.DD813) && deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO))
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -109,8 +109,8 @@ namespace EMCS.BusinessValidator
                     }
                     break;
 
-                case "3":
-                    if (deliveryClosingFlag != "3")
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_ZE_ZBIORNIKA:
+                    if (deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOREJESTROWANIE)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -123,10 +123,10 @@ namespace EMCS.BusinessValidator
                     }
                     break;
 
-                case "4":
+                case DELIVERY_DOCUMENT_MODE_EKSPORT:
                     if (
-                        (relatedType.Equals(MessageType.DD813) && !new[] { "1", "2" }.Contains(deliveryClosingFlag))
-                        || (!relatedType.Equals(MessageType.DD813) && deliveryClosingFlag != "4"))
+                        (relatedType.Equals(MessageType.DD813) && !new[] { DELIVERY_CLOSING_FLAG_DOSTAWA, DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO }.Contains(deliveryClosingFlag))
+                        || (!relatedType.Equals(MessageType.DD813) && deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOSTAWA_EKSPORTOWA))
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -139,8 +139,8 @@ namespace EMCS.BusinessValidator
                     }
                     break;
 
-                case "5":
-                    if (deliveryClosingFlag != "3")
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH:
+                    if (deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOREJESTROWANIE)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -153,8 +153,8 @@ namespace EMCS.BusinessValidator
                     }
                     break;
 
-                case "6":
-                    if (deliveryClosingFlag != "3")
+                case DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU:
+                    if (deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOREJESTROWANIE)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -167,8 +167,8 @@ namespace EMCS.BusinessValidator
                     }
                     break;
 
-                case "7":
-                    if (deliveryClosingFlag != "3")
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_NA_LOTNISKU:
+                    if (deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOREJESTROWANIE)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_DeliveryClosingFlagRestriction";
@@ -217,13 +217,13 @@ namespace EMCS.BusinessValidator
                     break;
             }
 
-            var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.STRING) : "0";
+            var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(deliveryDocumentTypePath, evaluableMessage, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
             switch (deliveryDocumentMode)
             {
-                case "1": // RETOURE
+                case DELIVERY_DOCUMENT_MODE_ZWROT: // RETOURE
                     var exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (exciseDutyRate != "1")
+                    if (exciseDutyRate != EXCISE_DUTY_RATE_1)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
@@ -235,9 +235,9 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "3": // DEL Z ZBIORNIKA WYROBÓW AKCYZOWYCH
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_ZE_ZBIORNIKA: // DEL Z ZBIORNIKA WYROBÓW AKCYZOWYCH
                     exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (exciseDutyRate != "1")
+                    if (exciseDutyRate != EXCISE_DUTY_RATE_1)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
@@ -249,9 +249,9 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "5": // DOSTAWA WYROBÓW WĘGLOWYCH  
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH: // DOSTAWA WYROBÓW WĘGLOWYCH  
                     exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (exciseDutyRate != "1")
+                    if (exciseDutyRate != EXCISE_DUTY_RATE_1)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
@@ -263,9 +263,9 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "6": // DOROREJESTROWANIE ZWROTU 
+                case DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU: // DOROREJESTROWANIE ZWROTU 
                     exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (exciseDutyRate != "1")
+                    if (exciseDutyRate != EXCISE_DUTY_RATE_1)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
@@ -277,9 +277,9 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "7": // DEL NA LOTNISKO 
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_NA_LOTNISKU: // DEL NA LOTNISKO 
                     exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
-                    if (exciseDutyRate != "1")
+                    if (exciseDutyRate != EXCISE_DUTY_RATE_1)
                     {
                         SemanticError se = new SemanticError();
                         se.RuleName = "RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction";
@@ -291,9 +291,9 @@ namespace EMCS.BusinessValidator
                         MessageWrapper.AddResult(se);
                     }
                     break;
-                case "0":
-                case "2":
-                case "4": break;
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA:
+                case DELIVERY_DOCUMENT_MODE_IMPORT:
+                case DELIVERY_DOCUMENT_MODE_EKSPORT: break;
                 default: throw new Exception("Received invalid DeliveryDocumentType in business rule: RuleDD_DeliveryDocumentMode_ExciseDutyRateRestriction");
             }
         }
@@ -334,7 +334,7 @@ namespace EMCS.BusinessValidator
            
             var exciseDutyRate = (string)path.Evaluate(exciseDutyRatePath, evaluableMessage, XPathConstants.STRING);
             var deliveryDocumentMode = ((bool)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.BOOLEAN)) ?
-                (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : "0";
+                (string)path.Evaluate(deliveryDocumentModePath, evaluableMessage, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
             var placeOfDispatchTraderExists = (bool)path.Evaluate(placeOfDispatchTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
             var deliveryPlaceTraderExists = (bool)path.Evaluate(deliveryPlaceTraderPath, evaluableMessage, XPathConstants.BOOLEAN);
@@ -350,7 +350,7 @@ namespace EMCS.BusinessValidator
                 Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
             };
 
-            if (consignorType == "5")
+            if (consignorType == TRADER_TYPE_5)
             {
                 if (!placeOfDispatchTraderExists)
                 {
@@ -361,7 +361,7 @@ namespace EMCS.BusinessValidator
                 consignorType = GetTraderType(evaluableMessage, path, placeOfDispatchTraderPath);
             }
 
-            if (consigneeType == "5")
+            if (consigneeType == TRADER_TYPE_5)
             {
                 if (!deliveryPlaceTraderExists)
                 {
@@ -384,7 +384,7 @@ namespace EMCS.BusinessValidator
             var path = taxPathFactory.NewXpath();
             var relatedMessage = this.Context.RelatedMessage;
             var exciseDutyRate = (string)path.Evaluate(DD801BPaths.ExciseDutyRate, relatedMessage, XPathConstants.STRING);
-            var deliveryDocumentMode = ((bool)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.STRING) : "0";
+            var deliveryDocumentMode = ((bool)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD801BPaths.DeliveryDocumentMode, relatedMessage, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
             var placeOfDispatchTraderExists = (bool)path.Evaluate(DD801BPaths.PlaceOfDispatchTrader, relatedMessage, XPathConstants.BOOLEAN);
             var consignorType = GetTraderType(relatedMessage, path, DD801BPaths.ConsignorTrader);
 
@@ -396,7 +396,7 @@ namespace EMCS.BusinessValidator
                 Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
             };
 
-            if (consignorType == "5")
+            if (consignorType == TRADER_TYPE_5)
                 if (placeOfDispatchTraderExists)
                     consignorType = GetTraderType(relatedMessage, path, DD801BPaths.PlaceOfDispatchTrader);
 
@@ -409,7 +409,7 @@ namespace EMCS.BusinessValidator
                 var consigneeTraderNode = (Node)path.Evaluate(DD813BPaths.ConsigneeTrader, change, XPathConstants.NODE);
                 var consigneeType = GetTraderType(consigneeTraderNode);
 
-                if (consigneeType == "5")
+                if (consigneeType == TRADER_TYPE_5)
                 {
                     if (!deliveryPlaceTraderExists)
                     {
@@ -431,7 +431,7 @@ namespace EMCS.BusinessValidator
            var path = taxPathFactory.NewXpath();
 
             var deliveryPlaceCustomsOfficeExists = (bool)path.Evaluate(DD815CPaths.DeliveryPlaceCustomsOffice, evaluableMessage, XPathConstants.BOOLEAN);
-            if (GetTraderType(evaluableMessage, path, DD815CPaths.ConsigneeTrader) != "8" && !deliveryPlaceCustomsOfficeExists)
+            if (GetTraderType(evaluableMessage, path, DD815CPaths.ConsigneeTrader) != TRADER_TYPE_8 && !deliveryPlaceCustomsOfficeExists)
             {
                 SemanticError se = new SemanticError();
                 se.RuleName = "RuleDD_DD815C_DeliveryPlaceCustomsOffice";
@@ -448,7 +448,7 @@ namespace EMCS.BusinessValidator
 
             var path = taxPathFactory.NewXpath();
             var exciseDutyRate = (string)path.Evaluate(DD815BPaths.ExciseDutyRate, evaluableMessage, XPathConstants.STRING);
-            var deliveryDocumentMode = ((bool)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.STRING) : "0";
+            var deliveryDocumentMode = ((bool)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.BOOLEAN)) ? (string)path.Evaluate(DD815BPaths.DeliveryDocumentMode, evaluableMessage, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
             var placeOfDispatchTraderExists = (bool)path.Evaluate(DD815BPaths.PlaceOfDispatchTrader, evaluableMessage, XPathConstants.BOOLEAN);
             var consignorType = GetTraderType(evaluableMessage, path, DD815BPaths.ConsignorTrader);
@@ -461,7 +461,7 @@ namespace EMCS.BusinessValidator
                 Message = "Podmiot " + traderKind + " nie ma podanego składu podatkowego"
             };
 
-            if (consignorType == "5")
+            if (consignorType == TRADER_TYPE_5)
             {
                 if (!placeOfDispatchTraderExists)
                 {
@@ -487,7 +487,7 @@ namespace EMCS.BusinessValidator
                 var consigneeTraderNode = (Node)path.Evaluate(DD815BPaths.ConsigneeTrader, consignee, XPathConstants.NODE);
                 var consigneeType = GetTraderType(consigneeTraderNode);
 
-                if (consigneeType == "5")
+                if (consigneeType == TRADER_TYPE_5)
                 {
                     if (!deliveryPlaceTraderExists)
                     {

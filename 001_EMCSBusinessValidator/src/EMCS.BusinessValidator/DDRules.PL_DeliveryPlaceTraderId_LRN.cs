@@ -28,7 +28,7 @@ namespace EMCS.BusinessValidator
 			var relatedMessageTypePath 		= Paths.DD801Paths.DeliveryPlaceTraderDeliveryTraderType;
 
 			var mode = (string)xpath.Evaluate(Paths.DD801Paths.DeliveryDocumentMode, Context.RelatedMessage, XPathConstants.STRING);
-			if (mode == "1")
+			if (mode == DELIVERY_DOCUMENT_MODE_ZWROT)
 			{
 				relatedMessagePath = Paths.DD801Paths.PlaceOfDispatchTraderTraderid;
 				relatedMessageTypePath = Paths.DD801Paths.PlaceOfDispatchTraderDeliveryTraderType;
@@ -40,7 +40,7 @@ namespace EMCS.BusinessValidator
 				var traderId = (string)xpath.Evaluate(Paths.DD818Paths.DeliveryPlaceTraderTraderid, message, XPathConstants.STRING);
 				var deliveryTraderType = traderNode.XPathNavigator.GetAttribute(Paths.CommonPaths.DeliveryTraderType, string.Empty);
 
-				if (Context.DeliveryDocument != null && Context.DeliveryDocument.DeliveryClosingFlag == "2")
+				if (Context.DeliveryDocument != null && Context.DeliveryDocument.DeliveryClosingFlag == DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO)
 				{
 					var dd818Traderid = Context.DeliveryDocument.DeliveryPlaceTraderId;
 					if (!traderId.Equals(dd818Traderid))
@@ -186,10 +186,10 @@ namespace EMCS.BusinessValidator
 			var message = Context.Message;
 
 			var xpath = taxPathFactory.NewXpath();
-			var mode = ((bool)xpath.Evaluate(Paths.DD815Paths.DeliveryDocumentMode, message, XPathConstants.BOOLEAN)) ? (string)xpath.Evaluate(Paths.DD815Paths.DeliveryDocumentMode, message, XPathConstants.STRING) : "0" ;
+			var mode = ((bool)xpath.Evaluate(Paths.DD815Paths.DeliveryDocumentMode, message, XPathConstants.BOOLEAN)) ? (string)xpath.Evaluate(Paths.DD815Paths.DeliveryDocumentMode, message, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA ;
 			var dispatchImportOffice = (bool)xpath.Evaluate(Paths.DD815Paths.DispatchImportOfficeReferenceNumber, message, XPathConstants.BOOLEAN);
 
-			if (mode == "2" && !dispatchImportOffice)
+			if (mode == DELIVERY_DOCUMENT_MODE_IMPORT && !dispatchImportOffice)
 			{
 				var error = new SemanticError();
 				error.RuleName = "RuleDD_DispatchImportOffice";
@@ -198,7 +198,7 @@ namespace EMCS.BusinessValidator
 				error.Message = "Urząd właściwy dla importu musi być podany w przypadku Importu";
 				MessageWrapper.AddResult(error);
 			}
-			if (mode != "2" & dispatchImportOffice)
+			if (mode != DELIVERY_DOCUMENT_MODE_IMPORT & dispatchImportOffice)
 			{
 				var error = new SemanticError();
 				error.RuleName = "RuleDD_DispatchImportOffice";
@@ -231,7 +231,7 @@ namespace EMCS.BusinessValidator
 
 			switch (exciseDutyRate)
 			{
-				case "1":
+				case EXCISE_DUTY_RATE_1:
 					/// Brak akcyzy ze względu na przeznaczenie: wymagane dla gazu LPG lub paliwa żegługowego
 					if ((RulesConstants.MarineCodes.ContainsKey(exciseProductCode) && RulesConstants.MarineCodes[exciseProductCode].Contains(cnCodes))
 						|| (RulesConstants.LpgExciseCodes.Contains(exciseProductCode) && this.IsLpgCnCode(cnCodes)))
@@ -248,7 +248,7 @@ namespace EMCS.BusinessValidator
 						return true;
 					}
 					break;
-				case "2":
+				case EXCISE_DUTY_RATE_2:
 					/// Stawka zerowa: wymagane
 					if (!consigneeTraders)
 					{
@@ -308,7 +308,7 @@ namespace EMCS.BusinessValidator
 				string cnCode = (string)xpath.Evaluate(cnCodePath, EDD, XPathConstants.STRING);
 
 
-				if (exciseDutyRate.Equals("1"))
+				if (exciseDutyRate.Equals(EXCISE_DUTY_RATE_1))
 				{
 					if (!this.IsCnCodeReleased(cnCode))
 					{
@@ -322,7 +322,7 @@ namespace EMCS.BusinessValidator
 						MessageWrapper.AddResult(error);
 					}
 				}
-				else if (exciseDutyRate.Equals("2"))
+				else if (exciseDutyRate.Equals(EXCISE_DUTY_RATE_2))
 				{
 					if (!this.IsCnCodeZeroRatedExciseTax(cnCode))
 					{

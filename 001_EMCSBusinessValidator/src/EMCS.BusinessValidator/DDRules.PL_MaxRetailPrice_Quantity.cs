@@ -80,7 +80,7 @@ namespace EMCS.BusinessValidator
 			switch (messageType)
 			{
 				case MessageType.DD813:
-					if (new [] {"1", "2"}.Contains(deliveryClosingFlag)) break;
+					if (new [] {DELIVERY_CLOSING_FLAG_DOSTAWA, DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO}.Contains(deliveryClosingFlag)) break;
 					MessageWrapper.AddResult(new SemanticError
 					{
 						RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
@@ -91,7 +91,7 @@ namespace EMCS.BusinessValidator
 					});
 					break;
 				case MessageType.DD815:
-					if (new [] {"1", "2", "3", "4"}.Contains(deliveryClosingFlag)) break;
+					if (new [] {DELIVERY_CLOSING_FLAG_DOSTAWA, DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO, DELIVERY_CLOSING_FLAG_DOREJESTROWANIE, DELIVERY_CLOSING_FLAG_DOSTAWA_EKSPORTOWA}.Contains(deliveryClosingFlag)) break;
 					MessageWrapper.AddResult(new SemanticError
 					{
 						RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
@@ -102,7 +102,7 @@ namespace EMCS.BusinessValidator
 					});
 					break;
 				case MessageType.DD815B:
-					if (new [] {"2", "1"}.Contains(deliveryClosingFlag)) break;
+					if (new [] {DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO, DELIVERY_CLOSING_FLAG_DOSTAWA}.Contains(deliveryClosingFlag)) break;
 					MessageWrapper.AddResult(new SemanticError
 					{
 						RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
@@ -113,7 +113,7 @@ namespace EMCS.BusinessValidator
 					});
 					break;
 				case MessageType.DD815C:
-					if (deliveryClosingFlag != "3")
+					if (deliveryClosingFlag != DELIVERY_CLOSING_FLAG_DOREJESTROWANIE)
 						MessageWrapper.AddResult(new SemanticError
 						{
 							RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
@@ -148,12 +148,12 @@ namespace EMCS.BusinessValidator
 					break;
 			}
 
-			var deliveryDocumentMode = (bool) xpath.Evaluate(xPath, messageDoc, XPathConstants.BOOLEAN) ? (string) xpath.Evaluate(xPath, messageDoc, XPathConstants.STRING) : "0";
+			var deliveryDocumentMode = (bool) xpath.Evaluate(xPath, messageDoc, XPathConstants.BOOLEAN) ? (string) xpath.Evaluate(xPath, messageDoc, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
 			switch (messageType)
 			{
 				case MessageType.DD815B:
-					if (! new [] {"0", "1"}.Contains(deliveryDocumentMode))
+					if (! new [] {DELIVERY_DOCUMENT_MODE_DOSTAWA, DELIVERY_DOCUMENT_MODE_ZWROT}.Contains(deliveryDocumentMode))
 					{
 						MessageWrapper.AddResult(new SemanticError
 						{
@@ -167,7 +167,7 @@ namespace EMCS.BusinessValidator
 					}
 					break;
 				case MessageType.DD815C:
-					if (! new [] {"5", "6"}.Contains(deliveryDocumentMode))
+					if (! new [] {DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH, DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU}.Contains(deliveryDocumentMode))
 					{
 						MessageWrapper.AddResult(new SemanticError
 						{
@@ -248,7 +248,7 @@ namespace EMCS.BusinessValidator
 			//new consignee trader
 			var newTraderType813 = GetTraderType(messageDoc, xpath, DD813Paths.NewConsigneeTrader);
 			
-			if (traderType801 == "4" && newTraderType813 == "7") {
+			if (traderType801 == TRADER_TYPE_4 && newTraderType813 == TRADER_TYPE_7) {
 				MessageWrapper.AddResult(new SemanticError
 				{
 					RuleName = "DD_NewTraderType",
@@ -366,7 +366,7 @@ namespace EMCS.BusinessValidator
 
 			if (!bodyExciseExemptionInfo)
 			{
-				if (globalConclusionOfReceipt.Equals("3") || exciseDutyRate == "2")
+				if (globalConclusionOfReceipt.Equals("3") || exciseDutyRate == EXCISE_DUTY_RATE_2)
 				{
 					return;
 				}
@@ -381,7 +381,7 @@ namespace EMCS.BusinessValidator
 					Message = "W przypadku odmowy odbioru nie można podać sekcji 'Informacja o przeznaczeniu uprawniającym do zwolnienia'"
 				});
 			}
-			else if (!bodyExciseExemptionInfo && !globalConclusionOfReceipt.Equals("3") && exciseDutyRate == "1" && productPurposeTraders.Contains(traderType))
+			else if (!bodyExciseExemptionInfo && !globalConclusionOfReceipt.Equals("3") && exciseDutyRate == EXCISE_DUTY_RATE_1 && productPurposeTraders.Contains(traderType))
 			{
 				MessageWrapper.AddResult(new SemanticError
 				{
@@ -398,7 +398,7 @@ namespace EMCS.BusinessValidator
 					var exciseExemptionProductPurpose =
 						(bool) xpath.Evaluate(DD818Paths.ExciseExemptionProductPurpose, bodyExciseExemptionInfoNode,
 							XPathConstants.BOOLEAN);
-					if (exciseDutyRate == "2" & exciseExemptionProductPurpose)
+					if (exciseDutyRate == EXCISE_DUTY_RATE_2 & exciseExemptionProductPurpose)
 					{
 						MessageWrapper.AddResult(new SemanticError
 						{
@@ -407,7 +407,7 @@ namespace EMCS.BusinessValidator
 							Message = "Wyrób ze stawką zerową nie może posiadać kodu zwolnienia"
 						});
 					}
-					else if (exciseDutyRate == "1" & exciseExemptionProductPurpose)
+					else if (exciseDutyRate == EXCISE_DUTY_RATE_1 & exciseExemptionProductPurpose)
 					{
 						var exciseExemptionProductPurposeVal = (string) xpath.Evaluate(DD818Paths.ExciseExemptionProductPurpose, bodyExciseExemptionInfoNode, XPathConstants.STRING);
 						var exciseProductCode = (string) xpath.Evaluate(CommonPaths.ExciseProductCode, bodyExciseExemptionInfoNode, XPathConstants.STRING);
@@ -424,7 +424,7 @@ namespace EMCS.BusinessValidator
 							});
 						}
 					}
-					else if (exciseDutyRate == "1" && !exciseExemptionProductPurpose &&
+					else if (exciseDutyRate == EXCISE_DUTY_RATE_1 && !exciseExemptionProductPurpose &&
 					         productPurposeTraders.Contains(traderType))
 					{
 						MessageWrapper.AddResult(new SemanticError
@@ -462,7 +462,7 @@ namespace EMCS.BusinessValidator
 				
 				var consigneeTraderExciseExemption = (bool) xpath.Evaluate(DD818BPaths.ConsigneeTradersExciseExemption, consigneeTraderDocOcc, XPathConstants.BOOLEAN);
 			
-				if (exciseDutyRate == "2" & consigneeTraderExciseExemption)
+				if (exciseDutyRate == EXCISE_DUTY_RATE_2 & consigneeTraderExciseExemption)
 				{
 					MessageWrapper.AddResult(new SemanticError
 					{
@@ -471,7 +471,7 @@ namespace EMCS.BusinessValidator
 						Message = "Wyrób ze stawką zerową nie może posiadać kodu zwolnienia"
 					});
 				}
-				else if (exciseDutyRate == "1" & consigneeTraderExciseExemption)
+				else if (exciseDutyRate == EXCISE_DUTY_RATE_1 & consigneeTraderExciseExemption)
 				{
 					var consigneeTraderExciseExemptionProductPurpose = (string) xpath.Evaluate(DD818BPaths.ConsigneeTradersExciseExemptionProductPurpose, consigneeTraderDocOcc, XPathConstants.STRING);
 				
@@ -486,7 +486,7 @@ namespace EMCS.BusinessValidator
 						});
 					}
 				}
-				else if (exciseDutyRate == "1" && !consigneeTraderExciseExemption &&
+				else if (exciseDutyRate == EXCISE_DUTY_RATE_1 && !consigneeTraderExciseExemption &&
 				         productPurposeTraders.Contains(traderType))
 				{
 					MessageWrapper.AddResult(new SemanticError

@@ -95,7 +95,7 @@ namespace EMCS.BusinessValidator
                         var deliveryDocumentMode = (string)xpath.Evaluate(XPaths.DD801Paths.DeliveryDocumentMode, Context.RelatedMessage, XPathConstants.STRING);
                         var closingFlag = (string)xpath.Evaluate(XPaths.DD801Paths.DeliveryClosingFlag, Context.RelatedMessage, XPathConstants.STRING);
 
-                        if (deliveryDocumentMode == "1" || closingFlag == "2")
+                        if (deliveryDocumentMode == DELIVERY_DOCUMENT_MODE_ZWROT || closingFlag == DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO)
                         {
                             RulePL_Sender_ConsignorCheck(XPaths.CommonPaths.MessageSender);
                         }

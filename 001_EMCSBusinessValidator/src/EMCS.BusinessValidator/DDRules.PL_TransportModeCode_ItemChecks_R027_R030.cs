@@ -55,7 +55,7 @@ namespace EMCS.BusinessValidator
             string bodyEDDExciseProductCode = (string)xpath.Evaluate(bodyEDDExciseProductCodePath, document, XPathConstants.STRING);
 
             //czy aviation, czy marine, czy lpg
-            if (exciseDutyRate == "1")
+            if (exciseDutyRate == EXCISE_DUTY_RATE_1)
             {
                 if (
                     (!RulesConstants.AviationCodes.ContainsKey(bodyEDDExciseProductCode) || !RulesConstants.AviationCodes[bodyEDDExciseProductCode].Contains(bodyEDDCnCode))
@@ -104,7 +104,7 @@ namespace EMCS.BusinessValidator
 
         private void RulePL_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation_ItemCheck(string deliveryClosingFlag, string consigneeType, string consigneePath)
         {
-            if (deliveryClosingFlag == "1" && consigneeType == "8")
+            if (deliveryClosingFlag == DELIVERY_CLOSING_FLAG_DOSTAWA && consigneeType == TRADER_TYPE_8)
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation";
@@ -114,7 +114,7 @@ namespace EMCS.BusinessValidator
                 semanticError.Message = "W przypadku Normalnej dostawy i trybie zakończenia dostawy '" + deliveryClosingFlag + "' podmiot odbierający nie może być nieobjęty systemem.";
                 MessageWrapper.AddResult(semanticError);
             }
-            else if (deliveryClosingFlag == "2" && consigneeType != "8")
+            else if (deliveryClosingFlag == DELIVERY_CLOSING_FLAG_DOSTAWA_WYSYLAJACEGO && consigneeType != TRADER_TYPE_8)
             {
                 var semanticError = new SemanticError();
                 semanticError.RuleName = "RuleDD_DeliveryDocumentMode_ClosingFlagAndConsigneeTypeCorrelation";
@@ -136,7 +136,7 @@ namespace EMCS.BusinessValidator
             switch (deliveryDocumentMode)
             {
                 // Normalna dostawa
-                case "0":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA:
                     {
                         if (isEmptyCollective == true && !CheckIfTraderTypesAreCorrectForDelivery(consignorType, consigneeType, exciseDutyRate, true))
                         {
@@ -166,7 +166,7 @@ namespace EMCS.BusinessValidator
                         return;
                     }
                 // Zwrot
-                case "1":
+                case DELIVERY_DOCUMENT_MODE_ZWROT:
                     {
                         if (isEmptyCollective == true)
                         {
@@ -191,7 +191,7 @@ namespace EMCS.BusinessValidator
                         return;
                     }
                 // Import
-                case "2":
+                case DELIVERY_DOCUMENT_MODE_IMPORT:
                     {
                         if (!CheckIfTraderTypesAreCorrectForImport(consignorType))
                         {
@@ -206,7 +206,7 @@ namespace EMCS.BusinessValidator
                         return;
                     }
                 // Dostawa ze zbiornika
-                case "3":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_ZE_ZBIORNIKA:
                     {
                         if (!CheckIfTraderTypesAreCorrectForDeliveryFromContainer(consignorType, consigneeType))
                         {
@@ -221,7 +221,7 @@ namespace EMCS.BusinessValidator
                         return;
                     }
                 // Eksport
-                case "4":
+                case DELIVERY_DOCUMENT_MODE_EKSPORT:
                     {
                         if (!CheckIfTraderTypesAreCorrectForExport(consignorType, consigneeType))
                         {
@@ -236,7 +236,7 @@ namespace EMCS.BusinessValidator
                         return;
                     }
                 // Dostawa wyrobów węglowych
-                case "5":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_WYROBOW_WEGLOWYCH:
                 {
                     if (!CheckIfTraderTypesAreCorrectForDeliveryOfCarbonicProducts(consignorType, consigneeType))
                     {
@@ -251,7 +251,7 @@ namespace EMCS.BusinessValidator
                     return;
                 }
                 // Zwrot w dorejestrowaniu
-                case "6":
+                case DELIVERY_DOCUMENT_MODE_ZWROT_W_DOREJESTROWANIU:
                 {
                     if (!CheckIfTraderTypesAreCorrectForDeliveryOfCarbonicProducts(consignorType, consigneeType) && !CheckIfTraderTypesAreCorrectForDeliveryOnAirport(consignorType, consigneeType))
                     {
@@ -266,7 +266,7 @@ namespace EMCS.BusinessValidator
                     return;
                 }
                 // Dostawa na terenie lotniska
-                case "7":
+                case DELIVERY_DOCUMENT_MODE_DOSTAWA_NA_LOTNISKU:
                 {
                     if (!CheckIfTraderTypesAreCorrectForDeliveryOnAirport(consignorType, consigneeType))
                     {

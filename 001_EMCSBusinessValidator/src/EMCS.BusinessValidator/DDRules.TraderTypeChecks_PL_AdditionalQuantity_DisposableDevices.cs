@@ -220,7 +220,7 @@ namespace EMCS.BusinessValidator
         private bool IsClosingFlagExemptedFromUsage(string deliveryClosingFlag)
         {
             //flaga jest wykorzystywana ale ze wszystkimi wartościami które w przyszłości przyjmie
-            if (deliveryClosingFlag == "3")
+            if (deliveryClosingFlag == DELIVERY_CLOSING_FLAG_DOREJESTROWANIE)
             {
                 return true;
             }
@@ -287,7 +287,7 @@ namespace EMCS.BusinessValidator
         private bool IsGoodsExciseDutyRateExemptedFromUsage(string dutyRateType)
         {
             //flaga jest wykorzystywana ale ze wszystkimi wartościami które w przyszłości przyjmie
-            if (dutyRateType == "2")
+            if (dutyRateType == EXCISE_DUTY_RATE_2)
             {
                 return true;
             }
