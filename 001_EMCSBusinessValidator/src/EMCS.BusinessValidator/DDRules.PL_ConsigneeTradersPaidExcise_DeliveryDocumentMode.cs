@@ -26,11 +26,11 @@ namespace EMCS.BusinessValidator
             
             XPath xpath = taxPathFactory.NewXpath();
 
-            var relatedContext = xpath.Evaluate(DD801BPaths.ExciseDutyRate, rDoc, XPathConstants.STRING) as string;
+            var relatedExciseDutyRate = xpath.Evaluate(DD801BPaths.ExciseDutyRate, rDoc, XPathConstants.STRING) as string;
             var relatedCN = xpath.Evaluate(DD801BPaths.BodyEDDCnCode, rDoc, XPathConstants.STRING) as string;
             var productCode = xpath.Evaluate(DD801BPaths.BodyEDDExciseProductCode, rDoc, XPathConstants.STRING) as string;
 
-            var isAviationFuel = relatedContext == EXCISE_DUTY_RATE_1
+            var isAviationFuel = relatedExciseDutyRate == EXCISE_DUTY_RATE_1
                 && RulesConstants.AviationCodes.ContainsKey(productCode)
                 && RulesConstants.AviationCodes[productCode].Contains(relatedCN);
 

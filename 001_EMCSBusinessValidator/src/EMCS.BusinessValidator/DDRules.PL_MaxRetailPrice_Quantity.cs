@@ -58,24 +58,24 @@ namespace EMCS.BusinessValidator
 			var messageType = Context.MessageType;
 			var messageDoc = Context.Message;
 			var xpath = taxPathFactory.NewXpath();
-			var xPath = string.Empty;
+			var deliveryClosingFlagPath = string.Empty;
 			switch (messageType)
 			{
 				case MessageType.DD813:
-					xPath = DD813Paths.DeliveryClosingFlag;
+					deliveryClosingFlagPath = DD813Paths.DeliveryClosingFlag;
 					break;
 				case MessageType.DD815:
-					xPath = DD815Paths.DeliveryClosingFlag;
+					deliveryClosingFlagPath = DD815Paths.DeliveryClosingFlag;
 					break;
 				case MessageType.DD815B:
-					xPath = DD815BPaths.DeliveryClosingFlag;
+					deliveryClosingFlagPath = DD815BPaths.DeliveryClosingFlag;
 					break;
 				case MessageType.DD815C:
-					xPath = DD815CPaths.DeliveryClosingFlag;
+					deliveryClosingFlagPath = DD815CPaths.DeliveryClosingFlag;
 					break;
 			}
 
-			var deliveryClosingFlag = (string) xpath.Evaluate(xPath, messageDoc, XPathConstants.STRING);
+			var deliveryClosingFlag = (string) xpath.Evaluate(deliveryClosingFlagPath, messageDoc, XPathConstants.STRING);
 
 			switch (messageType)
 			{
@@ -85,7 +85,7 @@ namespace EMCS.BusinessValidator
 					{
 						RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
 						SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-						Path = xPath,
+						Path = deliveryClosingFlagPath,
 						FoundValue = deliveryClosingFlag,
 						Message = "Wartość DeliveryClosingFlag musi wynosić 1, lub 2"
 					});
@@ -96,7 +96,7 @@ namespace EMCS.BusinessValidator
 					{
 						RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
 						SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-						Path = xPath,
+						Path = deliveryClosingFlagPath,
 						FoundValue = deliveryClosingFlag,
 						Message = "Wartość DeliveryClosingFlag musi wynosić 1, 2, 3 lub 4"
 					});
@@ -107,7 +107,7 @@ namespace EMCS.BusinessValidator
 					{
 						RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
 						SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-						Path = xPath,
+						Path = deliveryClosingFlagPath,
 						FoundValue = deliveryClosingFlag,
 						Message = "Wartość DeliveryClosingFlag musi wynosić 1 lub 2"
 					});
@@ -118,7 +118,7 @@ namespace EMCS.BusinessValidator
 						{
 							RuleName = "RuleDD_MessageType_DeliveryClosingFlagRestriction",
 							SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-							Path = xPath,
+							Path = deliveryClosingFlagPath,
 							FoundValue = deliveryClosingFlag,
 							Message = "Wartość DeliveryClosingFlag musi wynosić 3"
 						});
@@ -131,7 +131,7 @@ namespace EMCS.BusinessValidator
 			var messageType = Context.MessageType;
 			var messageDoc = Context.Message;
 			var xpath = taxPathFactory.NewXpath();
-			var xPath = string.Empty;
+			var deliveryDocumentModePath = string.Empty;
 			switch (messageType)
 			{
 				case MessageType.DD813:
@@ -141,14 +141,14 @@ namespace EMCS.BusinessValidator
 					if (! Context.ValidateWithRelatedMessageAndMovement) return false;
 					else return true;
 				case MessageType.DD815B:
-					xPath = DD815BPaths.DeliveryDocumentMode;
+					deliveryDocumentModePath = DD815BPaths.DeliveryDocumentMode;
 					break;
 				case MessageType.DD815C:
-					xPath = DD815CPaths.DeliveryDocumentMode;
+					deliveryDocumentModePath = DD815CPaths.DeliveryDocumentMode;
 					break;
 			}
 
-			var deliveryDocumentMode = (bool) xpath.Evaluate(xPath, messageDoc, XPathConstants.BOOLEAN) ? (string) xpath.Evaluate(xPath, messageDoc, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
+			var deliveryDocumentMode = (bool) xpath.Evaluate(deliveryDocumentModePath, messageDoc, XPathConstants.BOOLEAN) ? (string) xpath.Evaluate(deliveryDocumentModePath, messageDoc, XPathConstants.STRING) : DELIVERY_DOCUMENT_MODE_DOSTAWA;
 
 			switch (messageType)
 			{
@@ -159,7 +159,7 @@ namespace EMCS.BusinessValidator
 						{
 							RuleName = "RuleDD_MessageType_DeliveryDocumentModeRestriction",
 							SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-							Path = xPath,
+							Path = deliveryDocumentModePath,
 							FoundValue = deliveryDocumentMode,
 							Message = "Dopuszczalna wartość pola DeliveryDocumentMode to: '0' - Dostawa lub '1' - Zwrot"
 						});
@@ -173,7 +173,7 @@ namespace EMCS.BusinessValidator
 						{
 							RuleName = "RuleDD_MessageType_DeliveryDocumentModeRestriction",
 							SemanticErrorCode = SemanticErrorCode.INCORRECT_CODE_VALUE,
-							Path = xPath,
+							Path = deliveryDocumentModePath,
 							FoundValue = deliveryDocumentMode,
 							Message = "Dopuszczalna wartość pola DeliveryDocumentMode to: 5 lub 6"
 						});
