@@ -10,7 +10,7 @@ namespace Generator.ESAD.Utils
     [ValueConversion(typeof(ChangedDestinationTypeCode), typeof(Visibility))]
     public class ChangedDeliveryTraderVisibilityConverter : IValueConverter
     {
-        private ChangedDestinationTypeCode[] requireedCodes =
+        private ChangedDestinationTypeCode[] requiredCodes =
         {
             ChangedDestinationTypeCode.E,
             ChangedDestinationTypeCode.F
@@ -34,7 +34,7 @@ namespace Generator.ESAD.Utils
                 switch (parameter)
                 {
                     case "Required":
-                        if (requireedCodes.Contains(code))
+                        if (requiredCodes.Contains(code))
                             return Visibility.Visible;
                         break;
                     case "Optional":
@@ -42,7 +42,7 @@ namespace Generator.ESAD.Utils
                             return Visibility.Visible;
                         break;
                     case "Form":
-                        if (requireedCodes.Contains(code) || optionalCodes.Contains(code))
+                        if (requiredCodes.Contains(code) || optionalCodes.Contains(code))
                             return Visibility.Visible;
                         break;
                 }

@@ -10,7 +10,7 @@ namespace Generator.ESAD.Utils
     [ValueConversion(typeof(DestinationTypeCode), typeof(Visibility))]
     public class DeliveryTraderVisibilityConverter : IValueConverter
     {
-        private DestinationTypeCode[] requireedCodes =
+        private DestinationTypeCode[] requiredCodes =
         {
             DestinationTypeCode.E,
             DestinationTypeCode.F
@@ -34,7 +34,7 @@ namespace Generator.ESAD.Utils
                 switch (parameter)
                 {
                     case "Required":
-                        if (requireedCodes.Contains(code))
+                        if (requiredCodes.Contains(code))
                             return Visibility.Visible;
                         break;
                     case "Optional":
@@ -42,7 +42,7 @@ namespace Generator.ESAD.Utils
                             return Visibility.Visible;
                         break;
                     case "Form":
-                        if (requireedCodes.Contains(code) || optionalCodes.Contains(code))
+                        if (requiredCodes.Contains(code) || optionalCodes.Contains(code))
                             return Visibility.Visible;
                         break;
                 }

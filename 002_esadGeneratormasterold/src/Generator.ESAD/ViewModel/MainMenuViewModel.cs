@@ -26,7 +26,7 @@ namespace Generator.ESAD.ViewModel
 
         private readonly Action<BaseViewModel> _setCurrentViewModel;
 
-        private IDictionaryDataProvider _dictionaryProcessManager;
+        private IDictionaryDataProvider _dictionaryDataProvider;
         private bool _isSaving;
 
         public MainMenuViewModel()
@@ -71,13 +71,13 @@ namespace Generator.ESAD.ViewModel
 
         private void Init()
         {
-            _dictionaryProcessManager = new DictionaryDataProvider();
+            _dictionaryDataProvider = new DictionaryDataProvider();
 
             XmlGenerateCommand = new RelayCommand(XmlGenerateEvent, CanXmlGenerateEvent);
             XmlLoadCommand = new RelayCommandAsync(XmlLoadEvent);
             HelpCommand = new RelayCommand(HelpEvent);
 
-            DocumentTypeCollection = new ObservableCollection<DictionaryItem<DocumentType>>(_dictionaryProcessManager.GetMessageTypeDictionary());
+            DocumentTypeCollection = new ObservableCollection<DictionaryItem<DocumentType>>(_dictionaryDataProvider.GetMessageTypeDictionary());
             WindowService = new HelpWindowService();
         }
 

@@ -17,12 +17,12 @@ namespace Generator.EAD.Utils
             {
                 ChangedDestinationTypeCode changedDestinationTypeCode = (ChangedDestinationTypeCode)value;
 
-                if (parameter is string visilibityType)
+                if (parameter is string visibilityType)
                 {
-                    switch (visilibityType)
+                    switch (visibilityType)
                     {
                         case "Required":
-                            if (requireedCodes.Contains(changedDestinationTypeCode))
+                            if (requiredCodes.Contains(changedDestinationTypeCode))
                                 return Visibility.Visible;
                             break;
 
@@ -31,7 +31,7 @@ namespace Generator.EAD.Utils
                                 return Visibility.Visible;
                             break;
                         case "Form":
-                            if (requireedCodes.Contains(changedDestinationTypeCode) || optionalCodes.Contains(changedDestinationTypeCode))
+                            if (requiredCodes.Contains(changedDestinationTypeCode) || optionalCodes.Contains(changedDestinationTypeCode))
                                 return Visibility.Visible;
                             break;
                     }
@@ -47,7 +47,7 @@ namespace Generator.EAD.Utils
             return null;
         }
 
-        ChangedDestinationTypeCode[] requireedCodes = new ChangedDestinationTypeCode[]
+        ChangedDestinationTypeCode[] requiredCodes = new ChangedDestinationTypeCode[]
         {
             ChangedDestinationTypeCode.TradingWarehouseAuthorisedWarehousekeeper,
             ChangedDestinationTypeCode.RegisteredConsignee,

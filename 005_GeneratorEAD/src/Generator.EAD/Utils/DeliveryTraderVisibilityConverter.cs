@@ -17,12 +17,12 @@ namespace Generator.EAD.Utils
             {
                 DestinationTypeCode destinationTypeCode = (DestinationTypeCode)value;
 
-                if (parameter is string visilibityType)
+                if (parameter is string visibilityType)
                 {
-                    switch (visilibityType)
+                    switch (visibilityType)
                     {
                         case "Required":
-                            if (requireedCodes.Contains(destinationTypeCode))
+                            if (requiredCodes.Contains(destinationTypeCode))
                                 return Visibility.Visible;
                             break;
 
@@ -31,7 +31,7 @@ namespace Generator.EAD.Utils
                                 return Visibility.Visible;
                             break;
                         case "Form":
-                            if (requireedCodes.Contains(destinationTypeCode) || optionalCodes.Contains(destinationTypeCode))
+                            if (requiredCodes.Contains(destinationTypeCode) || optionalCodes.Contains(destinationTypeCode))
                                 return Visibility.Visible;
                             break;
                     }
@@ -47,7 +47,7 @@ namespace Generator.EAD.Utils
             return null;
         }
 
-        DestinationTypeCode[] requireedCodes = new DestinationTypeCode[]
+        DestinationTypeCode[] requiredCodes = new DestinationTypeCode[]
         {
             DestinationTypeCode.TradingWarehouseAuthorisedWarehousekeeper,
             DestinationTypeCode.RegisteredConsignee,

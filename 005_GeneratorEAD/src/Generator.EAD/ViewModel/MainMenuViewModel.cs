@@ -24,7 +24,7 @@ namespace Generator.EAD.ViewModel
         #region private fields
         private bool _isSaving;
         private readonly Action<BaseViewModel> _setCurrentViewModel;
-        private IDictionaryDataProvider _dictionaryProcessManager;
+        private IDictionaryDataProvider _dictionaryDataProvider;
         #endregion
 
         #region props
@@ -65,11 +65,11 @@ namespace Generator.EAD.ViewModel
 
         private void Init()
         {
-            _dictionaryProcessManager = new DictionaryDataProvider();
+            _dictionaryDataProvider = new DictionaryDataProvider();
             XmlGenerateCommand = new RelayCommand(XmlGenerateEvent, CanXmlGenerateEvent);
             XmlLoadCommand = new RelayCommandAsync(XmlLoadEvent);
             HelpCommand = new RelayCommand(HelpEvent);
-            DocumentTypeCollection = new ObservableCollection<DictionaryItem<DocumentType>>(_dictionaryProcessManager.GetMessageTypeDictionary());
+            DocumentTypeCollection = new ObservableCollection<DictionaryItem<DocumentType>>(_dictionaryDataProvider.GetMessageTypeDictionary());
             WindowService = new HelpWindowService();
             MessageAccessResolver = new MessageAccessResolver();
         }

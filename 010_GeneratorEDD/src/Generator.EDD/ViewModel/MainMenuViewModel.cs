@@ -21,7 +21,7 @@ namespace Generator.EDD.ViewModel
         private const int _messageVersion = 14;
 
         private readonly Action<BaseViewModel> _setCurrentViewModel;
-        private IDictionaryDataProvider _dictionaryProcessManager;
+        private IDictionaryDataProvider _dictionaryDataProvider;
 
         private bool _isSaving;
 
@@ -59,11 +59,11 @@ namespace Generator.EDD.ViewModel
 
         private void Init()
         {
-            _dictionaryProcessManager = new DictionaryDataProvider();
+            _dictionaryDataProvider = new DictionaryDataProvider();
             XmlGenerateCommand = new RelayCommand(XmlGenerateEvent, CanXmlGenerateEvent);
             XmlLoadCommand = new RelayCommandAsync(XmlLoadEvent);
             HelpCommand = new RelayCommand(HelpEvent);
-            DocumentTypeCollection = new ObservableCollection<DictionaryItem<DocumentType>>(_dictionaryProcessManager.GetMessageTypeDictionary());
+            DocumentTypeCollection = new ObservableCollection<DictionaryItem<DocumentType>>(_dictionaryDataProvider.GetMessageTypeDictionary());
             WindowService = new HelpWindowService();
         }
 
