@@ -49,7 +49,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         /// </summary>
         public XsdValidator()
         {
-            InitilizeCache();
+            InitializeCache();
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         /// <param name="input">The input.</param>
         public XsdValidator(Stream input)
         {
-            InitilizeCache();
+            InitializeCache();
             Validate(input);
         }
         /// <summary>
@@ -79,8 +79,8 @@ namespace Gallatro.Emcs.Common.MessagesSchema
                         using (var buffer = new MemoryStream())
                         {
                             stream.CopyTo(buffer);
-                            var arrByte = buffer.ToArray();
-                            SchemaContentCache.Add(resourceName, arrByte);
+                            var schemaBytes = buffer.ToArray();
+                            SchemaContentCache.Add(resourceName, schemaBytes);
                         }
                     }
                 }
@@ -164,7 +164,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         /// <summary>
         /// Caches the deployment xxd files used for validation from resources.
         /// </summary>
-        private static void InitilizeCache()
+        private static void InitializeCache()
         {
             lock (SchemaLock)
             {
@@ -207,7 +207,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         {
             if (SchemaContentCache.Count == 0)
             {
-                InitilizeCache();
+                InitializeCache();
             }
 
             return SchemaSet[schemaName].GetObject();
@@ -215,7 +215,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
 
         public static XmlSchema GetSchema(string schemaName)
         {
-            InitilizeCache();
+            InitializeCache();
             var name = $"{schemaName}.xsd";
             using (var buffer = new MemoryStream(SchemaContentCache[name]))
             {
@@ -237,20 +237,20 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         /// <param name="xsdResourceName">Name of the XSD resource.</param>
         private void validateStringXmlAgainstResourceXsd(Type resourceType, Stream stream, params string[] xsdResourceName)
         {
-            var sh = new XmlSchemaSet();
+            var schemaSet = new XmlSchemaSet();
             foreach (var resName in xsdResourceName)
             {
                 if (resName != string.Empty)
                 {
-                    var myType = Assembly.GetAssembly(resourceType).GetManifestResourceStream(resName);
-                    if (myType != null)
+                    var schemaStream = Assembly.GetAssembly(resourceType).GetManifestResourceStream(resName);
+                    if (schemaStream != null)
                     {
-                        var reader = new XmlTextReader(myType)
+                        var reader = new XmlTextReader(schemaStream)
                             {
                                 DtdProcessing = DtdProcessing.Prohibit
                             };
 
-                        sh.Add(null, reader);
+                        schemaSet.Add(null, reader);
                     }
                     else
                         throw new ArgumentException(string.Format("Schema not find for resName : '{0}'",
@@ -258,7 +258,7 @@ namespace Gallatro.Emcs.Common.MessagesSchema
                 }
             }
 
-            Validate(stream, sh);
+            Validate(stream, schemaSet);
         }
 
         /// <summary>
@@ -305,8 +305,8 @@ namespace Gallatro.Emcs.Common.MessagesSchema
         public SyntacticValidationResult Validate(Stream input, XmlSchemaSet schemaSet = null)
         {
             exceptions = new List<XsdValidatorException>();
-            var currculture = Thread.CurrentThread.CurrentCulture;
-            var curruiculture = Thread.CurrentThread.CurrentUICulture;
+            var currentCulture = Thread.CurrentThread.CurrentCulture;
+            var currentUICulture = Thread.CurrentThread.CurrentUICulture;
 
             var set = new XmlReaderSettings
             {
@@ -348,8 +348,8 @@ namespace Gallatro.Emcs.Common.MessagesSchema
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = currculture;
-                Thread.CurrentThread.CurrentUICulture = curruiculture;
+                Thread.CurrentThread.CurrentCulture = currentCulture;
+                Thread.CurrentThread.CurrentUICulture = currentUICulture;
             }
 
             return new SyntacticValidationResult(exceptions);
@@ -380,12 +380,12 @@ namespace Gallatro.Emcs.Common.MessagesSchema
             }
         }
 
-        private static HeaderType GetHeader(XmlReader treader)
+        private static HeaderType GetHeader(XmlReader reader)
         {
             var headerElement = default(System.Xml.Linq.XElement);
             using (var memoryStream = new MemoryStream())
             {
-                using (var headerReader = treader.ReadSubtree())
+                using (var headerReader = reader.ReadSubtree())
                 {
                     // Create a custom encoding without a preamble.
                     var encoding = new UTF8Encoding(false, false);
