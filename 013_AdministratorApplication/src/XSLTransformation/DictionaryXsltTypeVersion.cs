@@ -66,11 +66,11 @@ namespace Gallatro.Emcs.Common.XSLTransformation
                 return transformList;
             }
             // Use the specific transformation if there is one, otherwise the generic one.
-            for (int iter = startVersion; iter < endVersion; iter++)
+            for (int version = startVersion; version < endVersion; version++)
             {
                 string resourceName;
                 // Version increment transformation for a specific transformation type (for example IE801).
-                if (transformations.TryGetValue(new XsltEnumVersion(xslt, iter, iter + 1), out resourceName))
+                if (transformations.TryGetValue(new XsltEnumVersion(xslt, version, version + 1), out resourceName))
                 {
                     transformList.Add(resourceName);
                 }
@@ -79,13 +79,13 @@ namespace Gallatro.Emcs.Common.XSLTransformation
                 else if (xslt.ToString().StartsWith("DD"))
                 {
                     if (xslt != DocumentXsltEnum.DDGeneric &&
-                        transformations.TryGetValue(new XsltEnumVersion(DocumentXsltEnum.DDGeneric, iter, iter + 1), out resourceName))
+                        transformations.TryGetValue(new XsltEnumVersion(DocumentXsltEnum.DDGeneric, version, version + 1), out resourceName))
                     {
                         transformList.Add(resourceName);
                     }
                 }
                 else if (xslt != DocumentXsltEnum.ADGeneric &&
-                          transformations.TryGetValue(new XsltEnumVersion(DocumentXsltEnum.ADGeneric, iter, iter + 1), out resourceName))
+                          transformations.TryGetValue(new XsltEnumVersion(DocumentXsltEnum.ADGeneric, version, version + 1), out resourceName))
                 {
                     transformList.Add(resourceName);
                 }

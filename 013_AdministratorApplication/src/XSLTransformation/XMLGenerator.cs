@@ -6,7 +6,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 {
 	public class XMLGenerator
 	{
-		private static XslCompiledTransform myXslTransform = new XslCompiledTransform();
+		private static XslCompiledTransform xslTransform = new XslCompiledTransform();
 		private static DictionaryXsltTypeVersion xsltTypeVersion = new DictionaryXsltTypeVersion();
 
 		public static StringWriter GenerateXML(XmlReader input, DocumentXsltEnum xslt, int fromVersion, int toVersion)
@@ -17,7 +17,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 			XmlWriter tempWriter = new XmlTextWriter(stringWriter);
 			try
 			{
-				lock (myXslTransform)
+				lock (xslTransform)
 				foreach (var transformation in transformationList)
 				{
 					var fullResourceName = $"{typeof(XMLGenerator).Namespace}.Resources.Xslt.{(xslt.ToString().StartsWith("DD") ? "eDD" : "eAD")}.{transformation}";
@@ -26,7 +26,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 					{
 						using (XmlReader stylesheetReader = new XmlTextReader(resourceStream))
 						{
-							myXslTransform.Load(stylesheetReader);
+							xslTransform.Load(stylesheetReader);
 						}
 					}
 
@@ -36,7 +36,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 						tempWriter = new XmlTextWriter(stringWriter);
 					}
 
-					myXslTransform.Transform(input, tempWriter);
+					xslTransform.Transform(input, tempWriter);
 
 					string result = stringWriter.ToString();
 
@@ -61,7 +61,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 		{
 			try
 			{
-				lock (myXslTransform)
+				lock (xslTransform)
 				{
 					LoadConvertTransform(xslt);
 
@@ -78,7 +78,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 		{
 			try
 			{
-				lock (myXslTransform)
+				lock (xslTransform)
 				{
 					LoadConvertTransform(xslt);
 
@@ -95,7 +95,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 		{
 			StringWriter writer = new StringWriter();
 			XmlWriter tempWriter = new XmlTextWriter(writer);
-			myXslTransform.Transform(input, tempWriter);
+			xslTransform.Transform(input, tempWriter);
 
 			tempWriter.Flush();
 			tempWriter.Close();
@@ -113,7 +113,7 @@ namespace Gallatro.Emcs.Common.XSLTransformation
 			{
 				using (XmlReader stylesheetReader = new XmlTextReader(resourceStream))
 				{
-					myXslTransform.Load(stylesheetReader);
+					xslTransform.Load(stylesheetReader);
 				}
 			}
 		}
