@@ -20,8 +20,7 @@ namespace Generator.ESAD.Utils
                         returnValue = string.IsNullOrWhiteSpace((string) value);
                         break;
                     default:
-                        var result = base.Convert(value, targetType, parameter, culture);
-                        return result;
+                        return base.Convert(value, targetType, parameter, culture);
                 }
 
             return returnValue;

@@ -30,8 +30,7 @@ namespace Generator.ESAD.Utils
                         break;
 
                     default:
-                        var result = base.Convert(value, targetType, parameter, culture);
-                        return result;
+                        return base.Convert(value, targetType, parameter, culture);
                 }
 
             return visibility;
